@@ -1,0 +1,5 @@
+namespace DevExpress.Garsator.Spreadsheet.Forms {
+	public struct CheckBoxId {
+		public static string checkBoxId;
+	}
+}

@@ -1,0 +1,9 @@
+using System.Windows.Controls;
+namespace DevExpress.Garsator.Spreadsheet.Forms {
+	public partial class FormulaDetermineWhichCellsFormatControl : UserControl {
+		public FormulaDetermineWhichCellsFormatControl()
+			: base() {
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace DevExpress.Garsator.Spreadsheet.Forms {
+	public enum HyperlinkType {
+		ExistingFileOrWebPage,
+		PlaceInThisDocument,
+		EmailAddress
+	}
+}

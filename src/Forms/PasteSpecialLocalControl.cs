@@ -1,0 +1,59 @@
+/*
+ * Paste special options shown as nine radio buttons bound to Items[0] through Items[8]. Before
+ * binding, every ampersand in the captions becomes an underscore so WPF shows access key
+ * underlines. Double-clicking any button closes the enclosing dialog with DialogResult true.
+ */
+namespace DevExpress.Garsator.Spreadsheet.Forms {
+    using DevExpress.Garsator.Core;
+    using DevExpress.Garsator.Core.Native;
+    using DevExpress.SyvoRia.Forms;
+    using System.Collections.Generic;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Input;
+    /// <summary>
+    /// Implements XAML code PasteSpecialViewModel then the class is used in other class
+    /// </summary>
+    public partial class PasteSpecialLocalControl : UserControl
+    {
+        /// <summary>
+        /// Inherits Usercontrol for InilializeComponent, transfers DataContext to viewModel
+        /// </summary>
+        /// <param name="viewModel">Transfers PasteSpecialviewModel to this control</param>
+        public PasteSpecialLocalControl(PasteSpecialLocalViewModel viewModel)
+        {
+            // Must run before the DataContext is set and the XAML loads, so the bound captions
+            // already use underscores.
+            ValidateMnemonic(viewModel);
+            this.DataContext = viewModel;
+            InitializeComponent();
+        }
+        /// <summary>
+        /// Replace "&" with "_" to display the underline into the items
+        /// </summary>
+        private void ValidateMnemonic(PasteSpecialLocalViewModel viewModel)
+        {
+            // The view model's list is changed in place, so every reader of Items sees the
+            // converted text. For example, "&Values" becomes "_Values", which WPF shows with V
+            // underlined.
+            List<string> items = viewModel.Items;
+            for (int i = 0; i < items.Count; i++)
+                items[i] = items[i].Replace("&", "_");
+        }
+        /// <summary>
+        /// Sets the message as "DialogResult" into Double click method and closes form with returning the message
+        /// </summary>
+        private void RadioButton_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            // Finds the nearest enclosing DXDialog; without one, the double-click only toggles the
+            // radio button.
+            DXDialog dialog = LayoutHelper.FindParentObject<DXDialog>(this);
+            if (dialog != null)
+            {
+                // DialogResult is set before Close, so the caller reads true.
+                dialog.DialogResult = true;
+                dialog.Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.Garsator.Spreadsheet.Internal {
+	public delegate void CollapsedChangedEventHandler(object sender, CollapsedChangedEventArgs e);
+}

@@ -1,0 +1,5 @@
+namespace DevExpress.Garsator.Spreadsheet.Internal {
+	interface ICustomCellEdit {
+		void EnsureActualEditValue();
+	}
+}

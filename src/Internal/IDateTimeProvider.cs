@@ -1,0 +1,6 @@
+using System;
+namespace DevExpress.Garsator.Spreadsheet.Internal {
+	interface IDateTimeProvider {
+		DateTime DateTime { get; set; }
+	}
+}

@@ -1,0 +1,7 @@
+using DevExpress.Garsator.Bars;
+namespace DevExpress.Garsator.Spreadsheet.Services {
+	public interface ISpreadsheetContextMenuService {
+		bool ShowContextMenu(SpreadsheetControl control);
+		BarManagerMenuController GetMenuController(SpreadsheetControl control);
+	}
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.Garsator.Spreadsheet {
+	public delegate void SpreadsheetCustomCellEditEventHandler(object sender, SpreadsheetCustomCellEditEventArgs e);
+}
