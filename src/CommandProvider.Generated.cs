@@ -32,7 +32,7 @@ namespace DevExpress.Garsator.Spreadsheet {
             control.UpdateUI -= OnUpdateUI;
         }
         void OnUpdateUI(object sender, EventArgs e) {
-            if(control.CommandBarStyle == CommandBarStyle.None)
+            if(control.CommandBarStyle == CommandBarStyle.Empty)
                 return;
             RaiseCommandsCanExecuteChanged();
             UpdateRibbonPageCategoriesState();

@@ -1,0 +1,36 @@
+/* Stand-in for the engine's export enums (DevExpress.Export.Xl): the values src/ reads. */
+namespace DevExpress.Export.Xl {
+	public enum XlBorderLineStyle {
+		None,
+		Thin,
+		Medium,
+		Dashed,
+		Dotted,
+		Thick,
+		Double,
+		Hair,
+		MediumDashed,
+		DashDot,
+		MediumDashDot,
+		DashDotDot,
+		MediumDashDotDot,
+		SlantDashDot
+	}
+	public enum XlHorizontalAlignment {
+		General,
+		Left,
+		Center,
+		Right,
+		Fill,
+		Justify,
+		CenterContinuous,
+		Distributed
+	}
+	public enum XlVerticalAlignment {
+		Top,
+		Center,
+		Bottom,
+		Justify,
+		Distributed
+	}
+}
