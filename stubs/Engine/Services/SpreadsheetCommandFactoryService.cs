@@ -1,0 +1,44 @@
+/* Stand-in for the engine's command factory: a table from command id to the constructor of the command
+   class that handles it; ids without a class get the plain command. */
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using DevExpress.SyvoRia.Commands;
+
+namespace DevExpress.SyvoRia.Services {
+	public interface ISpreadsheetCommandFactoryService {
+		SpreadsheetCommand CreateCommand(SpreadsheetCommandId id);
+	}
+}
+namespace DevExpress.SyvoRia.Services.Implementation {
+	public class SpreadsheetCommandConstructorTable : Dictionary<SpreadsheetCommandId, ConstructorInfo> {
+	}
+	public class SpreadsheetCommandFactoryService : ISpreadsheetCommandFactoryService {
+		readonly ISpreadsheetControl control;
+		SpreadsheetCommandConstructorTable constructorTable;
+		public SpreadsheetCommandFactoryService(ISpreadsheetControl control) {
+			this.control = control;
+		}
+		public SpreadsheetCommand CreateCommand(SpreadsheetCommandId id) {
+			if (constructorTable == null) {
+				constructorTable = new SpreadsheetCommandConstructorTable();
+				PopulateConstructorTable(constructorTable);
+			}
+			ConstructorInfo constructor;
+			if (constructorTable.TryGetValue(id, out constructor))
+				return (SpreadsheetCommand)constructor.Invoke(new object[] { control });
+			return new SpreadsheetCommand(control, id);
+		}
+		protected internal virtual void PopulateConstructorTable(SpreadsheetCommandConstructorTable table) {
+			AddCommandConstructor(table, SpreadsheetCommandId.FileNew, typeof(FileNewCommand));
+		}
+		protected void AddCommandConstructor(SpreadsheetCommandConstructorTable table, SpreadsheetCommandId id, Type commandType) {
+			ConstructorInfo constructor = GetConstructorInfo(commandType);
+			if (constructor != null)
+				table.Add(id, constructor);
+		}
+		protected internal virtual ConstructorInfo GetConstructorInfo(Type commandType) {
+			return commandType.GetConstructor(new Type[] { typeof(ISpreadsheetControl) });
+		}
+	}
+}
