@@ -33,4 +33,32 @@ namespace DevExpress.Export.Xl {
 		Justify,
 		Distributed
 	}
+	public enum XlPatternType {
+		None,
+		Solid,
+		MediumGray,
+		DarkGray,
+		LightGray,
+		DarkHorizontal,
+		DarkVertical,
+		DarkDown,
+		DarkUp,
+		DarkGrid,
+		DarkTrellis,
+		LightHorizontal,
+		LightVertical,
+		LightDown,
+		LightUp,
+		LightGrid,
+		LightTrellis,
+		Gray125,
+		Gray0625
+	}
+	public enum XlUnderlineType {
+		None,
+		Single,
+		Double,
+		SingleAccounting,
+		DoubleAccounting
+	}
 }

@@ -1,0 +1,267 @@
+/* Stand-in for the engine's cells: a position, a typed value, its display text and the cell's format
+   (number format, font, alignment, borders, fill). */
+using System;
+using System.Drawing;
+using System.Globalization;
+using DevExpress.Export.Xl;
+using DevExpress.Office.Drawing;
+using DevExpress.SyvoRia.Model.NumberFormatting;
+
+namespace DevExpress.SyvoRia.Model {
+	public struct CellPosition : IEquatable<CellPosition> {
+		readonly int column;
+		readonly int row;
+		public CellPosition(int column, int row) {
+			this.column = column;
+			this.row = row;
+		}
+		public int Column { get { return column; } }
+		public int Row { get { return row; } }
+		public bool Equals(CellPosition other) {
+			return column == other.column && row == other.row;
+		}
+		public override bool Equals(object obj) {
+			return obj is CellPosition && Equals((CellPosition)obj);
+		}
+		public override int GetHashCode() {
+			return (row << 14) ^ column;
+		}
+		public static string GetColumnName(int column) {
+			string name = string.Empty;
+			for (int index = column + 1; index > 0; index = (index - 1) / 26)
+				name = (char)('A' + (index - 1) % 26) + name;
+			return name;
+		}
+		public override string ToString() {
+			return GetColumnName(column) + (row + 1).ToString(CultureInfo.InvariantCulture);
+		}
+		public static bool TryParse(string reference, out CellPosition position) {
+			position = new CellPosition();
+			string text = reference.Replace("$", string.Empty).Trim().ToUpperInvariant();
+			int i = 0, column = 0, row = 0;
+			for (; i < text.Length && text[i] >= 'A' && text[i] <= 'Z'; i++)
+				column = column * 26 + (text[i] - 'A' + 1);
+			if (i == 0 || i == text.Length || i > 3)
+				return false;
+			for (int j = i; j < text.Length; j++) {
+				if (!char.IsDigit(text[j]))
+					return false;
+				row = row * 10 + (text[j] - '0');
+			}
+			if (row == 0)
+				return false;
+			position = new CellPosition(column - 1, row - 1);
+			return true;
+		}
+	}
+	public enum VariantValueType {
+		None,
+		Numeric,
+		Boolean,
+		InlineText
+	}
+	public struct VariantValue {
+		public static readonly VariantValue Empty = new VariantValue();
+		public VariantValue(double value) : this() {
+			Type = VariantValueType.Numeric;
+			NumericValue = value;
+		}
+		public VariantValue(bool value) : this() {
+			Type = VariantValueType.Boolean;
+			BooleanValue = value;
+		}
+		public VariantValue(string value) : this() {
+			Type = string.IsNullOrEmpty(value) ? VariantValueType.None : VariantValueType.InlineText;
+			InlineTextValue = value;
+		}
+		public VariantValueType Type { get; private set; }
+		public double NumericValue { get; private set; }
+		public bool BooleanValue { get; private set; }
+		public string InlineTextValue { get; private set; }
+		public bool IsEmpty { get { return Type == VariantValueType.None; } }
+		public static VariantValue FromText(string text, CultureInfo culture) {
+			double number;
+			bool boolean;
+			DateTime date;
+			if (string.IsNullOrEmpty(text))
+				return Empty;
+			if (double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, culture, out number))
+				return new VariantValue(number);
+			if (bool.TryParse(text, out boolean))
+				return new VariantValue(boolean);
+			if (DateTime.TryParse(text, culture, DateTimeStyles.None, out date))
+				return new VariantValue(date.ToOADate());
+			return new VariantValue(text);
+		}
+	}
+	public class NumberFormatInfo {
+		public NumberFormatInfo(string formatCode) {
+			FormatCode = formatCode;
+			InnerFormat = NumberFormat.Create(formatCode);
+		}
+		public string FormatCode { get; private set; }
+		public NumberFormat InnerFormat { get; private set; }
+	}
+	public class CellFont {
+		public CellFont() {
+			Name = "Calibri";
+			Size = 11;
+			Color = Color.Empty;
+		}
+		public string Name { get; set; }
+		public float Size { get; set; }
+		public bool Bold { get; set; }
+		public bool Italic { get; set; }
+		public bool StrikeThrough { get; set; }
+		public XlUnderlineType Underline { get; set; }
+		public Color Color { get; set; }
+		public FontInfo GetFontInfo() {
+			FontStyle style = (Bold ? FontStyle.Bold : 0) | (Italic ? FontStyle.Italic : 0) | (StrikeThrough ? FontStyle.Strikeout : 0) | (Underline != XlUnderlineType.None ? FontStyle.Underline : 0);
+			return new FontInfo() { Font = new Font(Name, Size, style, GraphicsUnit.Point) };
+		}
+		public CellFont Clone() {
+			return (CellFont)MemberwiseClone();
+		}
+	}
+	public class CellFill {
+		public CellFill() {
+			ForeColor = Color.Empty;
+			BackColor = Color.Empty;
+		}
+		public XlPatternType PatternType { get; set; }
+		public Color ForeColor { get; set; }
+		public Color BackColor { get; set; }
+		public CellFill Clone() {
+			return (CellFill)MemberwiseClone();
+		}
+	}
+	public class CellAlignment {
+		public XlHorizontalAlignment Horizontal { get; set; }
+		public XlVerticalAlignment Vertical { get; set; }
+		public bool WrapText { get; set; }
+		public int Indent { get; set; }
+		public CellAlignment Clone() {
+			return (CellAlignment)MemberwiseClone();
+		}
+	}
+	public class BorderLine {
+		public BorderLine() {
+			Color = Color.Empty;
+		}
+		public XlBorderLineStyle LineStyle { get; set; }
+		public Color Color { get; set; }
+	}
+	public class CellBorders {
+		public CellBorders() {
+			Left = new BorderLine();
+			Right = new BorderLine();
+			Top = new BorderLine();
+			Bottom = new BorderLine();
+		}
+		public BorderLine Left { get; private set; }
+		public BorderLine Right { get; private set; }
+		public BorderLine Top { get; private set; }
+		public BorderLine Bottom { get; private set; }
+	}
+	public class CellFormat {
+		public CellFormat() {
+			NumberFormatInfo = new NumberFormatInfo(NumberFormat.GeneralFormatCode);
+			Font = new CellFont();
+			Fill = new CellFill();
+			Alignment = new CellAlignment();
+			Borders = new CellBorders();
+			Locked = true;
+		}
+		public NumberFormatInfo NumberFormatInfo { get; set; }
+		public CellFont Font { get; private set; }
+		public CellFill Fill { get; private set; }
+		public CellAlignment Alignment { get; private set; }
+		public CellBorders Borders { get; private set; }
+		public bool Locked { get; set; }
+	}
+	public interface ICell {
+		CellPosition Position { get; }
+		VariantValue Value { get; }
+		string Text { get; }
+		CellFormat FormatInfo { get; }
+	}
+	public class Cell : ICell {
+		readonly Worksheet worksheet;
+		readonly CellPosition position;
+		readonly CellFormat formatInfo = new CellFormat();
+		VariantValue value;
+		public Cell(Worksheet worksheet, CellPosition position) {
+			this.worksheet = worksheet;
+			this.position = position;
+		}
+		public Worksheet Worksheet { get { return worksheet; } }
+		public CellPosition Position { get { return position; } }
+		public CellFormat FormatInfo { get { return formatInfo; } }
+		public VariantValue Value {
+			get { return value; }
+			set {
+				this.value = value;
+				worksheet.OnCellChanged(this);
+			}
+		}
+		public string Text { get { return formatInfo.NumberFormatInfo.InnerFormat.Format(value, worksheet.Workbook.Culture); } }
+		public void SetValueFromText(string text) {
+			Value = VariantValue.FromText(text, worksheet.Workbook.Culture);
+		}
+		public static Color GetBackgroundColor(CellFill fill) {
+			if (fill == null || fill.PatternType == XlPatternType.None)
+				return Color.Empty;
+			return fill.PatternType == XlPatternType.Solid ? fill.ForeColor : fill.BackColor;
+		}
+	}
+}
+namespace DevExpress.SyvoRia.Model.NumberFormatting {
+	public class NumberFormat {
+		public const string GeneralFormatCode = "General";
+		public const string ShortDateFormatCode = "m/d/yyyy";
+		public const string LongDateFormatCode = "[$-F800]dddd, mmmm dd, yyyy";
+		readonly string formatCode;
+		protected NumberFormat(string formatCode) {
+			this.formatCode = formatCode;
+		}
+		public string FormatCode { get { return formatCode; } }
+		public static NumberFormat Create(string formatCode) {
+			if (formatCode == ShortDateFormatCode)
+				return new ShortDateNumberFormat();
+			if (formatCode == LongDateFormatCode)
+				return new DateTimeSystemLongDateNumberFormat();
+			return new NumberFormat(formatCode);
+		}
+		public virtual string Format(VariantValue value, CultureInfo culture) {
+			switch (value.Type) {
+				case VariantValueType.Numeric:
+					if (formatCode == GeneralFormatCode)
+						return value.NumericValue.ToString("G10", culture);
+					return value.NumericValue.ToString(formatCode.Replace("\"", "'"), culture);
+				case VariantValueType.Boolean:
+					return value.BooleanValue ? "TRUE" : "FALSE";
+				case VariantValueType.InlineText:
+					return value.InlineTextValue;
+			}
+			return string.Empty;
+		}
+	}
+	public class ShortDateNumberFormat : NumberFormat {
+		public ShortDateNumberFormat() : base(ShortDateFormatCode) {
+		}
+		public override string Format(VariantValue value, CultureInfo culture) {
+			if (value.Type != VariantValueType.Numeric)
+				return base.Format(value, culture);
+			return DateTime.FromOADate(value.NumericValue).ToString(culture.DateTimeFormat.ShortDatePattern, culture);
+		}
+	}
+	public class DateTimeSystemLongDateNumberFormat : NumberFormat {
+		public DateTimeSystemLongDateNumberFormat() : base(LongDateFormatCode) {
+		}
+		public override string Format(VariantValue value, CultureInfo culture) {
+			if (value.Type != VariantValueType.Numeric)
+				return base.Format(value, culture);
+			return DateTime.FromOADate(value.NumericValue).ToString(culture.DateTimeFormat.LongDatePattern, culture);
+		}
+	}
+}

@@ -1,0 +1,251 @@
+/* Stand-in for the engine's pivot tables: the cache with its fields and calculated items, the table's
+   fields and data fields, and the model commands that add, change, move and remove calculated fields and items. */
+using System;
+using System.Collections.Generic;
+
+namespace DevExpress.SyvoRia.Model {
+	public interface IErrorHandler {
+		void HandleError(string message);
+	}
+	[Flags]
+	public enum PivotCacheGroupValuesBy {
+		None = 0,
+		Seconds = 1,
+		Minutes = 2,
+		Hours = 4,
+		Days = 8,
+		Months = 16,
+		Quarters = 32,
+		Years = 64
+	}
+	public class PivotCacheSharedItems {
+		public bool ContainsSemiMixedTypes { get; set; }
+	}
+	public interface IPivotCacheField {
+		string Name { get; }
+		string Formula { get; }
+		PivotCacheSharedItems SharedItems { get; }
+	}
+	public class PivotCacheField : IPivotCacheField {
+		readonly PivotCacheSharedItems sharedItems = new PivotCacheSharedItems();
+		public PivotCacheField(string name, string formula) {
+			Name = name;
+			Formula = formula;
+		}
+		public string Name { get; set; }
+		public string Formula { get; set; }
+		public bool IsCalculated { get { return !string.IsNullOrEmpty(Formula); } }
+		public PivotCacheSharedItems SharedItems { get { return sharedItems; } }
+	}
+	public class PivotCalculatedItem {
+		public PivotCalculatedItem(int fieldIndex, string name, string formula) {
+			FieldIndex = fieldIndex;
+			Name = name;
+			Formula = formula;
+		}
+		public int FieldIndex { get; private set; }
+		public string Name { get; private set; }
+		public string Formula { get; set; }
+	}
+	public class PivotCache {
+		readonly List<IPivotCacheField> cacheFields = new List<IPivotCacheField>();
+		readonly List<PivotCalculatedItem> calculatedItems = new List<PivotCalculatedItem>();
+		public IList<IPivotCacheField> CacheFields { get { return cacheFields; } }
+		public IList<PivotCalculatedItem> CalculatedItems { get { return calculatedItems; } }
+	}
+	public class PivotField {
+		public PivotField(int cacheIndex) {
+			CacheIndex = cacheIndex;
+		}
+		public int CacheIndex { get; private set; }
+	}
+	public class PivotDataField {
+		public PivotDataField(int fieldIndex) {
+			FieldIndex = fieldIndex;
+		}
+		public int FieldIndex { get; private set; }
+	}
+	public class PivotTable : TableBase {
+		readonly PivotCache cache;
+		readonly List<PivotField> fields = new List<PivotField>();
+		readonly List<PivotDataField> dataFields = new List<PivotDataField>();
+		public PivotTable(string name, CellRange range, PivotCache cache)
+			: base(name, range) {
+			this.cache = cache;
+			for (int i = 0; i < cache.CacheFields.Count; i++)
+				fields.Add(new PivotField(i));
+		}
+		public PivotCache Cache { get { return cache; } }
+		public IList<PivotField> Fields { get { return fields; } }
+		public IList<PivotDataField> DataFields { get { return dataFields; } }
+		public string StyleName { get; set; }
+		public IErrorHandler TransactionErrorHandler { get; private set; }
+		public void BeginTransaction(IErrorHandler errorHandler) {
+			TransactionErrorHandler = errorHandler;
+		}
+		public void AddDataField(int fieldIndex, IErrorHandler errorHandler) {
+			if (fieldIndex < 0 || fieldIndex >= fields.Count) {
+				errorHandler.HandleError("The field does not exist.");
+				return;
+			}
+			dataFields.Add(new PivotDataField(fieldIndex));
+		}
+	}
+	public abstract class PivotModelCommand {
+		readonly IErrorHandler errorHandler;
+		protected PivotModelCommand(IErrorHandler errorHandler) {
+			this.errorHandler = errorHandler;
+		}
+		public bool Execute() {
+			string error = Validate();
+			if (error != null) {
+				if (errorHandler != null)
+					errorHandler.HandleError(error);
+				return false;
+			}
+			ExecuteCore();
+			return true;
+		}
+		protected abstract string Validate();
+		protected abstract void ExecuteCore();
+		protected static string ValidateFormula(string formula) {
+			return string.IsNullOrWhiteSpace(formula) || formula.Trim() == "=" ? "The formula is empty." : null;
+		}
+		protected static string ValidateIndex(int index, int count) {
+			return index < 0 || index >= count ? "The item does not exist." : null;
+		}
+	}
+	public class PivotAddCalculatedFieldCommand : PivotModelCommand {
+		readonly PivotTable pivotTable;
+		readonly string name;
+		readonly string formula;
+		public PivotAddCalculatedFieldCommand(PivotTable pivotTable, string name, string formula, IErrorHandler errorHandler)
+			: base(errorHandler) {
+			this.pivotTable = pivotTable;
+			this.name = name;
+			this.formula = formula;
+		}
+		protected override string Validate() {
+			if (string.IsNullOrWhiteSpace(name))
+				return "The field name is empty.";
+			foreach (IPivotCacheField field in pivotTable.Cache.CacheFields)
+				if (string.Equals(field.Name, name, StringComparison.OrdinalIgnoreCase))
+					return "A field with this name already exists.";
+			return ValidateFormula(formula);
+		}
+		protected override void ExecuteCore() {
+			pivotTable.Cache.CacheFields.Add(new PivotCacheField(name, formula));
+			pivotTable.Fields.Add(new PivotField(pivotTable.Cache.CacheFields.Count - 1));
+		}
+	}
+	public class PivotUpdateCalculatedFieldExpressionCommand : PivotModelCommand {
+		readonly PivotTable pivotTable;
+		readonly int fieldIndex;
+		readonly string formula;
+		public PivotUpdateCalculatedFieldExpressionCommand(PivotTable pivotTable, int fieldIndex, string formula, IErrorHandler errorHandler)
+			: base(errorHandler) {
+			this.pivotTable = pivotTable;
+			this.fieldIndex = fieldIndex;
+			this.formula = formula;
+		}
+		protected override string Validate() {
+			return ValidateIndex(fieldIndex, pivotTable.Cache.CacheFields.Count) ?? ValidateFormula(formula);
+		}
+		protected override void ExecuteCore() {
+			((PivotCacheField)pivotTable.Cache.CacheFields[fieldIndex]).Formula = formula;
+		}
+	}
+	public class PivotRemoveCalculatedFieldCommand : PivotModelCommand {
+		readonly PivotCache cache;
+		readonly int fieldIndex;
+		public PivotRemoveCalculatedFieldCommand(PivotCache cache, int fieldIndex, IErrorHandler errorHandler)
+			: base(errorHandler) {
+			this.cache = cache;
+			this.fieldIndex = fieldIndex;
+		}
+		protected override string Validate() {
+			return ValidateIndex(fieldIndex, cache.CacheFields.Count);
+		}
+		protected override void ExecuteCore() {
+			cache.CacheFields.RemoveAt(fieldIndex);
+		}
+	}
+	public class PivotAddCalculatedItemCommand : PivotModelCommand {
+		readonly PivotTable pivotTable;
+		readonly int fieldIndex;
+		readonly string formula;
+		public PivotAddCalculatedItemCommand(PivotTable pivotTable, int fieldIndex, string formula, IErrorHandler errorHandler)
+			: base(errorHandler) {
+			this.pivotTable = pivotTable;
+			this.fieldIndex = fieldIndex;
+			this.formula = formula;
+		}
+		protected override string Validate() {
+			return ValidateIndex(fieldIndex, pivotTable.Cache.CacheFields.Count) ?? ValidateFormula(formula);
+		}
+		protected override void ExecuteCore() {
+			IList<PivotCalculatedItem> items = pivotTable.Cache.CalculatedItems;
+			items.Add(new PivotCalculatedItem(fieldIndex, "Formula" + (items.Count + 1), formula));
+		}
+	}
+	public class PivotUpdateCalculatedItemCommand : PivotModelCommand {
+		readonly PivotTable pivotTable;
+		readonly int itemIndex;
+		readonly string formula;
+		public PivotUpdateCalculatedItemCommand(PivotTable pivotTable, int itemIndex, string formula, IErrorHandler errorHandler)
+			: base(errorHandler) {
+			this.pivotTable = pivotTable;
+			this.itemIndex = itemIndex;
+			this.formula = formula;
+		}
+		protected override string Validate() {
+			return ValidateIndex(itemIndex, pivotTable.Cache.CalculatedItems.Count) ?? ValidateFormula(formula);
+		}
+		protected override void ExecuteCore() {
+			pivotTable.Cache.CalculatedItems[itemIndex].Formula = formula;
+		}
+	}
+	public class PivotRemoveCalculatedItemCommand : PivotModelCommand {
+		readonly PivotCache cache;
+		readonly int itemIndex;
+		public PivotRemoveCalculatedItemCommand(PivotCache cache, int itemIndex, IErrorHandler errorHandler)
+			: base(errorHandler) {
+			this.cache = cache;
+			this.itemIndex = itemIndex;
+		}
+		protected override string Validate() {
+			return ValidateIndex(itemIndex, cache.CalculatedItems.Count);
+		}
+		protected override void ExecuteCore() {
+			cache.CalculatedItems.RemoveAt(itemIndex);
+		}
+	}
+	public class PivotMoveCalculatedItemCommand : PivotModelCommand {
+		readonly PivotCache cache;
+		readonly int itemIndex;
+		readonly int offset;
+		public PivotMoveCalculatedItemCommand(PivotCache cache, int itemIndex, int offset, IErrorHandler errorHandler)
+			: base(errorHandler) {
+			this.cache = cache;
+			this.itemIndex = itemIndex;
+			this.offset = offset;
+		}
+		protected override string Validate() {
+			return ValidateIndex(itemIndex, cache.CalculatedItems.Count) ?? ValidateIndex(itemIndex + offset, cache.CalculatedItems.Count);
+		}
+		protected override void ExecuteCore() {
+			PivotCalculatedItem item = cache.CalculatedItems[itemIndex];
+			cache.CalculatedItems.RemoveAt(itemIndex);
+			cache.CalculatedItems.Insert(itemIndex + offset, item);
+		}
+	}
+}
+namespace DevExpress.SyvoRia.Commands {
+	public class PivotTableNumberFormatCommand : SpreadsheetCommand {
+		public PivotTableNumberFormatCommand(ISpreadsheetControl control, int numberFormatIndex)
+			: base(control, SpreadsheetCommandId.FormatCellsNumber) {
+			NumberFormatIndex = numberFormatIndex;
+		}
+		public int NumberFormatIndex { get; set; }
+	}
+}
