@@ -6,6 +6,8 @@ using System.Drawing;
 using System.Globalization;
 using DevExpress.Office;
 using DevExpress.Office.DrawingML;
+using DevExpress.Office.History;
+using DevExpress.Office.Layout;
 using DevExpress.Office.Model;
 using DevExpress.Spreadsheet;
 
@@ -20,26 +22,6 @@ namespace DevExpress.SyvoRia.Model {
 			Cell = cell;
 		}
 		public Cell Cell { get; private set; }
-	}
-	public class DocumentHistory {
-		int disabledCount;
-		public bool IsEnabled { get { return disabledCount == 0; } }
-		public void DisableHistory() {
-			disabledCount++;
-		}
-		public void EnableHistory() {
-			if (disabledCount > 0)
-				disabledCount--;
-		}
-	}
-	public class DocumentLayoutUnitConverter {
-		public const float LayoutUnitsPerInch = 300f;
-		public Rectangle LayoutUnitsToPixels(Rectangle bounds, float dpiX, float dpiY) {
-			return Rectangle.FromLTRB(ToPixels(bounds.Left, dpiX), ToPixels(bounds.Top, dpiY), ToPixels(bounds.Right, dpiX), ToPixels(bounds.Bottom, dpiY));
-		}
-		static int ToPixels(int value, float dpi) {
-			return (int)Math.Round(value * dpi / LayoutUnitsPerInch);
-		}
 	}
 	public partial class DocumentModel : DocumentModelBase<DocumentFormat>, IDocumentModel {
 		readonly WorksheetCollection sheets = new WorksheetCollection();
@@ -162,6 +144,30 @@ namespace DevExpress.SyvoRia.Model {
 			IsSetContentMode = false;
 		}
 		#endregion
+	}
+}
+namespace DevExpress.Office.History {
+	public class DocumentHistory {
+		int disabledCount;
+		public bool IsEnabled { get { return disabledCount == 0; } }
+		public void DisableHistory() {
+			disabledCount++;
+		}
+		public void EnableHistory() {
+			if (disabledCount > 0)
+				disabledCount--;
+		}
+	}
+}
+namespace DevExpress.Office.Layout {
+	public class DocumentLayoutUnitConverter {
+		public const float LayoutUnitsPerInch = 300f;
+		public Rectangle LayoutUnitsToPixels(Rectangle bounds, float dpiX, float dpiY) {
+			return Rectangle.FromLTRB(ToPixels(bounds.Left, dpiX), ToPixels(bounds.Top, dpiY), ToPixels(bounds.Right, dpiX), ToPixels(bounds.Bottom, dpiY));
+		}
+		static int ToPixels(int value, float dpi) {
+			return (int)Math.Round(value * dpi / LayoutUnitsPerInch);
+		}
 	}
 }
 namespace DevExpress.Office {
