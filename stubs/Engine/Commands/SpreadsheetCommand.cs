@@ -53,3 +53,8 @@ namespace DevExpress.SyvoRia.Commands {
 		}
 	}
 }
+namespace DevExpress.SyvoRia {
+	public partial interface ISpreadsheetControl {
+		DevExpress.SyvoRia.Commands.SpreadsheetCommand CreateCommand(DevExpress.SyvoRia.Commands.SpreadsheetCommandId id);
+	}
+}

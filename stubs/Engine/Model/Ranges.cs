@@ -4,6 +4,16 @@ using System.Collections.Generic;
 using System.Text;
 
 namespace DevExpress.SyvoRia.Model {
+	public enum PositionType {
+		Absolute,
+		Relative,
+		Area,
+		Formula,
+		Left,
+		OnWorksheet,
+		Start,
+		Tail
+	}
 	public abstract class CellRangeBase {
 		readonly Worksheet worksheet;
 		protected CellRangeBase(Worksheet worksheet) {
