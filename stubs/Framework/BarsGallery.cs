@@ -148,7 +148,7 @@ namespace DevExpress.Garsator.Bars {
 			Groups.Clear();
 			if (GroupsSource != null)
 				foreach (object source in GroupsSource)
-					Groups.Add(new GalleryItemGroup { DataContext = source, Caption = source });
+					Groups.Add(new GalleryItemGroup { DataContext = source });
 		}
 		internal void OnItemClick(GalleryItem item) {
 			if (ItemCheckMode != GalleryItemCheckMode.None)

@@ -60,7 +60,7 @@ namespace DevExpress.Garsator.Core {
 			ApplyDialogButtonProperty();
 		}
 		Button AddButton(string caption, bool? dialogResult, MessageBoxResult messageBoxResult) {
-			Button button = new Button { Content = caption, MinWidth = 75, Margin = new Thickness(6, 0, 0, 0) };
+			Button button = new Button { Content = caption, MinWidth = 75, Margin = new Thickness(6, 0, 0, 0), IsDefault = dialogResult == true, IsCancel = dialogResult == false };
 			button.Click += (sender, e) => {
 				closingByButton = true;
 				try {

@@ -10,6 +10,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
+using DevExpress.Garsator.Core.Native;
 using DevExpress.Garsator.Editors.Helpers;
 using DevExpress.Garsator.Editors.Settings;
 
@@ -137,8 +138,11 @@ namespace DevExpress.Garsator.Editors {
 		}
 		protected override void OnGotKeyboardFocus(KeyboardFocusChangedEventArgs e) {
 			base.OnGotKeyboardFocus(e);
-			if (e.NewFocus == this)
-				MoveFocus(new TraversalRequest(FocusNavigationDirection.First));
+			if (e.NewFocus != this || EditCore == null)
+				return;
+			UIElement target = VisualTreeEnumerator.Enumerate(EditCore).OfType<UIElement>().FirstOrDefault(x => x.Focusable && x.IsVisible);
+			if (target != null)
+				target.Focus();
 		}
 		protected override int VisualChildrenCount { get { return 1; } }
 		protected override Visual GetVisualChild(int index) {
@@ -159,6 +163,7 @@ namespace DevExpress.Garsator.Editors {
 			textBox.LostFocus += (sender, e) => {
 				if (EditValuePostMode == PostMode.Delayed)
 					PostText();
+				UpdateText();
 			};
 			return textBox;
 		}
@@ -279,9 +284,9 @@ namespace DevExpress.Garsator.Editors {
 			}
 		}
 		protected override void AddButtons(ButtonsControl buttons) {
-			RepeatButton up = new RepeatButton { Name = "PART_SpinUpButton", Content = "\u25B4" };
+			RepeatButton up = new RepeatButton { Name = "PART_SpinUpButton", Content = "\u25B4", Focusable = false };
 			up.Click += (sender, e) => Spin(1);
-			RepeatButton down = new RepeatButton { Name = "PART_SpinDownButton", Content = "\u25BE" };
+			RepeatButton down = new RepeatButton { Name = "PART_SpinDownButton", Content = "\u25BE", Focusable = false };
 			down.Click += (sender, e) => Spin(-1);
 			buttons.Items.Add(up);
 			buttons.Items.Add(down);

@@ -5,14 +5,11 @@ using System.Windows;
 namespace DevExpress.Garsator.Printing {
 	public static class PrintHelper {
 		public static void ShowPrintPreviewDialog(Window owner, object source) {
-			ShowPreview(owner, source, "Print Preview");
+			Window preview = new Window { Owner = owner, Title = "Print Preview", Content = source, WindowStartupLocation = WindowStartupLocation.CenterOwner };
+			preview.ShowDialog();
 		}
 		public static void ShowRibbonPrintPreviewDialog(Window owner, object source) {
-			ShowPreview(owner, source, "Print Preview");
-		}
-		static void ShowPreview(Window owner, object source, string title) {
-			Window preview = new Window { Owner = owner, Title = title, Content = source, WindowStartupLocation = WindowStartupLocation.CenterOwner };
-			preview.ShowDialog();
+			ShowPrintPreviewDialog(owner, source);
 		}
 	}
 }

@@ -41,7 +41,7 @@ namespace DevExpress.Garsator.Ribbon {
 			set { SetValue(GalleryProperty, value); }
 		}
 		protected override UIElement CreatePopupContent() {
-			return new GalleryControl { Gallery = Gallery, MaxHeight = 400 };
+			return new GalleryControl { Gallery = Gallery };
 		}
 	}
 }
