@@ -13,10 +13,9 @@ using DevExpress.Spreadsheet;
 using DevExpress.Office.Localization;
 using DevExpress.Garsator.Spreadsheet.UI;
 using DevExpress.Garsator.Spreadsheet.Localization;
-using DevExpress.Garsator.Spreadsheet.Commands;
 using DevExpress.SyvoRia.Commands;
 using DevExpress.Garsator.Spreadsheet.Themes;
-using ME = DevExpress.Garsator.Spreadsheet.Themes.Native.SpreadsheetThemeKeysExtension;
+using ME = DevExpress.Garsator.Spreadsheet.Themes.SpreadsheetThemeKeyExtension;
 
 namespace DevExpress.Garsator.Spreadsheet {
 	public partial class CommandProvider : ViewModelBase, IDisposable {

@@ -3,8 +3,6 @@ using DevExpress.Utils;
 using DevExpress.SyvoRia.Model;
 using DevExpress.Garsator.Bars.Internal;
 using DevExpress.Garsator.Ribbon;
-using DevExpress.Garsator.Spreadsheet.Commands;
-using DevExpress.Garsator.Spreadsheet.Dialogs;
 using DevExpress.Garsator.Spreadsheet.Internal;
 using System;
 using DevExpress.Mvvm;

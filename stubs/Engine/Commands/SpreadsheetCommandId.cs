@@ -567,6 +567,17 @@ namespace DevExpress.SyvoRia.Commands {
 		public static readonly SpreadsheetCommandId ViewZoom100Percent = new SpreadsheetCommandId(542);
 		public static readonly SpreadsheetCommandId ViewZoomIn = new SpreadsheetCommandId(543);
 		public static readonly SpreadsheetCommandId ViewZoomOut = new SpreadsheetCommandId(544);
+		public static readonly SpreadsheetCommandId FormatNumberGeneral = new SpreadsheetCommandId(545);
+		public static readonly SpreadsheetCommandId FormatNumberDecimal = new SpreadsheetCommandId(546);
+		public static readonly SpreadsheetCommandId FormatNumberAccountingCurrency = new SpreadsheetCommandId(547);
+		public static readonly SpreadsheetCommandId FormatNumberAccountingRegular = new SpreadsheetCommandId(548);
+		public static readonly SpreadsheetCommandId FormatNumberShortDate = new SpreadsheetCommandId(549);
+		public static readonly SpreadsheetCommandId FormatNumberLongDate = new SpreadsheetCommandId(550);
+		public static readonly SpreadsheetCommandId FormatNumberTime = new SpreadsheetCommandId(551);
+		public static readonly SpreadsheetCommandId FormatNumberPercentage = new SpreadsheetCommandId(552);
+		public static readonly SpreadsheetCommandId FormatNumberFraction = new SpreadsheetCommandId(553);
+		public static readonly SpreadsheetCommandId FormatNumberScientific = new SpreadsheetCommandId(554);
+		public static readonly SpreadsheetCommandId FormatNumberText = new SpreadsheetCommandId(555);
 	}
 	static class SpreadsheetCommandIdNames {
 		static System.Collections.Generic.Dictionary<SpreadsheetCommandId, string> names;

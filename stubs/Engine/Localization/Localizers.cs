@@ -26,17 +26,6 @@ namespace DevExpress.Utils.Localization {
 			return strings.TryGetValue(id, out text) ? text : id.ToString();
 		}
 	}
-	public abstract class StringIdConverter<T> : TypeConverter where T : struct {
-		protected abstract XtraLocalizer<T> Localizer { get; }
-		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType) {
-			return destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
-		}
-		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType) {
-			if (value is T && destinationType == typeof(string))
-				return Localizer.GetLocalizedString((T)value);
-			return base.ConvertTo(context, culture, value, destinationType);
-		}
-	}
 }
 namespace DevExpress.SyvoRia.Localization {
 	public enum SyvoRiaStringId {

@@ -1,0 +1,7 @@
+/* The example application. */
+using System.Windows;
+
+namespace SpreadsheetExample {
+	public partial class App : Application {
+	}
+}

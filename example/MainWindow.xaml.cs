@@ -1,0 +1,10 @@
+/* The example's main window: one spreadsheet control with the ribbon. */
+using System.Windows;
+
+namespace SpreadsheetExample {
+	public partial class MainWindow : Window {
+		public MainWindow() {
+			InitializeComponent();
+		}
+	}
+}
