@@ -7,6 +7,7 @@ using System.Windows.Controls;
 using DevExpress.Garsator.Core.Native;
 using DevExpress.Garsator.Editors;
 using DevExpress.Garsator.Spreadsheet.Automation;
+using DevExpress.Garsator.Spreadsheet.Localization;
 
 namespace DevExpress.Garsator.Spreadsheet.Forms {
 	public partial class FormatPictureControl : UserControl {

@@ -9,6 +9,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
     using DevExpress.Garsator.Core.Native;
     using DevExpress.Garsator.Editors;
     using DevExpress.Garsator.Spreadsheet.Automation;
+    using DevExpress.Garsator.Spreadsheet.Localization;
 
     public class SpreadsheetSpinEdit : SpinEdit {
         public static readonly DependencyProperty UseDisplayValueForAutomationProperty;
