@@ -17,11 +17,15 @@ using DevExpress.SyvoRia.Model;
 using DevExpress.SyvoRia.Services;
 using DevExpress.Utils.Commands;
 
+[assembly: ThemeInfo(ResourceDictionaryLocation.None, ResourceDictionaryLocation.SourceAssembly)]
 namespace DevExpress.Garsator.Spreadsheet {
 	public partial class SpreadsheetControl : Control, ISpreadsheetControl, ICommandAwareControl<SpreadsheetCommandId> {
 		public static readonly DependencyProperty CommandBarStyleProperty = DependencyProperty.Register("CommandBarStyle", typeof(CommandBarStyle), typeof(SpreadsheetControl), new FrameworkPropertyMetadata(CommandBarStyle.Empty));
 		readonly InnerSpreadsheetControl innerControl;
 		readonly CommandProvider commandProvider;
+		static SpreadsheetControl() {
+			DefaultStyleKeyProperty.OverrideMetadata(typeof(SpreadsheetControl), new FrameworkPropertyMetadata(typeof(SpreadsheetControl)));
+		}
 		public SpreadsheetControl() {
 			Focusable = true;
 			innerControl = new InnerSpreadsheetControl(this);
