@@ -24,19 +24,9 @@ namespace DevExpress.Utils.Commands {
 	public abstract class Command {
 		public abstract string MenuCaption { get; }
 		public abstract string Description { get; }
-		public virtual Image Image { get { return CreateGlyph(16); } }
-		public virtual Image LargeImage { get { return CreateGlyph(32); } }
-		protected internal string GlyphText { get { return string.IsNullOrEmpty(MenuCaption) ? "?" : MenuCaption.Substring(0, 1); } }
-		Image CreateGlyph(int size) {
-			Bitmap bitmap = new Bitmap(size, size);
-			using (Graphics graphics = Graphics.FromImage(bitmap))
-			using (Font font = new Font(FontFamily.GenericSansSerif, size * 0.6f, GraphicsUnit.Pixel)) {
-				graphics.DrawRectangle(Pens.SteelBlue, 0, 0, size - 1, size - 1);
-				StringFormat format = new StringFormat() { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
-				graphics.DrawString(GlyphText, font, Brushes.SteelBlue, new RectangleF(0, 0, size, size), format);
-			}
-			return bitmap;
-		}
+		// The command images are missing art: blank placeholders of their size.
+		public virtual Image Image { get { return new Bitmap(16, 16); } }
+		public virtual Image LargeImage { get { return new Bitmap(32, 32); } }
 		public virtual bool CanExecute() {
 			ICommandUIState state = CreateDefaultCommandUIState();
 			UpdateUIState(state);

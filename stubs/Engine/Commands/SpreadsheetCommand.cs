@@ -16,11 +16,7 @@ namespace DevExpress.SyvoRia.Commands {
 		public override string MenuCaption { get { return SplitWords(id.ToString()); } }
 		public override string Description { get { return MenuCaption + "."; } }
 		public DevExpress.Utils.Svg.SvgImage SvgImage {
-			get {
-				string markup = "<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"16\" height=\"16\"><rect x=\"0.5\" y=\"0.5\" width=\"15\" height=\"15\" fill=\"none\" stroke=\"#4682B4\"/>"
-					+ "<text x=\"8\" y=\"12\" font-size=\"10\" text-anchor=\"middle\" fill=\"#4682B4\">" + System.Security.SecurityElement.Escape(GlyphText) + "</text></svg>";
-				return new DevExpress.Utils.Svg.SvgImage(16, 16, markup);
-			}
+			get { return new DevExpress.Utils.Svg.SvgImage(16, 16, "<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"16\" height=\"16\"/>"); }
 		}
 		public override void UpdateUIState(ICommandUIState state) {
 			state.Enabled = control.InnerControl.DocumentModel != null;

@@ -111,134 +111,17 @@ namespace DevExpress.SyvoRia.Model {
 			return result.ToString();
 		}
 	}
+	// The icons are missing art: each is a blank placeholder of the icon size.
 	public static class ConditionalFormattingIconSet {
 		const int size = 16;
-		static readonly Color green = Color.FromArgb(0, 176, 80), yellow = Color.FromArgb(255, 192, 0), red = Color.FromArgb(192, 0, 0), gray = Color.FromArgb(128, 128, 128);
 		public static Image GetImage(IconSetType iconSet, int iconIndex) {
-			return GetImage(ConditionalFormattingIconsAllRulesInfo.GetIcon(iconSet, iconIndex));
-		}
-		static Image GetImage(IconsAllRules icon) {
-			Bitmap bitmap = new Bitmap(size, size);
-			using (Graphics graphics = Graphics.FromImage(bitmap)) {
-				graphics.SmoothingMode = SmoothingMode.AntiAlias;
-				Draw(graphics, icon);
-			}
-			return bitmap;
-		}
-		static void Draw(Graphics g, IconsAllRules icon) {
-			string name = icon.ToString();
-			Color color = name.StartsWith("Green") ? green : name.StartsWith("Yellow") ? yellow : name.StartsWith("Red") ? red : name.StartsWith("Pink") ? Color.FromArgb(255, 150, 150) : name.StartsWith("Black") ? Color.Black : gray;
-			switch (icon) {
-				case IconsAllRules.NoIcon:
-					return;
-				case IconsAllRules.GreenUpArrow: case IconsAllRules.GrayUpArrow: DrawArrow(g, color, 90); return;
-				case IconsAllRules.YellowSideArrow: case IconsAllRules.GraySideArrow: DrawArrow(g, color, 0); return;
-				case IconsAllRules.RedDownArrow: case IconsAllRules.GrayDownArrow: DrawArrow(g, color, -90); return;
-				case IconsAllRules.YellowUpInclineArrow: case IconsAllRules.GrayUpInclineArrow: DrawArrow(g, color, 45); return;
-				case IconsAllRules.YellowDownInclineArrow: case IconsAllRules.GrayDownInclineArrow: DrawArrow(g, color, -45); return;
-				case IconsAllRules.GreenFlag: case IconsAllRules.YellowFlag: case IconsAllRules.RedFlag:
-					g.DrawLine(Pens.Black, 3, 1, 3, 15);
-					g.FillPolygon(new SolidBrush(color), new[] { new Point(4, 1), new Point(14, 5), new Point(4, 9) });
-					return;
-				case IconsAllRules.GreenTrafficLight: case IconsAllRules.YellowTrafficLight: case IconsAllRules.RedTrafficLight:
-					g.FillEllipse(Brushes.Black, 0, 0, 15, 15);
-					g.FillEllipse(new SolidBrush(color), 3, 3, 9, 9);
-					return;
-				case IconsAllRules.YellowTriangle: case IconsAllRules.GreenUpTriangle:
-					g.FillPolygon(new SolidBrush(color), new[] { new Point(8, 2), new Point(15, 14), new Point(1, 14) });
-					return;
-				case IconsAllRules.RedDownTriangle:
-					g.FillPolygon(new SolidBrush(color), new[] { new Point(1, 2), new Point(15, 2), new Point(8, 14) });
-					return;
-				case IconsAllRules.RedDiamond:
-					g.FillPolygon(new SolidBrush(color), new[] { new Point(8, 1), new Point(15, 8), new Point(8, 15), new Point(1, 8) });
-					return;
-				case IconsAllRules.YellowDash:
-					g.FillRectangle(new SolidBrush(color), 2, 6, 12, 4);
-					return;
-				case IconsAllRules.GreenCheckSymbol: case IconsAllRules.YellowExclamationSymbol: case IconsAllRules.RedCrossSymbol:
-					g.FillEllipse(new SolidBrush(color), 0, 0, 15, 15);
-					DrawSymbol(g, Color.White, icon);
-					return;
-				case IconsAllRules.GreenCheck: case IconsAllRules.YellowExclamation: case IconsAllRules.RedCross:
-					DrawSymbol(g, color, icon);
-					return;
-				case IconsAllRules.GoldStar: case IconsAllRules.HalfGoldStar: case IconsAllRules.SilverStar:
-					DrawStar(g, icon == IconsAllRules.SilverStar ? 0 : icon == IconsAllRules.HalfGoldStar ? 8 : 16);
-					return;
-				case IconsAllRules.WhiteCircle: case IconsAllRules.CircleWithOneWhiteQuarter: case IconsAllRules.CircleWithTwoWhiteQuarters: case IconsAllRules.CircleWithThreeWhiteQuarters:
-					int white = icon == IconsAllRules.WhiteCircle ? 4 : icon == IconsAllRules.CircleWithThreeWhiteQuarters ? 3 : icon == IconsAllRules.CircleWithTwoWhiteQuarters ? 2 : 1;
-					g.FillEllipse(Brushes.Black, 1, 1, 14, 14);
-					g.FillPie(Brushes.White, 1, 1, 14, 14, -90 - 90 * white, 90 * white);
-					g.DrawEllipse(Pens.Black, 1, 1, 14, 14);
-					return;
-			}
-			if (name.StartsWith("SignalMeter")) {
-				int filled = Array.IndexOf(new[] { "No", "One", "Two", "Three", "Four" }, name.Substring(15, name.IndexOf("Filled") - 15));
-				for (int i = 0; i < 4; i++)
-					g.FillRectangle(i < filled ? Brushes.RoyalBlue : Brushes.LightGray, 1 + i * 4, 12 - i * 3, 3, 3 + i * 3);
-			}
-			else if (name.EndsWith("Boxes") || name.EndsWith("Box")) {
-				int filled = Array.IndexOf(new[] { "Zero", "One", "Two", "Three", "Four" }, name.Substring(0, name.IndexOf("Filled")));
-				for (int i = 0; i < 4; i++)
-					g.FillRectangle(i < filled ? Brushes.DimGray : Brushes.Gainsboro, 1 + (i % 2) * 7, 1 + (i / 2) * 7, 6, 6);
-			}
-			else
-				g.FillEllipse(new SolidBrush(color), 1, 1, 14, 14);
-		}
-		static void DrawArrow(Graphics g, Color color, float angle) {
-			GraphicsState state = g.Save();
-			g.TranslateTransform(8, 8);
-			g.RotateTransform(-angle);
-			g.FillPolygon(new SolidBrush(color), new[] { new PointF(-7, -2), new PointF(0, -2), new PointF(0, -6), new PointF(7, 0), new PointF(0, 6), new PointF(0, 2), new PointF(-7, 2) });
-			g.Restore(state);
-		}
-		static void DrawSymbol(Graphics g, Color color, IconsAllRules icon) {
-			using (Pen pen = new Pen(color, 2.5f)) {
-				string name = icon.ToString();
-				if (name.Contains("Check"))
-					g.DrawLines(pen, new[] { new Point(4, 8), new Point(7, 11), new Point(12, 4) });
-				else if (name.Contains("Exclamation")) {
-					g.DrawLine(pen, 8, 3, 8, 9);
-					g.DrawLine(pen, 8, 11, 8, 13);
-				}
-				else {
-					g.DrawLine(pen, 4, 4, 11, 11);
-					g.DrawLine(pen, 11, 4, 4, 11);
-				}
-			}
-		}
-		static void DrawStar(Graphics g, int goldWidth) {
-			PointF[] points = new PointF[10];
-			for (int i = 0; i < 10; i++) {
-				double radius = i % 2 == 0 ? 7.5 : 3;
-				double angle = Math.PI * (i * 36 - 90) / 180;
-				points[i] = new PointF((float)(8 + radius * Math.Cos(angle)), (float)(8 + radius * Math.Sin(angle)));
-			}
-			g.FillPolygon(Brushes.Silver, points);
-			GraphicsState state = g.Save();
-			g.SetClip(new Rectangle(0, 0, goldWidth, size));
-			g.FillPolygon(Brushes.Gold, points);
-			g.Restore(state);
+			return new Bitmap(size, size);
 		}
 	}
 	public static class DocumentCustomPropertyImages {
 		public static bool IsSvgAllowed { get; set; }
 		public static Image GetImage(bool error) {
-			Bitmap bitmap = new Bitmap(16, 16);
-			using (Graphics g = Graphics.FromImage(bitmap)) {
-				g.SmoothingMode = SmoothingMode.AntiAlias;
-				if (error) {
-					g.FillEllipse(Brushes.Firebrick, 1, 1, 14, 14);
-					g.DrawLine(new Pen(Color.White, 2), 5, 5, 11, 11);
-					g.DrawLine(new Pen(Color.White, 2), 11, 5, 5, 11);
-				}
-				else {
-					g.DrawEllipse(new Pen(Color.SteelBlue, 2), 1, 5, 8, 6);
-					g.DrawEllipse(new Pen(Color.SteelBlue, 2), 7, 5, 8, 6);
-				}
-			}
-			return bitmap;
+			return new Bitmap(16, 16);
 		}
 	}
 }
