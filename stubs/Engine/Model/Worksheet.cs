@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
 namespace DevExpress.SyvoRia.Model {
-	public abstract class InternalSheetBase {
+	public abstract partial class InternalSheetBase {
 		readonly DocumentModel workbook;
 		readonly List<DrawingObject> drawingObjects = new List<DrawingObject>();
 		string name;
@@ -30,7 +30,7 @@ namespace DevExpress.SyvoRia.Model {
 		}
 		protected override SheetViewSelectionBase SelectionCore { get { return selection; } }
 	}
-	public class Worksheet : InternalSheetBase {
+	public partial class Worksheet : InternalSheetBase {
 		public const double DefaultColumnWidthInPixels = 64;
 		public const double DefaultRowHeightInPixels = 20;
 		readonly Dictionary<CellPosition, Cell> cells = new Dictionary<CellPosition, Cell>();

@@ -31,6 +31,45 @@ namespace DevExpress.SyvoRia.Services.Implementation {
 		}
 		protected internal virtual void PopulateConstructorTable(SpreadsheetCommandConstructorTable table) {
 			AddCommandConstructor(table, SpreadsheetCommandId.FileNew, typeof(FileNewCommand));
+			// sheet, row, column, name, function, document, protection, page setup and hyperlink dialogs
+			AddCommandConstructor(table, SpreadsheetCommandId.FormatColumnWidth, typeof(FormatColumnWidthCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.FormatRowHeight, typeof(FormatRowHeightCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.FormatDefaultColumnWidth, typeof(FormatDefaultColumnWidthCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.RenameSheet, typeof(RenameSheetCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.InsertSheet, typeof(InsertSheetCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.MoveOrCopySheet, typeof(MoveOrCopySheetCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.HideSheet, typeof(HideSheetCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.UnhideSheet, typeof(UnhideSheetCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ViewZoom, typeof(ViewZoomCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.GroupOutline, typeof(GroupOutlineCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.UngroupOutline, typeof(UngroupOutlineCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.OutlineSettingsCommand, typeof(OutlineSettingsCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.Subtotal, typeof(SubtotalCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.DataSortAscending, typeof(DataSortAscendingCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.DataSortDescending, typeof(DataSortDescendingCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.CopySelection, typeof(CopySelectionCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ShowPasteSpecialForm, typeof(ShowPasteSpecialFormCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.InsertTable, typeof(InsertTableCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.FormulasDefineNameCommand, typeof(FormulasDefineNameCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.FormulasShowNameManager, typeof(FormulasShowNameManagerCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.FormulasCreateDefinedNamesFromSelection, typeof(FormulasCreateDefinedNamesFromSelectionCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.DataToolsDataValidation, typeof(DataToolsDataValidationCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.FunctionsInsertSpecificFunction, typeof(FunctionsInsertSpecificFunctionCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.FormulasInsertDefinedName, typeof(FormulasInsertDefinedNameCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.FileShowDocumentProperties, typeof(FileShowDocumentPropertiesCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.FileEncrypt, typeof(FileEncryptCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ReviewProtectSheet, typeof(ReviewProtectSheetCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ReviewUnprotectSheet, typeof(ReviewUnprotectSheetCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ReviewProtectWorkbook, typeof(ReviewProtectWorkbookCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ReviewUnprotectWorkbook, typeof(ReviewUnprotectWorkbookCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ReviewShowProtectedRangeManager, typeof(ReviewShowProtectedRangeManagerCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PageSetup, typeof(PageSetupCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PageSetupMorePaperSizes, typeof(PageSetupMorePaperSizesCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PageSetupCustomMargins, typeof(PageSetupCustomMarginsCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PageSetupSheet, typeof(PageSetupSheetCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PageSetupPrintTitles, typeof(PageSetupPrintTitlesCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PageSetupSetPaperKind, typeof(PageSetupSetPaperKindCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.InsertHyperlink, typeof(InsertHyperlinkCommand));
 		}
 		protected void AddCommandConstructor(SpreadsheetCommandConstructorTable table, SpreadsheetCommandId id, Type commandType) {
 			ConstructorInfo constructor = GetConstructorInfo(commandType);
