@@ -21,7 +21,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			SetupEditors();
 		}
 		void SetupEditors() {
-			formatString = "{0:0.##}" + Office.Localization.OfficeLocalizer.GetString(Office.Design.Internal.UIUnit.UnitAbbreviationDictionary[viewModel.DefaultUnit]);
+			formatString = "{0:0.##}" + DevExpress.Office.Localization.OfficeLocalizer.GetString(DevExpress.Office.Design.Internal.UIUnit.UnitAbbreviationDictionary[viewModel.DefaultUnit]);
 			maxSizeValue = (decimal)viewModel.MaxSizeValueInUIUnits;
 			lblRotation.IsEnabled = viewModel.RotationEnabled;
 			edtRotation.IsEnabled = viewModel.RotationEnabled;

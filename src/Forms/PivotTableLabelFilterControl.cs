@@ -18,7 +18,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			// Must come first, because it creates edtFilterType, which is null until then.
 			InitializeComponent();
 			DataContext = viewModel;
-			Office.Internal.WidthMeasurer.SetDesiredWidth(edtFilterType, viewModel.FilterTypesDataSource);
+			DevExpress.Office.Internal.WidthMeasurer.SetDesiredWidth(edtFilterType, viewModel.FilterTypesDataSource);
 		}
 	}
 }

@@ -25,9 +25,9 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 		/// Each editor is measured against the same list the view model supplies for it.
 		/// </summary>
 		void PrepareComboBoxes(PivotTableTop10FiltersViewModel viewModel) {
-			Office.Internal.WidthMeasurer.SetDesiredWidth(edtTopBottom, viewModel.TopBottomList);
-			Office.Internal.WidthMeasurer.SetDesiredWidth(edtFilterType, viewModel.FilterTypesDataSource);
-			Office.Internal.WidthMeasurer.SetDesiredWidth(edtDataFieldNames, viewModel.DataFieldNames);
+			DevExpress.Office.Internal.WidthMeasurer.SetDesiredWidth(edtTopBottom, viewModel.TopBottomList);
+			DevExpress.Office.Internal.WidthMeasurer.SetDesiredWidth(edtFilterType, viewModel.FilterTypesDataSource);
+			DevExpress.Office.Internal.WidthMeasurer.SetDesiredWidth(edtDataFieldNames, viewModel.DataFieldNames);
 			// Both property names are looked up by string, so the items shown in edtTopBottom must
 			// expose Text for display and Value for the selection.
 			edtTopBottom.DisplayMember = "Text";

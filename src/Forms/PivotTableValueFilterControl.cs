@@ -18,8 +18,8 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			InitializeComponent();
 			// Bindings declared on the panel resolve against this view model.
 			DataContext = viewModel;
-			Office.Internal.WidthMeasurer.SetDesiredWidth(edtDataFieldNames, viewModel.DataFieldNames);
-			Office.Internal.WidthMeasurer.SetDesiredWidth(edtFilterType, viewModel.FilterTypesDataSource);
+			DevExpress.Office.Internal.WidthMeasurer.SetDesiredWidth(edtDataFieldNames, viewModel.DataFieldNames);
+			DevExpress.Office.Internal.WidthMeasurer.SetDesiredWidth(edtFilterType, viewModel.FilterTypesDataSource);
 		}
 	}
 }

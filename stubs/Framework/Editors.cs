@@ -363,6 +363,8 @@ namespace DevExpress.Garsator.Editors {
 	public class TrackBarEdit : BaseEdit {
 		Slider slider;
 		bool postingValue;
+		public double Minimum { get { return slider.Minimum; } set { slider.Minimum = value; } }
+		public double Maximum { get { return slider.Maximum; } set { slider.Maximum = value; } }
 		protected override FrameworkElement CreateEditCore() {
 			slider = new Slider { Name = "PART_Thumb" };
 			slider.ValueChanged += (sender, e) => {

@@ -7,11 +7,11 @@ using DevExpress.Charts.Model;
 
 namespace DevExpress.SyvoRia.Model {
 	public abstract class DrawingObject {
-		readonly Worksheet worksheet;
+		Worksheet worksheet;
 		protected DrawingObject(Worksheet worksheet) {
 			this.worksheet = worksheet;
 		}
-		public Worksheet Worksheet { get { return worksheet; } }
+		public Worksheet Worksheet { get { return worksheet; } internal set { worksheet = value; } }
 		public DocumentModel DocumentModel { get { return worksheet.Workbook; } }
 		public Rectangle Bounds { get; set; }
 	}
@@ -27,6 +27,14 @@ namespace DevExpress.SyvoRia.Model {
 			Image = image;
 		}
 		public OfficeImage Image { get; private set; }
+		public double Rotation { get; set; }
+		public bool LockAspectRatio { get; set; }
+		public double CropLeft { get; set; }
+		public double CropTop { get; set; }
+		public double CropRight { get; set; }
+		public double CropBottom { get; set; }
+		public double Brightness { get; set; }
+		public double Contrast { get; set; }
 	}
 	public enum ChartViewType {
 		Column,
@@ -86,6 +94,8 @@ namespace DevExpress.SyvoRia.Model {
 			views = new ChartViewCollection(this);
 		}
 		public ChartViewCollection Views { get { return views; } }
+		public CellRangeBase DataRange { get; set; }
+		public bool PlotVisibleOnly { get; set; }
 		public int Layout { get; set; }
 		public int Style {
 			get { return style; }

@@ -36,6 +36,7 @@ namespace DevExpress.SyvoRia.Forms {
 	}
 	public interface ISortOptionsForm {
 		void Show();
+		void Update(PivotTableMoreSortOptionsViewModel viewModel);
 	}
 	public interface IConditionalFormattingDataBarForm {
 		void Show();

@@ -1,5 +1,6 @@
-/* Stand-in for the engine's pivot tables: the cache with its fields and calculated items, the table's
-   fields and data fields, and the model commands that add, change, move and remove calculated fields and items. */
+/* Stand-in for the engine's pivot tables: the cache with its source, fields and calculated items, the table's
+   fields and data fields with their settings, transactions that a dialog commits or rolls back, and the model
+   commands that add, change, move and remove calculated fields and items. */
 using System;
 using System.Collections.Generic;
 
@@ -19,7 +20,9 @@ namespace DevExpress.SyvoRia.Model {
 		Years = 64
 	}
 	public class PivotCacheSharedItems {
+		readonly List<string> items = new List<string>();
 		public bool ContainsSemiMixedTypes { get; set; }
+		public List<string> Items { get { return items; } }
 	}
 	public interface IPivotCacheField {
 		string Name { get; }
@@ -52,18 +55,69 @@ namespace DevExpress.SyvoRia.Model {
 		readonly List<PivotCalculatedItem> calculatedItems = new List<PivotCalculatedItem>();
 		public IList<IPivotCacheField> CacheFields { get { return cacheFields; } }
 		public IList<PivotCalculatedItem> CalculatedItems { get { return calculatedItems; } }
+		public CellRange SourceRange { get; private set; }
+		// A field for each column of the source, named by its header cell, with the column's distinct
+		// values as its items; the calculated fields follow them.
+		public void SetSource(CellRange range) {
+			List<IPivotCacheField> calculated = cacheFields.FindAll(field => !string.IsNullOrEmpty(field.Formula));
+			SourceRange = range;
+			cacheFields.Clear();
+			for (int column = range.TopLeft.Column; column <= range.BottomRight.Column; column++) {
+				ICell header = range.Worksheet.TryGetCell(column, range.TopLeft.Row);
+				PivotCacheField field = new PivotCacheField(header != null && !string.IsNullOrEmpty(header.Text) ? header.Text : "Column" + (column - range.TopLeft.Column + 1), null);
+				for (int row = range.TopLeft.Row + 1; row <= range.BottomRight.Row; row++) {
+					ICell cell = range.Worksheet.TryGetCell(column, row);
+					string text = cell != null ? cell.Text : string.Empty;
+					if (!field.SharedItems.Items.Contains(text))
+						field.SharedItems.Items.Add(text);
+				}
+				cacheFields.Add(field);
+			}
+			cacheFields.AddRange(calculated);
+		}
+	}
+	public enum PivotFieldSortType {
+		Manual,
+		Ascending,
+		Descending
+	}
+	public class PivotFieldFilter {
+		public string FilterType { get; set; }
+		public int DataFieldIndex { get; set; }
+		public string Value { get; set; }
+		public string SecondValue { get; set; }
+		public bool Top { get; set; }
 	}
 	public class PivotField {
 		public PivotField(int cacheIndex) {
 			CacheIndex = cacheIndex;
+			SortType = PivotFieldSortType.Ascending;
+			SortByDataFieldIndex = -1;
 		}
 		public int CacheIndex { get; private set; }
+		public string Name { get; set; }
+		public int NumberFormatIndex { get; set; }
+		public PivotCacheGroupValuesBy GroupBy { get; set; }
+		public double GroupStart { get; set; }
+		public double GroupEnd { get; set; }
+		public double GroupInterval { get; set; }
+		public PivotFieldSortType SortType { get; set; }
+		public int SortByDataFieldIndex { get; set; }
+		public bool SortAutomatically { get; set; }
+		public PivotFieldFilter Filter { get; set; }
 	}
 	public class PivotDataField {
 		public PivotDataField(int fieldIndex) {
 			FieldIndex = fieldIndex;
+			BaseField = -1;
 		}
 		public int FieldIndex { get; private set; }
+		public string Name { get; set; }
+		public int Function { get; set; }
+		public int ShowDataAs { get; set; }
+		public int BaseField { get; set; }
+		public int BaseItem { get; set; }
+		public int NumberFormatIndex { get; set; }
 	}
 	public class PivotTable : TableBase {
 		readonly PivotCache cache;
@@ -79,10 +133,68 @@ namespace DevExpress.SyvoRia.Model {
 		public IList<PivotField> Fields { get { return fields; } }
 		public IList<PivotDataField> DataFields { get { return dataFields; } }
 		public string StyleName { get; set; }
+		public bool PageOverThenDown { get; set; }
+		public int MissingItemsLimit { get; set; }
+		public void SetDataSource(CellRange range) {
+			cache.SetSource(range);
+			fields.Clear();
+			for (int i = 0; i < cache.CacheFields.Count; i++)
+				fields.Add(new PivotField(i));
+			dataFields.RemoveAll(dataField => dataField.FieldIndex >= fields.Count);
+		}
+		#region Transaction
 		public IErrorHandler TransactionErrorHandler { get; private set; }
+		TransactionState transactionState;
 		public void BeginTransaction(IErrorHandler errorHandler) {
 			TransactionErrorHandler = errorHandler;
+			transactionState = new TransactionState(this);
 		}
+		public void CommitTransaction() {
+			transactionState = null;
+			TransactionErrorHandler = null;
+		}
+		public void RollbackTransaction() {
+			if (transactionState != null)
+				transactionState.Restore(this);
+			CommitTransaction();
+		}
+		// What a transaction can change: the cache fields and calculated items with their formulas,
+		// the table's fields and data fields.
+		sealed class TransactionState {
+			readonly List<IPivotCacheField> cacheFields;
+			readonly List<string> fieldFormulas;
+			readonly List<PivotCalculatedItem> calculatedItems;
+			readonly List<string> itemFormulas;
+			readonly List<PivotField> fields;
+			readonly List<PivotDataField> dataFields;
+			public TransactionState(PivotTable table) {
+				cacheFields = new List<IPivotCacheField>(table.cache.CacheFields);
+				fieldFormulas = cacheFields.ConvertAll(field => field.Formula);
+				calculatedItems = new List<PivotCalculatedItem>(table.cache.CalculatedItems);
+				itemFormulas = calculatedItems.ConvertAll(item => item.Formula);
+				fields = new List<PivotField>(table.fields);
+				dataFields = new List<PivotDataField>(table.dataFields);
+			}
+			public void Restore(PivotTable table) {
+				Replace(table.cache.CacheFields, cacheFields);
+				for (int i = 0; i < cacheFields.Count; i++) {
+					PivotCacheField field = cacheFields[i] as PivotCacheField;
+					if (field != null)
+						field.Formula = fieldFormulas[i];
+				}
+				Replace(table.cache.CalculatedItems, calculatedItems);
+				for (int i = 0; i < calculatedItems.Count; i++)
+					calculatedItems[i].Formula = itemFormulas[i];
+				Replace(table.fields, fields);
+				Replace(table.dataFields, dataFields);
+			}
+			static void Replace<T>(IList<T> target, List<T> items) {
+				target.Clear();
+				foreach (T item in items)
+					target.Add(item);
+			}
+		}
+		#endregion
 		public void AddDataField(int fieldIndex, IErrorHandler errorHandler) {
 			if (fieldIndex < 0 || fieldIndex >= fields.Count) {
 				errorHandler.HandleError("The field does not exist.");

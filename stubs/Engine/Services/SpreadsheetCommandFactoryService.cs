@@ -31,6 +31,19 @@ namespace DevExpress.SyvoRia.Services.Implementation {
 		}
 		protected internal virtual void PopulateConstructorTable(SpreadsheetCommandConstructorTable table) {
 			AddCommandConstructor(table, SpreadsheetCommandId.FileNew, typeof(FileNewCommand));
+			// pivot tables
+			AddCommandConstructor(table, SpreadsheetCommandId.InsertPivotTable, typeof(InsertPivotTableCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ChangeDataSourcePivotTable, typeof(ChangeDataSourcePivotTableCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.MovePivotTable, typeof(MovePivotTableCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.OptionsPivotTable, typeof(OptionsPivotTableCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PivotTableCalculatedField, typeof(PivotTableCalculatedFieldCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PivotTableCalculatedItem, typeof(PivotTableCalculatedItemCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PivotTableCalculatedItemSolveOrder, typeof(PivotTableCalculatedItemSolveOrderCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PivotTableGroupField, typeof(PivotTableGroupFieldCommand));
+			// charts
+			AddCommandConstructor(table, SpreadsheetCommandId.ChartChangeType, typeof(ChartChangeTypeCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ChartSelectData, typeof(ChartSelectDataCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.MoveChart, typeof(MoveChartCommand));
 		}
 		protected void AddCommandConstructor(SpreadsheetCommandConstructorTable table, SpreadsheetCommandId id, Type commandType) {
 			ConstructorInfo constructor = GetConstructorInfo(commandType);

@@ -1,0 +1,50 @@
+/* Stand-in for the engine's chart dialog commands: each makes its dialog's view model for the selected chart
+   and has the control show the dialog; the control's show methods for the chart and picture dialogs. */
+using DevExpress.SyvoRia.Forms;
+using DevExpress.SyvoRia.Model;
+using DevExpress.Utils.Commands;
+
+namespace DevExpress.SyvoRia {
+	public partial interface ISpreadsheetControl {
+		void ShowChangeChartTypeForm(ChangeChartTypeViewModel viewModel);
+		void ShowChartSelectDataForm(ChartSelectDataViewModel viewModel);
+		void ShowMoveChartForm(MoveChartViewModel viewModel);
+		void ShowFormatPictureForm(FormatPictureViewModel viewModel);
+	}
+}
+namespace DevExpress.SyvoRia.Commands {
+	public abstract class ChartDialogCommandBase : SpreadsheetCommand {
+		protected ChartDialogCommandBase(ISpreadsheetControl control, SpreadsheetCommandId id)
+			: base(control, id) {
+		}
+		protected Chart Chart { get { return Control.InnerControl.DocumentModel.ActiveSheet.Selection.SelectedChart; } }
+		public override void UpdateUIState(ICommandUIState state) {
+			base.UpdateUIState(state);
+			state.Enabled = state.Enabled && Chart != null;
+		}
+	}
+	public class ChartChangeTypeCommand : ChartDialogCommandBase {
+		public ChartChangeTypeCommand(ISpreadsheetControl control)
+			: base(control, SpreadsheetCommandId.ChartChangeType) {
+		}
+		protected override void ExecuteCore(ICommandUIState state) {
+			Control.ShowChangeChartTypeForm(new ChangeChartTypeViewModel(Control, Chart));
+		}
+	}
+	public class ChartSelectDataCommand : ChartDialogCommandBase {
+		public ChartSelectDataCommand(ISpreadsheetControl control)
+			: base(control, SpreadsheetCommandId.ChartSelectData) {
+		}
+		protected override void ExecuteCore(ICommandUIState state) {
+			Control.ShowChartSelectDataForm(new ChartSelectDataViewModel(Control, Chart));
+		}
+	}
+	public class MoveChartCommand : ChartDialogCommandBase {
+		public MoveChartCommand(ISpreadsheetControl control)
+			: base(control, SpreadsheetCommandId.MoveChart) {
+		}
+		protected override void ExecuteCore(ICommandUIState state) {
+			Control.ShowMoveChartForm(new MoveChartViewModel(Control, Chart));
+		}
+	}
+}
