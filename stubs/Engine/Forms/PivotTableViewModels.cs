@@ -379,7 +379,8 @@ namespace DevExpress.SyvoRia.Forms {
 			SelectedFieldIndex = selectedFieldIndex;
 			fieldTable = GetCacheFieldTable(false);
 			CalculatedItemsTable = PopulateCalculatedItemsTable(selectedFieldIndex);
-			NewCalculatedItemName = "Formula" + (CalculatedItemsTable.Count + 1);
+			// The name that the model gives the item it adds.
+			NewCalculatedItemName = "Formula" + (pivotTable.Cache.CalculatedItems.Count + 1);
 			CalculatedItem = NewCalculatedItemName;
 			IsNewCalculatedItemNeedsToAdd = true;
 			FieldName = pivotTable.Cache.CacheFields[selectedFieldIndex].Name;
@@ -573,6 +574,8 @@ namespace DevExpress.SyvoRia.Forms {
 			: base(control, pivotTable) {
 			this.fieldIndex = fieldIndex;
 			PivotField field = pivotTable.Fields[fieldIndex];
+			SortingFieldValues = GetDataFieldNames();
+			SortingFieldValues.Insert(0, GetFieldName(fieldIndex));
 			SortTypeAscending = field.SortType != PivotFieldSortType.Descending;
 			HasSortingByDataField = field.SortByDataFieldIndex >= 0;
 			SortingDataFieldIndex = field.SortByDataFieldIndex;
@@ -585,6 +588,9 @@ namespace DevExpress.SyvoRia.Forms {
 		public ISortOptionsForm SortOptionsForm { get; set; }
 		public int FieldIndex { get { return fieldIndex; } }
 		public bool SortTypeAscending { get; set; }
+		public bool SortTypeDescending { get { return !SortTypeAscending; } set { SortTypeAscending = !value; } }
+		// The field's own labels, then the values of each data field.
+		public List<string> SortingFieldValues { get; private set; }
 		public bool HasSortingByDataField { get; set; }
 		public int SortingDataFieldIndex { get; set; }
 		public string SortingFieldIndexAscending { get; set; }
@@ -595,9 +601,8 @@ namespace DevExpress.SyvoRia.Forms {
 		public CellRange Selection { get; set; }
 		public IList<int> ItemReferences { get; set; }
 		public int Axis { get; set; }
-		// The field sorts by its own labels, or by the values of one of the data fields.
 		public string GetSortingFieldStringByInt(int dataFieldIndex) {
-			return dataFieldIndex >= 0 && dataFieldIndex < PivotTable.DataFields.Count ? GetDataFieldName(dataFieldIndex) : GetFieldName(fieldIndex);
+			return dataFieldIndex >= 0 && dataFieldIndex < PivotTable.DataFields.Count ? SortingFieldValues[dataFieldIndex + 1] : SortingFieldValues[0];
 		}
 		public string GetReference() {
 			return GetReference(Selection ?? DocumentModel.ActiveSheet.Selection.ActiveRange);
@@ -605,7 +610,7 @@ namespace DevExpress.SyvoRia.Forms {
 		public override void ApplyChanges() {
 			PivotField field = PivotTable.Fields[fieldIndex];
 			field.SortType = SortTypeAscending ? PivotFieldSortType.Ascending : PivotFieldSortType.Descending;
-			field.SortByDataFieldIndex = HasSortingByDataField && SortingDataFieldIndex < PivotTable.DataFields.Count ? SortingDataFieldIndex : -1;
+			field.SortByDataFieldIndex = SortingFieldValues.IndexOf(SortTypeAscending ? SortingFieldIndexAscending : SortingFieldIndexDescending) - 1;
 			field.SortAutomatically = SortAutomatically;
 		}
 	}
