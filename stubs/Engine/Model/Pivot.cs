@@ -55,6 +55,7 @@ namespace DevExpress.SyvoRia.Model {
 		readonly List<PivotCalculatedItem> calculatedItems = new List<PivotCalculatedItem>();
 		public IList<IPivotCacheField> CacheFields { get { return cacheFields; } }
 		public IList<PivotCalculatedItem> CalculatedItems { get { return calculatedItems; } }
+		internal readonly List<PivotTable> Tables = new List<PivotTable>();
 		public CellRange SourceRange { get; private set; }
 		// A field for each column of the source, named by its header cell, with the column's distinct
 		// values as its items; the calculated fields follow them.
@@ -111,7 +112,7 @@ namespace DevExpress.SyvoRia.Model {
 			FieldIndex = fieldIndex;
 			BaseField = -1;
 		}
-		public int FieldIndex { get; private set; }
+		public int FieldIndex { get; internal set; }
 		public string Name { get; set; }
 		public int Function { get; set; }
 		public int ShowDataAs { get; set; }
@@ -126,6 +127,7 @@ namespace DevExpress.SyvoRia.Model {
 		public PivotTable(string name, CellRange range, PivotCache cache)
 			: base(name, range) {
 			this.cache = cache;
+			cache.Tables.Add(this);
 			for (int i = 0; i < cache.CacheFields.Count; i++)
 				fields.Add(new PivotField(i));
 		}
@@ -141,6 +143,13 @@ namespace DevExpress.SyvoRia.Model {
 			for (int i = 0; i < cache.CacheFields.Count; i++)
 				fields.Add(new PivotField(i));
 			dataFields.RemoveAll(dataField => dataField.FieldIndex >= fields.Count);
+		}
+		internal void RemoveField(int index) {
+			fields.RemoveAt(index);
+			dataFields.RemoveAll(dataField => dataField.FieldIndex == index);
+			foreach (PivotDataField dataField in dataFields)
+				if (dataField.FieldIndex > index)
+					dataField.FieldIndex--;
 		}
 		#region Transaction
 		public IErrorHandler TransactionErrorHandler { get; private set; }
@@ -167,6 +176,7 @@ namespace DevExpress.SyvoRia.Model {
 			readonly List<string> itemFormulas;
 			readonly List<PivotField> fields;
 			readonly List<PivotDataField> dataFields;
+			readonly List<int> dataFieldIndexes;
 			public TransactionState(PivotTable table) {
 				cacheFields = new List<IPivotCacheField>(table.cache.CacheFields);
 				fieldFormulas = cacheFields.ConvertAll(field => field.Formula);
@@ -174,6 +184,7 @@ namespace DevExpress.SyvoRia.Model {
 				itemFormulas = calculatedItems.ConvertAll(item => item.Formula);
 				fields = new List<PivotField>(table.fields);
 				dataFields = new List<PivotDataField>(table.dataFields);
+				dataFieldIndexes = dataFields.ConvertAll(dataField => dataField.FieldIndex);
 			}
 			public void Restore(PivotTable table) {
 				Replace(table.cache.CacheFields, cacheFields);
@@ -187,6 +198,8 @@ namespace DevExpress.SyvoRia.Model {
 					calculatedItems[i].Formula = itemFormulas[i];
 				Replace(table.fields, fields);
 				Replace(table.dataFields, dataFields);
+				for (int i = 0; i < dataFields.Count; i++)
+					dataFields[i].FieldIndex = dataFieldIndexes[i];
 			}
 			static void Replace<T>(IList<T> target, List<T> items) {
 				target.Clear();
@@ -280,6 +293,8 @@ namespace DevExpress.SyvoRia.Model {
 		}
 		protected override void ExecuteCore() {
 			cache.CacheFields.RemoveAt(fieldIndex);
+			foreach (PivotTable table in cache.Tables)
+				table.RemoveField(fieldIndex);
 		}
 	}
 	public class PivotAddCalculatedItemCommand : PivotModelCommand {
