@@ -34,6 +34,7 @@ namespace DevExpress.Garsator.Spreadsheet {
 			innerControl.EmptyDocumentCreated += OnInnerControlEmptyDocumentCreated;
 			innerControl.Initialize();
 			AddServices();
+			CreateOptions();
 			commandProvider = new CommandProvider(this);
 		}
 		#region Properties
@@ -70,6 +71,7 @@ namespace DevExpress.Garsator.Spreadsheet {
 			DocumentModel.AddService(typeof(ISpreadsheetCommandFactoryService), new GarsatorSpreadsheetCommandFactoryService(this));
 			DocumentModel.AddService(typeof(IThreadSyncService), new ControlThreadSyncService(this));
 			DocumentModel.AddService(typeof(SpreadsheetControlAccessor), new SpreadsheetControlAccessor(this));
+			AddPlatformServices();
 		}
 		public SpreadsheetCommand CreateCommand(SpreadsheetCommandId id) {
 			ISpreadsheetCommandFactoryService factory = DocumentModel.GetService<ISpreadsheetCommandFactoryService>();

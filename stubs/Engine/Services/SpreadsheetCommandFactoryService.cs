@@ -31,6 +31,9 @@ namespace DevExpress.SyvoRia.Services.Implementation {
 		}
 		protected internal virtual void PopulateConstructorTable(SpreadsheetCommandConstructorTable table) {
 			AddCommandConstructor(table, SpreadsheetCommandId.FileNew, typeof(FileNewCommand));
+			// services
+			AddCommandConstructor(table, SpreadsheetCommandId.FilePrintPreview, typeof(FilePrintPreviewCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.CopySelection, typeof(CopySelectionCommand));
 		}
 		protected void AddCommandConstructor(SpreadsheetCommandConstructorTable table, SpreadsheetCommandId id, Type commandType) {
 			ConstructorInfo constructor = GetConstructorInfo(commandType);
