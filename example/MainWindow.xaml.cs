@@ -1,4 +1,4 @@
-/* The example's main window: one spreadsheet control with the ribbon. */
+/* The example's main window: a formula bar bound to one spreadsheet control with the ribbon. */
 using System.Windows;
 
 namespace SpreadsheetExample {

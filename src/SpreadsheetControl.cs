@@ -34,6 +34,7 @@ namespace DevExpress.Garsator.Spreadsheet {
 			innerControl.EmptyDocumentCreated += OnInnerControlEmptyDocumentCreated;
 			innerControl.Initialize();
 			AddServices();
+			InitializeView();
 			commandProvider = new CommandProvider(this);
 		}
 		#region Properties

@@ -38,6 +38,8 @@ namespace DevExpress.Garsator.Bars {
 	public class BarManagerActionCollection : ObservableCollection<IBarManagerControllerAction> {
 	}
 	public class BarManagerMenuController {
+		readonly BarManagerActionCollection actions = new BarManagerActionCollection();
+		public BarManagerActionCollection Actions { get { return actions; } }
 	}
 	public class BarItem : FrameworkContentElement {
 		public static readonly DependencyProperty ContentProperty = DependencyProperty.Register("Content", typeof(object), typeof(BarItem));

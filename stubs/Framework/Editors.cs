@@ -68,6 +68,7 @@ namespace DevExpress.Garsator.Editors {
 		readonly EditorControl editorControl;
 		BaseEditSettings settings;
 		bool showBorder = true;
+		bool templateApplied;
 		public BaseEdit() {
 			EditCore = CreateEditCore();
 			editorControl = new EditorControl { Name = "PART_Content", DataContext = this, Content = EditCore };
@@ -143,6 +144,15 @@ namespace DevExpress.Garsator.Editors {
 			UIElement target = VisualTreeEnumerator.Enumerate(EditCore).OfType<UIElement>().FirstOrDefault(x => x.Focusable && x.IsVisible);
 			if (target != null)
 				target.Focus();
+		}
+		protected override Size MeasureOverride(Size constraint) {
+			// The editor builds its parts itself instead of from a template; its template step still
+			// runs once, before its first layout.
+			if (!templateApplied) {
+				templateApplied = true;
+				OnApplyTemplate();
+			}
+			return base.MeasureOverride(constraint);
 		}
 		protected override int VisualChildrenCount { get { return 1; } }
 		protected override Visual GetVisualChild(int index) {

@@ -232,7 +232,7 @@ namespace DevExpress.Garsator.Editors {
 			set { SetValue(IsPopupOpenProperty, value); }
 		}
 		public double PopupMaxHeight { get; set; }
-		public FrameworkElement PopupElement { get { return IsPopupOpen && popup != null ? (FrameworkElement)popup.Child : null; } }
+		public FrameworkElement PopupElement { get { return popup != null ? (FrameworkElement)popup.Child : null; } }
 		protected override void AddButtons(ButtonsControl buttons) {
 			ToggleButton button = new ToggleButton { Name = "PART_PopupButton", Content = "\u25BE", Focusable = false };
 			button.SetBinding(ToggleButton.IsCheckedProperty, new Binding("IsPopupOpen") { Source = this, Mode = BindingMode.TwoWay });

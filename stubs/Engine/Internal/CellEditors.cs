@@ -1,10 +1,12 @@
 /* Stand-in for the engine's contracts with the control's in-place editors (cell text, custom cell
-   editors, data validation lists) and with the cell style gallery, which it fills from the style sheet. */
+   editors, data validation lists), the ranges of a sheet that ask for a custom editor or a list of
+   allowed values, and the cell style gallery, which it fills from the style sheet. */
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using DevExpress.Export.Xl;
 using DevExpress.Office.Drawing;
+using DevExpress.SyvoRia.Internal;
 using DevExpress.SyvoRia.Model;
 
 namespace DevExpress.SyvoRia.Model {
@@ -15,6 +17,24 @@ namespace DevExpress.SyvoRia.Model {
 		public string Text { get; private set; }
 	}
 	public delegate void TextChangedEventHandler(object sender, TextChangedEventArgs e);
+	public class CustomCellInplaceEditor {
+		public CustomCellInplaceEditor(CellRange range, CustomCellInplaceEditorType editorType, string value) {
+			Range = range;
+			EditorType = editorType;
+			Value = value;
+		}
+		public CellRange Range { get; private set; }
+		public CustomCellInplaceEditorType EditorType { get; private set; }
+		public string Value { get; private set; }
+	}
+	public class DataValidationList {
+		public DataValidationList(CellRange range, List<string> values) {
+			Range = range;
+			Values = values;
+		}
+		public CellRange Range { get; private set; }
+		public List<string> Values { get; private set; }
+	}
 }
 namespace DevExpress.SyvoRia.Internal {
 	public enum CellEditorMode {
@@ -69,6 +89,7 @@ namespace DevExpress.SyvoRia.Internal {
 		}
 	}
 	public interface IDataValidationInplaceEditor {
+		object Value { get; }
 		void Activate();
 		void Deactivate();
 		void SetAllowedValues(List<string> values, string activeValue);

@@ -1,5 +1,6 @@
 /* Stand-in for the engine's sheets: a worksheet holds its cells, column widths, row heights, drawing
-   objects, tables and its selection; a chartsheet is a sheet without cells. */
+   objects, tables, the ranges edited with a custom editor or a list of values, and its selection; a
+   chartsheet is a sheet without cells. */
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -38,6 +39,8 @@ namespace DevExpress.SyvoRia.Model {
 		readonly Dictionary<int, double> rowHeights = new Dictionary<int, double>();
 		readonly List<Table> tables = new List<Table>();
 		readonly List<PivotTable> pivotTables = new List<PivotTable>();
+		readonly List<CustomCellInplaceEditor> customCellInplaceEditors = new List<CustomCellInplaceEditor>();
+		readonly List<DataValidationList> dataValidationLists = new List<DataValidationList>();
 		readonly SheetViewSelection selection;
 		public Worksheet(DocumentModel workbook, string name)
 			: base(workbook, name) {
@@ -53,6 +56,8 @@ namespace DevExpress.SyvoRia.Model {
 		public bool ShowGridlines { get; set; }
 		public List<Table> Tables { get { return tables; } }
 		public List<PivotTable> PivotTables { get { return pivotTables; } }
+		public List<CustomCellInplaceEditor> CustomCellInplaceEditors { get { return customCellInplaceEditors; } }
+		public List<DataValidationList> DataValidationLists { get { return dataValidationLists; } }
 		public IEnumerable<Cell> GetExistingCells() {
 			return cells.Values;
 		}

@@ -31,6 +31,9 @@ namespace DevExpress.SyvoRia.Services.Implementation {
 		}
 		protected internal virtual void PopulateConstructorTable(SpreadsheetCommandConstructorTable table) {
 			AddCommandConstructor(table, SpreadsheetCommandId.FileNew, typeof(FileNewCommand));
+			// data validation list editor
+			AddCommandConstructor(table, SpreadsheetCommandId.DataValidationInplaceEndEdit, typeof(DataValidationInplaceEndEditCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.DataValidationCloseEditor, typeof(DataValidationCloseEditorCommand));
 		}
 		protected void AddCommandConstructor(SpreadsheetCommandConstructorTable table, SpreadsheetCommandId id, Type commandType) {
 			ConstructorInfo constructor = GetConstructorInfo(commandType);

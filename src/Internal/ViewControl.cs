@@ -1,0 +1,278 @@
+/*
+ * The worksheet view in the control's template: it lays the active sheet out as one page for its
+ * paint controls (the worksheet renderer, or the chart sheet background), shows a tab for each sheet
+ * and activates the clicked one, selects cells with the mouse and the arrow keys, and shows the
+ * control's context menu for what was right-clicked. It edits the active cell in place: with the
+ * text editor, or with the custom editor the engine asks for (its settings come from the control's
+ * CustomCellEdit event), or with the data validation list; what is typed is written to the cell.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media;
+using DevExpress.Garsator.Core.Native;
+using DevExpress.Garsator.Editors.Settings;
+using DevExpress.Garsator.Spreadsheet.Extensions.Internal;
+using DevExpress.Garsator.Spreadsheet.Implementations.Internal;
+using DevExpress.SyvoRia.Commands;
+using DevExpress.SyvoRia.Internal;
+using DevExpress.SyvoRia.Layout;
+using DevExpress.SyvoRia.Model;
+using Page = DevExpress.SyvoRia.Layout.Page;
+
+namespace DevExpress.Garsator.Spreadsheet.Internal {
+	public class ViewControl : Control {
+		SpreadsheetControl control;
+		WorksheetPaintControl worksheetControl;
+		ChartsheetBackgroundControl chartsheetControl;
+		FrameworkElement sheetArea;
+		Canvas editorCanvas;
+		ListBox sheetTabs;
+		GarsatorCellInplaceEditor cellEditor;
+		GarsatorCustomCellInplaceEditor customEditor;
+		GarsatorDataValidationInplaceEditor dataValidationEditor;
+		ICellInplaceEditor activeEditor;
+		bool updatingTabs;
+		static ViewControl() {
+			DefaultStyleKeyProperty.OverrideMetadata(typeof(ViewControl), new FrameworkPropertyMetadata(typeof(ViewControl)));
+		}
+		public ViewControl() {
+			Focusable = true;
+			FocusVisualStyle = null;
+		}
+		public WorksheetPaintControl WorksheetControl { get { return worksheetControl; } }
+		internal bool IsEditing { get { return activeEditor != null; } }
+		Worksheet ActiveWorksheet { get { return control != null ? control.DocumentModel.GetActiveSheetCore() as Worksheet : null; } }
+		public GarsatorCellInplaceEditor GetEditor() {
+			return cellEditor;
+		}
+		public override void OnApplyTemplate() {
+			base.OnApplyTemplate();
+			worksheetControl = (WorksheetPaintControl)GetTemplateChild("PART_Worksheet");
+			chartsheetControl = (ChartsheetBackgroundControl)GetTemplateChild("PART_Chartsheet");
+			sheetArea = (FrameworkElement)GetTemplateChild("PART_Sheet");
+			editorCanvas = (Canvas)GetTemplateChild("PART_Editors");
+			sheetTabs = (ListBox)GetTemplateChild("PART_SheetTabs");
+			cellEditor = (GarsatorCellInplaceEditor)GetTemplateChild("PART_CellEditor");
+			customEditor = (GarsatorCustomCellInplaceEditor)GetTemplateChild("PART_CustomCellEditor");
+			dataValidationEditor = (GarsatorDataValidationInplaceEditor)GetTemplateChild("PART_DataValidationEditor");
+			cellEditor.CurrentEditable = true;
+			cellEditor.KeyDown += OnEditorKeyDown;
+			cellEditor.EditorTextChanged += (sender, e) => control.UpdateFormulaBar();
+			customEditor.KeyDown += OnEditorKeyDown;
+			dataValidationEditor.IsVisibleChanged += (sender, e) => {
+				if (!(bool)e.NewValue)
+					Focus();
+			};
+			sheetArea.SizeChanged += (sender, e) => UpdateView();
+			sheetArea.MouseLeftButtonDown += OnSheetMouseLeftButtonDown;
+			sheetArea.MouseMove += OnSheetMouseMove;
+			sheetArea.MouseLeftButtonUp += (sender, e) => sheetArea.ReleaseMouseCapture();
+			sheetArea.MouseRightButtonUp += OnSheetMouseRightButtonUp;
+			sheetTabs.SelectionChanged += OnSheetTabsSelectionChanged;
+			sheetTabs.MouseRightButtonUp += OnSheetTabsMouseRightButtonUp;
+			control = TemplatedParent as SpreadsheetControl;
+			if (control != null) {
+				control.ViewControl = this;
+				control.DocumentModel.AddService(typeof(IDataValidationInplaceEditor), dataValidationEditor);
+				UpdateView();
+			}
+		}
+		internal void UpdateView() {
+			if (control == null)
+				return;
+			DocumentModel model = control.DocumentModel;
+			DocumentLayout layout = new DocumentLayout(model);
+			InternalSheetBase sheet = model.GetActiveSheetCore();
+			if (sheet != null)
+				layout.Pages.Add(new Page(sheet, new System.Drawing.Rectangle(0, 0, (int)sheetArea.ActualWidth, (int)sheetArea.ActualHeight)));
+			bool chartsheet = model.ActiveChartsheet != null;
+			worksheetControl.LayoutInfo = layout;
+			chartsheetControl.LayoutInfo = layout;
+			worksheetControl.Visibility = chartsheet ? Visibility.Collapsed : Visibility.Visible;
+			chartsheetControl.Visibility = chartsheet ? Visibility.Visible : Visibility.Collapsed;
+			updatingTabs = true;
+			List<string> names = model.Sheets.GetSheetNames();
+			if (!names.SequenceEqual(sheetTabs.Items.OfType<string>()))
+				sheetTabs.ItemsSource = names;
+			sheetTabs.SelectedIndex = model.ActiveSheetIndex;
+			updatingTabs = false;
+		}
+		#region Editing
+		void BeginEdit(CellEditorMode mode, string text) {
+			Worksheet sheet = ActiveWorksheet;
+			if (sheet == null || IsEditing || !cellEditor.CurrentEditable)
+				return;
+			CellPosition position = sheet.Selection.ActiveCell;
+			Rect bounds = worksheetControl.GetCellBounds(position);
+			if (bounds.IsEmpty)
+				return;
+			double scale = worksheetControl.ScaleFactor;
+			editorCanvas.LayoutTransform = new ScaleTransform(scale, scale);
+			ICell cell = sheet.TryGetCell(position.Column, position.Row);
+			string cellText = cell != null ? cell.Text : string.Empty;
+			DataValidationList list = sheet.DataValidationLists.FindLast(x => x.Range.ContainsCell(position));
+			if (mode == CellEditorMode.Edit && list != null) {
+				dataValidationEditor.SetAllowedValues(list.Values, cellText);
+				dataValidationEditor.SetBounds(new Rect(bounds.X / scale, bounds.Y / scale, bounds.Width / scale, bounds.Height / scale).ToRectangle());
+				dataValidationEditor.Activate();
+				dataValidationEditor.SetFocus();
+				return;
+			}
+			ICellInplaceEditor editor = cellEditor;
+			CustomCellInplaceEditor customCellEditor = sheet.CustomCellInplaceEditors.FindLast(x => x.Range.ContainsCell(position));
+			BaseEditSettings settings = customCellEditor != null ? control.RaiseCustomCellEdit(sheet.GetCell(position.Column, position.Row), customCellEditor) : null;
+			if (settings != null) {
+				customEditor.SetSettings(settings, customCellEditor.EditorType);
+				editor = customEditor;
+			}
+			CellFont font = cell != null ? cell.FormatInfo.Font : new CellFont();
+			editor.ForeColor = font.Color;
+			editor.IsVisible = true;
+			editor.SetBounds(new InplaceEditorBoundsInfo(bounds.ToRectangle()));
+			editor.SetFont(font.GetFontInfo(), (float)scale);
+			editor.SetInitialText(mode == CellEditorMode.Enter ? text : cellText, mode);
+			editor.Activate();
+			activeEditor = editor;
+			editor.SetFocus();
+			control.UpdateFormulaBar();
+		}
+		internal void EndEdit(bool commit) {
+			if (dataValidationEditor.Visibility == Visibility.Visible)
+				control.CreateCommand(SpreadsheetCommandId.DataValidationCloseEditor).Execute();
+			ICellInplaceEditor editor = activeEditor;
+			if (editor == null)
+				return;
+			activeEditor = null;
+			string text = editor.Text;
+			editor.Close();
+			if (commit)
+				control.SetActiveCellText(text);
+			control.UpdateFormulaBar();
+		}
+		void OnEditorKeyDown(object sender, KeyEventArgs e) {
+			if (e.Key == Key.Enter || e.Key == Key.Tab) {
+				EndEdit(true);
+				MoveActiveCell(e.Key == Key.Tab ? 1 : 0, e.Key == Key.Enter ? 1 : 0);
+			}
+			else if (e.Key == Key.Escape)
+				EndEdit(false);
+			else
+				return;
+			Focus();
+			e.Handled = true;
+		}
+		protected override void OnTextInput(TextCompositionEventArgs e) {
+			base.OnTextInput(e);
+			if (e.Handled || IsEditing || string.IsNullOrEmpty(e.Text) || char.IsControl(e.Text[0]))
+				return;
+			BeginEdit(CellEditorMode.Enter, e.Text);
+			e.Handled = true;
+		}
+		#endregion
+		#region Selection
+		void MoveActiveCell(int columnOffset, int rowOffset) {
+			Worksheet sheet = ActiveWorksheet;
+			if (sheet == null)
+				return;
+			CellPosition position = sheet.Selection.ActiveCell;
+			sheet.Selection.SetSelection(new CellPosition(Math.Max(0, position.Column + columnOffset), Math.Max(0, position.Row + rowOffset)));
+		}
+		protected override void OnKeyDown(KeyEventArgs e) {
+			base.OnKeyDown(e);
+			if (e.Handled || IsEditing || control == null)
+				return;
+			switch (e.Key == Key.System ? e.SystemKey : e.Key) {
+				case Key.F2:
+					BeginEdit(CellEditorMode.Edit, null);
+					break;
+				case Key.Down:
+					if (e.Key == Key.System)
+						BeginEdit(CellEditorMode.Edit, null);
+					else
+						MoveActiveCell(0, 1);
+					break;
+				case Key.Enter:
+					MoveActiveCell(0, 1);
+					break;
+				case Key.Up:
+					MoveActiveCell(0, -1);
+					break;
+				case Key.Left:
+					MoveActiveCell(-1, 0);
+					break;
+				case Key.Right:
+				case Key.Tab:
+					MoveActiveCell(1, 0);
+					break;
+				default:
+					return;
+			}
+			e.Handled = true;
+		}
+		void OnSheetMouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
+			EndEdit(true);
+			Focus();
+			Worksheet sheet = ActiveWorksheet;
+			CellPosition position;
+			int drawingIndex;
+			if (sheet == null || worksheetControl.HitTest(e.GetPosition(worksheetControl), out position, out drawingIndex) != SpreadsheetMenuType.Cell)
+				return;
+			if (e.ClickCount == 2)
+				BeginEdit(CellEditorMode.Edit, null);
+			else {
+				if ((Keyboard.Modifiers & ModifierKeys.Shift) != 0)
+					sheet.Selection.SetSelection(new CellRange(sheet, sheet.Selection.ActiveCell, position), sheet.Selection.ActiveCell);
+				else
+					sheet.Selection.SetSelection(position);
+				sheetArea.CaptureMouse();
+			}
+			e.Handled = true;
+		}
+		void OnSheetMouseMove(object sender, MouseEventArgs e) {
+			Worksheet sheet = ActiveWorksheet;
+			CellPosition position;
+			int drawingIndex;
+			if (sheet == null || !sheetArea.IsMouseCaptured || worksheetControl.HitTest(e.GetPosition(worksheetControl), out position, out drawingIndex) != SpreadsheetMenuType.Cell)
+				return;
+			CellRange range = new CellRange(sheet, sheet.Selection.ActiveCell, position);
+			if (!range.TopLeft.Equals(sheet.Selection.ActiveRange.TopLeft) || !range.BottomRight.Equals(sheet.Selection.ActiveRange.BottomRight))
+				sheet.Selection.SetSelection(range, sheet.Selection.ActiveCell);
+		}
+		void OnSheetMouseRightButtonUp(object sender, MouseButtonEventArgs e) {
+			Worksheet sheet = ActiveWorksheet;
+			if (sheet == null)
+				return;
+			EndEdit(true);
+			Focus();
+			CellPosition position;
+			int drawingIndex;
+			SpreadsheetMenuType menuType = worksheetControl.HitTest(e.GetPosition(worksheetControl), out position, out drawingIndex);
+			if (menuType == SpreadsheetMenuType.Picture || menuType == SpreadsheetMenuType.Chart)
+				sheet.Selection.SetSelectedDrawingIndexes(new int[] { drawingIndex });
+			else if (menuType == SpreadsheetMenuType.Cell && !sheet.Selection.ActiveRange.ContainsCell(position))
+				sheet.Selection.SetSelection(position);
+			e.Handled = control.ShowContextMenu(menuType);
+		}
+		#endregion
+		#region Sheet tabs
+		void OnSheetTabsSelectionChanged(object sender, SelectionChangedEventArgs e) {
+			if (updatingTabs || sheetTabs.SelectedIndex < 0 || control == null)
+				return;
+			EndEdit(true);
+			control.DocumentModel.ActiveSheetIndex = sheetTabs.SelectedIndex;
+			Focus();
+		}
+		void OnSheetTabsMouseRightButtonUp(object sender, MouseButtonEventArgs e) {
+			ListBoxItem item = LayoutHelper.FindParentObject<ListBoxItem>(e.OriginalSource as DependencyObject);
+			if (item == null || control == null)
+				return;
+			item.IsSelected = true;
+			e.Handled = control.ShowContextMenu(SpreadsheetMenuType.SheetTab);
+		}
+		#endregion
+	}
+}

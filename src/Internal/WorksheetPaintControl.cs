@@ -1,0 +1,277 @@
+/*
+ * Draws the sheets of its layout: for each page that shows a worksheet, the column and row headings,
+ * the gridlines, each existing cell's fill, text (in its font and alignment) and borders, and the
+ * selected range, from the first column and row on, at the control's scale. It also tells which
+ * element of the page lies under a point and where a cell is drawn.
+ */
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using DevExpress.Export.Xl;
+using DevExpress.Garsator.Spreadsheet.Extensions.Internal;
+using DevExpress.Garsator.Spreadsheet.Internal;
+using DevExpress.SyvoRia.Layout;
+using DevExpress.SyvoRia.Model;
+using Brush = System.Windows.Media.Brush;
+using Brushes = System.Windows.Media.Brushes;
+using Color = System.Windows.Media.Color;
+using Page = DevExpress.SyvoRia.Layout.Page;
+using Pen = System.Windows.Media.Pen;
+using Point = System.Windows.Point;
+using Size = System.Windows.Size;
+
+namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
+	public class WorksheetPaintControl : Control {
+		const double HeaderWidth = 40;
+		const double HeaderHeight = 20;
+		const double TextPadding = 2;
+		const int MaxColumnCount = 16384;
+		const int MaxRowCount = 1048576;
+		static readonly Pen GridlinePen = CreatePen(Brushes.LightGray, 1);
+		static readonly Pen SelectionPen = CreatePen(Brushes.DarkGreen, 2);
+		DocumentLayout layoutInfo;
+		double scaleFactor = 1;
+		public DocumentLayout LayoutInfo {
+			get { return layoutInfo; }
+			set {
+				layoutInfo = value;
+				InvalidateVisual();
+			}
+		}
+		public double ScaleFactor {
+			get { return scaleFactor; }
+			set {
+				scaleFactor = value;
+				InvalidateVisual();
+			}
+		}
+		static Pen CreatePen(Brush brush, double thickness) {
+			Pen pen = new Pen(brush, thickness);
+			pen.Freeze();
+			return pen;
+		}
+		#region Layout and hit test
+		Page WorksheetPage { get { return LayoutInfo != null && LayoutInfo.Pages.Count > 0 && LayoutInfo.Pages[0].Sheet is Worksheet ? LayoutInfo.Pages[0] : null; } }
+		static List<CellLayout> CalculateLayouts(Func<int, double> getSize, double start, double end, int maxCount, bool columns) {
+			List<CellLayout> result = new List<CellLayout>();
+			for (double position = start; position < end && result.Count < maxCount; ) {
+				double size = getSize(result.Count);
+				result.Add(new CellLayout(result.Count, columns ? new Rect(position, 0, size, HeaderHeight) : new Rect(0, position, HeaderWidth, size)));
+				position += size;
+			}
+			return result;
+		}
+		List<CellLayout> CalculateColumns(Worksheet sheet, Rect bounds) {
+			return CalculateLayouts(sheet.GetColumnWidth, HeaderWidth, bounds.Width / ScaleFactor, MaxColumnCount, true);
+		}
+		List<CellLayout> CalculateRows(Worksheet sheet, Rect bounds) {
+			return CalculateLayouts(sheet.GetRowHeight, HeaderHeight, bounds.Height / ScaleFactor, MaxRowCount, false);
+		}
+		static Rect GetCellRect(List<CellLayout> columns, List<CellLayout> rows, CellPosition position) {
+			if (position.Column >= columns.Count || position.Row >= rows.Count)
+				return Rect.Empty;
+			Rect column = columns[position.Column].ArrangeRect;
+			Rect row = rows[position.Row].ArrangeRect;
+			return new Rect(column.X, row.Y, column.Width, row.Height);
+		}
+		internal Rect GetCellBounds(CellPosition position) {
+			Page page = WorksheetPage;
+			if (page == null)
+				return Rect.Empty;
+			Rect bounds = page.Bounds.ToRect();
+			Worksheet sheet = (Worksheet)page.Sheet;
+			Rect rect = GetCellRect(CalculateColumns(sheet, bounds), CalculateRows(sheet, bounds), position);
+			return rect.IsEmpty ? rect : new Rect(bounds.X + rect.X * ScaleFactor, bounds.Y + rect.Y * ScaleFactor, rect.Width * ScaleFactor, rect.Height * ScaleFactor);
+		}
+		internal SpreadsheetMenuType HitTest(Point point, out CellPosition position, out int drawingIndex) {
+			position = new CellPosition();
+			drawingIndex = -1;
+			Page page = WorksheetPage;
+			if (page == null)
+				return SpreadsheetMenuType.None;
+			Rect bounds = page.Bounds.ToRect();
+			Worksheet sheet = (Worksheet)page.Sheet;
+			Point p = new Point((point.X - bounds.X) / ScaleFactor, (point.Y - bounds.Y) / ScaleFactor);
+			if (p.X < HeaderWidth && p.Y < HeaderHeight)
+				return SpreadsheetMenuType.SelectAllButton;
+			CellLayout column = CalculateColumns(sheet, bounds).Find(x => x.ArrangeRect.Left <= p.X && p.X < x.ArrangeRect.Right);
+			CellLayout row = CalculateRows(sheet, bounds).Find(x => x.ArrangeRect.Top <= p.Y && p.Y < x.ArrangeRect.Bottom);
+			if (p.Y < HeaderHeight)
+				return column != null ? SpreadsheetMenuType.ColumnHeading : SpreadsheetMenuType.None;
+			if (p.X < HeaderWidth)
+				return row != null ? SpreadsheetMenuType.RowHeading : SpreadsheetMenuType.None;
+			// Drawing objects lie over the cells, positioned from the top left corner of the first cell.
+			for (int i = sheet.DrawingObjects.Count - 1; i >= 0; i--) {
+				Rect drawingBounds = sheet.DrawingObjects[i].Bounds.ToRect();
+				drawingBounds.Offset(HeaderWidth, HeaderHeight);
+				if (drawingBounds.Contains(p)) {
+					drawingIndex = i;
+					return sheet.DrawingObjects[i] is Chart ? SpreadsheetMenuType.Chart : SpreadsheetMenuType.Picture;
+				}
+			}
+			if (column == null || row == null)
+				return SpreadsheetMenuType.None;
+			position = new CellPosition(column.Index, row.Index);
+			return SpreadsheetMenuType.Cell;
+		}
+		#endregion
+		#region Drawing
+		protected override void OnRender(DrawingContext dc) {
+			base.OnRender(dc);
+			if (LayoutInfo == null)
+				return;
+			foreach (Page page in LayoutInfo.Pages) {
+				Worksheet sheet = page.Sheet as Worksheet;
+				if (sheet != null)
+					DrawWorksheet(dc, sheet, page.Bounds.ToRect());
+			}
+		}
+		void DrawWorksheet(DrawingContext dc, Worksheet sheet, Rect bounds) {
+			List<CellLayout> columns = CalculateColumns(sheet, bounds);
+			List<CellLayout> rows = CalculateRows(sheet, bounds);
+			Size size = new Size(bounds.Width / ScaleFactor, bounds.Height / ScaleFactor);
+			dc.PushClip(new RectangleGeometry(bounds));
+			dc.PushTransform(new MatrixTransform(ScaleFactor, 0, 0, ScaleFactor, bounds.X, bounds.Y));
+			DrawHeadings(dc, columns, rows, size);
+			if (sheet.ShowGridlines)
+				DrawGridlines(dc, columns, rows, size);
+			// Borders come after every cell's fill and text, so that no neighbour paints over them.
+			foreach (Cell cell in sheet.GetExistingCells()) {
+				Rect rect = GetCellRect(columns, rows, cell.Position);
+				if (!rect.IsEmpty)
+					DrawCell(dc, cell, rect);
+			}
+			foreach (Cell cell in sheet.GetExistingCells()) {
+				Rect rect = GetCellRect(columns, rows, cell.Position);
+				if (!rect.IsEmpty)
+					DrawBorders(dc, cell.FormatInfo.Borders, rect);
+			}
+			DrawSelection(dc, sheet.Selection.ActiveRange, columns, rows);
+			dc.Pop();
+			dc.Pop();
+		}
+		void DrawHeadings(DrawingContext dc, List<CellLayout> columns, List<CellLayout> rows, Size size) {
+			dc.DrawRectangle(Brushes.WhiteSmoke, null, new Rect(0, 0, size.Width, HeaderHeight));
+			dc.DrawRectangle(Brushes.WhiteSmoke, null, new Rect(0, 0, HeaderWidth, size.Height));
+			foreach (CellLayout column in columns)
+				DrawHeading(dc, CellPosition.GetColumnName(column.Index), column.ArrangeRect);
+			foreach (CellLayout row in rows)
+				DrawHeading(dc, (row.Index + 1).ToString(CultureInfo.CurrentCulture), row.ArrangeRect);
+		}
+		void DrawHeading(DrawingContext dc, string text, Rect rect) {
+			dc.DrawRectangle(null, GridlinePen, rect);
+			DrawText(dc, new TextSettings() { Text = text, FontFamily = FontFamily, FontSize = FontSize, FontStyle = FontStyles.Normal, FontWeight = FontWeights.Normal,
+				TextAlignment = TextAlignment.Center, VerticalAlignment = VerticalAlignment.Center, TextWrapping = TextWrapping.NoWrap, Foreground = Colors.Black, TextBounds = rect });
+		}
+		static void DrawGridlines(DrawingContext dc, List<CellLayout> columns, List<CellLayout> rows, Size size) {
+			foreach (CellLayout column in columns)
+				dc.DrawLine(GridlinePen, new Point(column.ArrangeRect.Right, HeaderHeight), new Point(column.ArrangeRect.Right, size.Height));
+			foreach (CellLayout row in rows)
+				dc.DrawLine(GridlinePen, new Point(HeaderWidth, row.ArrangeRect.Bottom), new Point(size.Width, row.ArrangeRect.Bottom));
+		}
+		void DrawCell(DrawingContext dc, Cell cell, Rect rect) {
+			CellFormat format = cell.FormatInfo;
+			System.Drawing.Color fill = Cell.GetBackgroundColor(format.Fill);
+			if (!fill.IsEmpty)
+				dc.DrawRectangle(new SolidColorBrush(fill.ToWpfColor()), null, rect);
+			string text = cell.Text;
+			if (string.IsNullOrEmpty(text))
+				return;
+			// General alignment puts numbers on the right, everything else on the left.
+			XlHorizontalAlignment horizontal = format.Alignment.Horizontal == XlHorizontalAlignment.General && cell.Value.Type == VariantValueType.Numeric ? XlHorizontalAlignment.Right : format.Alignment.Horizontal;
+			StringFormat stringFormat = StringFormatProvider.StringFormats[StringFormatProvider.CalculateAlignmentHash(horizontal, format.Alignment.Vertical, format.Alignment.WrapText)];
+			TextSettings settings = TextInfoCalculator.CalculateTextSettings(format.Font.GetFontInfo(), format.Font.Color, Colors.Black);
+			settings.Text = text;
+			settings.TextAlignment = stringFormat.Alignment == StringAlignment.Near ? TextAlignment.Left : stringFormat.Alignment == StringAlignment.Center ? TextAlignment.Center : TextAlignment.Right;
+			settings.VerticalAlignment = stringFormat.LineAlignment == StringAlignment.Near ? VerticalAlignment.Top : stringFormat.LineAlignment == StringAlignment.Center ? VerticalAlignment.Center : VerticalAlignment.Bottom;
+			settings.TextWrapping = (stringFormat.FormatFlags & StringFormatFlags.NoWrap) != 0 ? TextWrapping.NoWrap : TextWrapping.Wrap;
+			settings.TextBounds = rect;
+			DrawText(dc, settings);
+		}
+		void DrawText(DrawingContext dc, TextSettings settings) {
+			Rect bounds = settings.TextBounds;
+			double width = bounds.Width - 2 * TextPadding;
+			if (width <= 0)
+				return;
+			FormattedText text = new FormattedText(settings.Text, CultureInfo.CurrentCulture, FlowDirection.LeftToRight, new Typeface(settings.FontFamily, settings.FontStyle, settings.FontWeight, FontStretches.Normal),
+				settings.FontSize, new SolidColorBrush(settings.Foreground), VisualTreeHelper.GetDpi(this).PixelsPerDip);
+			if (settings.TextDecorations != null)
+				text.SetTextDecorations(settings.TextDecorations);
+			double x = bounds.X + TextPadding;
+			if (settings.TextWrapping != TextWrapping.NoWrap) {
+				text.MaxTextWidth = width;
+				text.TextAlignment = settings.TextAlignment;
+			}
+			else if (settings.TextAlignment == TextAlignment.Center)
+				x += (width - text.WidthIncludingTrailingWhitespace) / 2;
+			else if (settings.TextAlignment == TextAlignment.Right)
+				x += width - text.WidthIncludingTrailingWhitespace;
+			double y = bounds.Y;
+			if (settings.VerticalAlignment == VerticalAlignment.Center)
+				y += (bounds.Height - text.Height) / 2;
+			else if (settings.VerticalAlignment == VerticalAlignment.Bottom)
+				y += bounds.Height - text.Height;
+			dc.PushClip(new RectangleGeometry(bounds));
+			dc.DrawText(text, new Point(x, y));
+			dc.Pop();
+		}
+		static void DrawBorders(DrawingContext dc, CellBorders borders, Rect rect) {
+			DrawBorder(dc, borders.Top, rect.TopLeft, rect.TopRight);
+			DrawBorder(dc, borders.Bottom, rect.BottomLeft, rect.BottomRight);
+			DrawBorder(dc, borders.Left, rect.TopLeft, rect.BottomLeft);
+			DrawBorder(dc, borders.Right, rect.TopRight, rect.BottomRight);
+		}
+		static void DrawBorder(DrawingContext dc, BorderLine line, Point start, Point end) {
+			XlBorderLineStyle style = line.LineStyle;
+			if (style == XlBorderLineStyle.None)
+				return;
+			Color color = line.Color.IsEmpty ? Colors.Black : line.Color.ToWpfColor();
+			Brush brush = PatternBrushProvider.GetBrush(style, color);
+			if (brush == null)
+				brush = new SolidColorBrush(color);
+			else {
+				// A pattern runs along x: a vertical border turns it, a slanted style skews it.
+				TransformGroup transform = new TransformGroup();
+				if (start.X == end.X)
+					transform.Children.Add(new RotateTransform(90));
+				if (style == XlBorderLineStyle.SlantDashDot)
+					transform.Children.Add(DrawSlantLineHelper.GetTransform(start, end));
+				brush.Transform = transform;
+			}
+			if (style == XlBorderLineStyle.Double) {
+				Vector offset = start.X == end.X ? new Vector(1, 0) : new Vector(0, 1);
+				Pen pen = new Pen(brush, 1);
+				dc.DrawLine(pen, start - offset, end - offset);
+				dc.DrawLine(pen, start + offset, end + offset);
+			}
+			else
+				dc.DrawLine(new Pen(brush, GetBorderThickness(style)), start, end);
+		}
+		static double GetBorderThickness(XlBorderLineStyle style) {
+			switch (style) {
+				case XlBorderLineStyle.Thick:
+					return 3;
+				case XlBorderLineStyle.Medium:
+				case XlBorderLineStyle.MediumDashed:
+				case XlBorderLineStyle.MediumDashDot:
+				case XlBorderLineStyle.MediumDashDotDot:
+				case XlBorderLineStyle.SlantDashDot:
+					return 2;
+				default:
+					return 1;
+			}
+		}
+		static void DrawSelection(DrawingContext dc, CellRange range, List<CellLayout> columns, List<CellLayout> rows) {
+			Rect rect = GetCellRect(columns, rows, range.TopLeft);
+			if (rect.IsEmpty)
+				return;
+			rect.Union(GetCellRect(columns, rows, new CellPosition(Math.Min(range.BottomRight.Column, columns.Count - 1), Math.Min(range.BottomRight.Row, rows.Count - 1))));
+			dc.DrawRectangle(null, SelectionPen, rect);
+		}
+		#endregion
+	}
+}
