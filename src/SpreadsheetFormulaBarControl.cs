@@ -64,9 +64,10 @@ namespace DevExpress.Garsator.Spreadsheet {
 				return;
 			CellPosition position = sheet.Selection.ActiveCell;
 			nameBox.Text = position.ToString();
-			ViewControl view = control.ViewControl;
+			// While the cell's text editor is open, the bar shows what is being typed into it.
+			GarsatorCellInplaceEditor cellEditor = control.ViewControl != null ? control.ViewControl.GetEditor() : null;
 			ICell cell = sheet.TryGetCell(position.Column, position.Row);
-			editor.Text = view != null && view.IsEditing ? view.GetEditor().Text : cell != null ? cell.Text : string.Empty;
+			editor.Text = cellEditor != null && cellEditor.Visibility == Visibility.Visible ? cellEditor.Text : cell != null ? cell.Text : string.Empty;
 		}
 		void EndEdit(bool commit) {
 			SpreadsheetControl control = SpreadsheetControl;

@@ -44,7 +44,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			FocusVisualStyle = null;
 		}
 		public WorksheetPaintControl WorksheetControl { get { return worksheetControl; } }
-		internal bool IsEditing { get { return activeEditor != null; } }
+		bool IsEditing { get { return activeEditor != null; } }
 		Worksheet ActiveWorksheet { get { return control != null ? control.DocumentModel.GetActiveSheetCore() as Worksheet : null; } }
 		public GarsatorCellInplaceEditor GetEditor() {
 			return cellEditor;
