@@ -35,6 +35,7 @@ namespace DevExpress.Garsator.Spreadsheet {
 			innerControl.Initialize();
 			AddServices();
 			CreateOptions();
+			InitializeView();
 			commandProvider = new CommandProvider(this);
 		}
 		#region Properties

@@ -47,6 +47,9 @@ namespace DevExpress.SyvoRia.Services.Implementation {
 			AddCommandConstructor(table, SpreadsheetCommandId.ChartChangeType, typeof(ChartChangeTypeCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.ChartSelectData, typeof(ChartSelectDataCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.MoveChart, typeof(MoveChartCommand));
+			// data validation list editor
+			AddCommandConstructor(table, SpreadsheetCommandId.DataValidationInplaceEndEdit, typeof(DataValidationInplaceEndEditCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.DataValidationCloseEditor, typeof(DataValidationCloseEditorCommand));
 		}
 		protected void AddCommandConstructor(SpreadsheetCommandConstructorTable table, SpreadsheetCommandId id, Type commandType) {
 			ConstructorInfo constructor = GetConstructorInfo(commandType);
