@@ -1,7 +1,6 @@
 /* Stand-in for the engine's commands of the sheet, row, column, view, outline, sort, paste special and table
    dialogs: each makes its dialog's view model and has the control show it; with them the plain commands
-   whose model changes those dialogs show (hiding a sheet, sorting, copying the range that paste special
-   pastes). */
+   whose model changes those dialogs show (hiding a sheet, sorting). */
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.SyvoRia.Forms;
@@ -219,17 +218,7 @@ namespace DevExpress.SyvoRia.Commands {
 		}
 	}
 	#endregion
-	#region Copy, paste special and tables
-	// Keeps the selection as the range that paste special pastes.
-	public class CopySelectionCommand : SpreadsheetCommand {
-		public CopySelectionCommand(ISpreadsheetControl control)
-			: base(control, SpreadsheetCommandId.CopySelection) {
-		}
-		protected override void ExecuteCore(ICommandUIState state) {
-			DocumentModel documentModel = Control.InnerControl.DocumentModel;
-			documentModel.CopiedRange = documentModel.ActiveSheet.Selection.ActiveRange;
-		}
-	}
+	#region Paste special and tables
 	// A range copied in the workbook is pasted with the workbook's options, anything else from the clipboard's formats.
 	public class ShowPasteSpecialFormCommand : SpreadsheetCommand {
 		public ShowPasteSpecialFormCommand(ISpreadsheetControl control)

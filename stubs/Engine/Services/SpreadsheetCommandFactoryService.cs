@@ -31,6 +31,25 @@ namespace DevExpress.SyvoRia.Services.Implementation {
 		}
 		protected internal virtual void PopulateConstructorTable(SpreadsheetCommandConstructorTable table) {
 			AddCommandConstructor(table, SpreadsheetCommandId.FileNew, typeof(FileNewCommand));
+			// services
+			AddCommandConstructor(table, SpreadsheetCommandId.FilePrintPreview, typeof(FilePrintPreviewCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.CopySelection, typeof(CopySelectionCommand));
+			// pivot tables
+			AddCommandConstructor(table, SpreadsheetCommandId.InsertPivotTable, typeof(InsertPivotTableCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ChangeDataSourcePivotTable, typeof(ChangeDataSourcePivotTableCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.MovePivotTable, typeof(MovePivotTableCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.OptionsPivotTable, typeof(OptionsPivotTableCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PivotTableCalculatedField, typeof(PivotTableCalculatedFieldCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PivotTableCalculatedItem, typeof(PivotTableCalculatedItemCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PivotTableCalculatedItemSolveOrder, typeof(PivotTableCalculatedItemSolveOrderCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PivotTableGroupField, typeof(PivotTableGroupFieldCommand));
+			// charts
+			AddCommandConstructor(table, SpreadsheetCommandId.ChartChangeType, typeof(ChartChangeTypeCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ChartSelectData, typeof(ChartSelectDataCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.MoveChart, typeof(MoveChartCommand));
+			// data validation list editor
+			AddCommandConstructor(table, SpreadsheetCommandId.DataValidationInplaceEndEdit, typeof(DataValidationInplaceEndEditCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.DataValidationCloseEditor, typeof(DataValidationCloseEditorCommand));
 			// sheet, row, column, name, function, document, protection, page setup and hyperlink dialogs
 			AddCommandConstructor(table, SpreadsheetCommandId.FormatColumnWidth, typeof(FormatColumnWidthCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.FormatRowHeight, typeof(FormatRowHeightCommand));
@@ -47,7 +66,6 @@ namespace DevExpress.SyvoRia.Services.Implementation {
 			AddCommandConstructor(table, SpreadsheetCommandId.Subtotal, typeof(SubtotalCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.DataSortAscending, typeof(DataSortAscendingCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.DataSortDescending, typeof(DataSortDescendingCommand));
-			AddCommandConstructor(table, SpreadsheetCommandId.CopySelection, typeof(CopySelectionCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.ShowPasteSpecialForm, typeof(ShowPasteSpecialFormCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.InsertTable, typeof(InsertTableCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.FormulasDefineNameCommand, typeof(FormulasDefineNameCommand));
