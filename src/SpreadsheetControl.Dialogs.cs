@@ -96,6 +96,17 @@ namespace DevExpress.Garsator.Spreadsheet {
 		public bool ShowInsertFunctionForm(InsertFunctionViewModel viewModel) {
 			return ShowForm(new InsertFunctionControl(viewModel), "Insert Function", viewModel);
 		}
+		// Modeless, so that the formula bar, whose OK, Cancel, Enter and Escape close it, stays usable. Its
+		// result is read while it closes: a modeless dialog closed by other than its own buttons then resets it.
+		public void ShowFunctionArgumentsForm(FunctionArgumentsViewModel viewModel) {
+			ModelessDXDialog dialog = new ModelessDXDialog("Function Arguments");
+			bool accepted = false;
+			dialog.Closing += (sender, e) => accepted = dialog.DialogResult == true;
+			ShowModelessForm(dialog, new FunctionArgumentsControl(viewModel), (sender, e) => {
+				if (accepted)
+					viewModel.ApplyChanges();
+			});
+		}
 		#endregion
 		#region Document and protection
 		public bool ShowDocumentPropertiesForm(DocumentPropertiesViewModel viewModel) {

@@ -1,9 +1,9 @@
 /*
  * The formula bar a window places beside a spreadsheet control and binds to it (SpreadsheetControl):
- * the active cell's reference, a cancel and an OK button, and a cell editor that shows the active
- * cell's text, or the text being typed into the cell, and writes what is typed into it to the active
- * cell on Enter or OK. It registers itself with its control as the engine's formula bar service; the
- * function arguments dialog takes over its buttons and editor keys while it is open.
+ * the active cell's reference, a cancel, an OK and an insert function button, and a cell editor that
+ * shows the active cell's text, or the text being typed into the cell, and writes what is typed into
+ * it to the active cell on Enter or OK. It registers itself with its control as the engine's formula
+ * bar service; the function arguments dialog takes over its buttons and editor keys while it is open.
  */
 using System.Windows;
 using System.Windows.Controls;
@@ -20,10 +20,11 @@ namespace DevExpress.Garsator.Spreadsheet {
 		readonly TextBlock nameBox = new TextBlock() { Width = 80, VerticalAlignment = VerticalAlignment.Center, Margin = new Thickness(4, 0, 4, 0) };
 		readonly Button cancelButton = new Button() { Content = "\u2715", Width = 24, Focusable = false };
 		readonly Button okButton = new Button() { Content = "\u2713", Width = 24, Focusable = false };
+		readonly Button functionButton = new Button() { Content = "fx", Width = 24, Focusable = false };
 		readonly GarsatorCellInplaceEditor editor = new GarsatorCellInplaceEditor();
 		public SpreadsheetFormulaBarControl() {
 			DockPanel panel = new DockPanel();
-			foreach (FrameworkElement element in new FrameworkElement[] { nameBox, cancelButton, okButton }) {
+			foreach (FrameworkElement element in new FrameworkElement[] { nameBox, cancelButton, okButton, functionButton }) {
 				DockPanel.SetDock(element, Dock.Left);
 				panel.Children.Add(element);
 			}
@@ -31,6 +32,10 @@ namespace DevExpress.Garsator.Spreadsheet {
 			Content = panel;
 			cancelButton.Click += (sender, e) => EndEdit(false);
 			okButton.Click += (sender, e) => EndEdit(true);
+			functionButton.Click += (sender, e) => {
+				if (SpreadsheetControl != null)
+					SpreadsheetControl.ShowInsertFunctionForm(new InsertFunctionViewModel(SpreadsheetControl));
+			};
 			editor.KeyDown += OnEditorKeyDown;
 			// While the user types here, this editor is the current one and the view opens no cell editor.
 			editor.GotKeyboardFocus += (sender, e) => SetCurrentEditable(true);

@@ -49,7 +49,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 						return;
 					ReferenceEdit referenceEdit = argumentGroup.GetReferenceEditor(e.NewStartingIndex);
 					referenceEdit.SpreadsheetControl = viewModel.SpreadsheetControl;
-					SetUpReferenceEditor(referenceEdit);
+					SetUpReferenceEditor(referenceEdit, PositionType.Relative, null, false, false);
 					SubscribeReferenceEdit(referenceEdit);
 					break;
 				case System.Collections.Specialized.NotifyCollectionChangedAction.Move:

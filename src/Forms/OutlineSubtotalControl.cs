@@ -3,7 +3,7 @@
  * SubtotalColumnIndices equal to the checked columns. The constructor sets the DataContext so the
  * list binds to ColumnNames, then preselects the last column. Each edit rebuilds the indices from
  * the checked names and enables the parent dialog's OK button only while at least one column is
- * checked. The parent is looked up in OnApplyTemplate, which must run before the first edit.
+ * checked. The parent is found in OnApplyTemplate, after the constructor's preselection.
  */
 namespace DevExpress.Garsator.Spreadsheet.Forms {
     using DevExpress.Garsator.Core.Native;
@@ -59,7 +59,8 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             }
             // Unchecking every column leaves Count at 0, which disables OK so a subtotal cannot be
             // confirmed with no columns.
-            parent.OkButton.IsEnabled = viewModel.SubtotalColumnIndices.Count > 0;
+            if (parent != null)
+                parent.OkButton.IsEnabled = viewModel.SubtotalColumnIndices.Count > 0;
         }
         /// <summary>
         /// Initializes parent object

@@ -1,8 +1,9 @@
 /*
  * The worksheet view in the control's template: it lays the active sheet out as one page for its
  * paint controls (the worksheet renderer, or the chart sheet background), shows a tab for each sheet
- * and activates the clicked one, selects cells with the mouse and the arrow keys, and shows the
- * control's context menu for what was right-clicked. It edits the active cell in place: with the
+ * that is not hidden and activates the clicked one, selects cells with the mouse and the arrow keys,
+ * and shows the control's context menu for what was right-clicked (beside the tabs, the list of
+ * sheets to activate). It edits the active cell in place: with the
  * text editor, or with the custom editor the engine asks for (its settings come from the control's
  * CustomCellEdit event), or with the data validation list; what is typed is written to the cell.
  */
@@ -18,6 +19,7 @@ using DevExpress.Garsator.Editors.Settings;
 using DevExpress.Garsator.Spreadsheet.Extensions.Internal;
 using DevExpress.Garsator.Spreadsheet.Implementations.Internal;
 using DevExpress.SyvoRia.Commands;
+using DevExpress.SyvoRia.Forms;
 using DevExpress.SyvoRia.Internal;
 using DevExpress.SyvoRia.Layout;
 using DevExpress.SyvoRia.Model;
@@ -95,10 +97,10 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			worksheetControl.Visibility = chartsheet ? Visibility.Collapsed : Visibility.Visible;
 			chartsheetControl.Visibility = chartsheet ? Visibility.Visible : Visibility.Collapsed;
 			updatingTabs = true;
-			List<string> names = model.Sheets.GetSheetNames();
+			List<string> names = model.Sheets.Where(x => !x.Hidden).Select(x => x.Name).ToList();
 			if (!names.SequenceEqual(sheetTabs.Items.OfType<string>()))
 				sheetTabs.ItemsSource = names;
-			sheetTabs.SelectedIndex = model.ActiveSheetIndex;
+			sheetTabs.SelectedIndex = sheet != null ? names.IndexOf(sheet.Name) : -1;
 			updatingTabs = false;
 		}
 		#region Editing
@@ -263,13 +265,18 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			if (updatingTabs || sheetTabs.SelectedIndex < 0 || control == null)
 				return;
 			EndEdit(true);
-			control.DocumentModel.ActiveSheetIndex = sheetTabs.SelectedIndex;
+			control.DocumentModel.ActiveSheetIndex = control.DocumentModel.Sheets.IndexOf(control.DocumentModel.Sheets[(string)sheetTabs.SelectedItem]);
 			Focus();
 		}
 		void OnSheetTabsMouseRightButtonUp(object sender, MouseButtonEventArgs e) {
 			ListBoxItem item = LayoutHelper.FindParentObject<ListBoxItem>(e.OriginalSource as DependencyObject);
-			if (item == null || control == null)
+			if (control == null)
 				return;
+			// Beside the tabs, the list of the sheets to activate is offered.
+			if (item == null) {
+				control.ShowSheetActivationForm(new SheetActivationViewModel(control));
+				return;
+			}
 			item.IsSelected = true;
 			e.Handled = control.ShowContextMenu(SpreadsheetMenuType.SheetTab);
 		}

@@ -12,6 +12,7 @@ namespace DevExpress.SyvoRia {
 		bool ShowNameForDefinedNameRequestForm(NameForDefinedNameRequestViewModel viewModel);
 		bool ShowDataValidationForm(DataValidationViewModel viewModel);
 		bool ShowInsertFunctionForm(InsertFunctionViewModel viewModel);
+		void ShowFunctionArgumentsForm(FunctionArgumentsViewModel viewModel);
 	}
 }
 namespace DevExpress.SyvoRia.Commands {

@@ -238,8 +238,12 @@ namespace DevExpress.SyvoRia.Forms {
 		public override bool Validate() {
 			return !string.IsNullOrEmpty(functionName);
 		}
+		// A function with arguments has them asked for; one without is inserted at once.
 		public override void ApplyChanges() {
-			GetActiveCell().SetValueFromText("=" + functionName + "()");
+			if (FunctionCatalog.GetParameters(functionName).Length > 0)
+				Control.ShowFunctionArgumentsForm(new FunctionArgumentsViewModel(Control, functionName));
+			else
+				GetActiveCell().SetValueFromText("=" + functionName + "()");
 		}
 	}
 	public class FunctionArgumentsViewModel : FormViewModel, IReferenceEditViewModel {
@@ -309,6 +313,7 @@ namespace DevExpress.SyvoRia.Forms {
 		public event PropertyChangedEventHandler PropertyChanged;
 		public void SetValueCore(string value) {
 			this.value = value;
+			OnPropertyChanged("Value");
 			OnPropertyChanged("ValueOrType");
 		}
 		void OnPropertyChanged(string propertyName) {
