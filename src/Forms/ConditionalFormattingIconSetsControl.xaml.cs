@@ -201,19 +201,19 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         void SetPredefinedIconsWith4IconCount() {
             switch (ViewModel.IconSetRule) {
                 case IconSetType.Arrows4:
-                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.RedDown, IconsAllRules.RedDownSlightDiagonal, IconsAllRules.GreenSlightUpDiagonal, IconsAllRules.GreenUp);
+                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.RedDownArrow, IconsAllRules.YellowDownInclineArrow, IconsAllRules.YellowUpInclineArrow, IconsAllRules.GreenUpArrow);
                     break;
                 case IconSetType.ArrowsGray4:
-                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.BlackDownArrowGray, IconsAllRules.BlackRightDiagonalArrowGray, IconsAllRules.BlackRightUpDiagonalArrowGray, IconsAllRules.BlackUpArrowGray);
+                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.GrayDownArrow, IconsAllRules.GrayDownInclineArrow, IconsAllRules.GrayUpInclineArrow, IconsAllRules.GrayUpArrow);
                     break;
                 case IconSetType.RedToBlack4:
-                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.BlackCircleFilled, IconsAllRules.GrayCircle, IconsAllRules.PinkCircle, IconsAllRules.RedCircle);
+                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.BlackCircle, IconsAllRules.GrayCircle, IconsAllRules.PinkCircle, IconsAllRules.RedCircle);
                     break;
                 case IconSetType.Rating4:
-                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.Bar25Percent, IconsAllRules.Bar50Percent, IconsAllRules.Bar75Percent, IconsAllRules.Bar100Percent);
+                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.SignalMeterWithOneFilledBar, IconsAllRules.SignalMeterWithTwoFilledBars, IconsAllRules.SignalMeterWithThreeFilledBars, IconsAllRules.SignalMeterWithFourFilledBars);
                     break;
                 case IconSetType.TrafficLights4:
-                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.BlackCircleFilled, IconsAllRules.RedTrafficLight, IconsAllRules.YellowTrafficLight, IconsAllRules.GreenTrafficLight);
+                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.BlackCircle, IconsAllRules.RedTrafficLight, IconsAllRules.YellowTrafficLight, IconsAllRules.GreenTrafficLight);
                     break;
             }
         }
@@ -221,19 +221,19 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         void SetPredefinedIconsWith5IconCount() {
             switch (ViewModel.IconSetRule) {
                 case IconSetType.Arrows5:
-                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.RedDown, IconsAllRules.RedDownSlightDiagonal, IconsAllRules.YellowRightHorizontalArrow, IconsAllRules.GreenSlightUpDiagonal, IconsAllRules.GreenUp);
+                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.RedDownArrow, IconsAllRules.YellowDownInclineArrow, IconsAllRules.YellowSideArrow, IconsAllRules.YellowUpInclineArrow, IconsAllRules.GreenUpArrow);
                     break;
                 case IconSetType.ArrowsGray5:
-                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.BlackDownArrowGray, IconsAllRules.BlackRightDiagonalArrowGray, IconsAllRules.GrayRightHorizontalArrow, IconsAllRules.BlackRightUpDiagonalArrowGray, IconsAllRules.BlackUpArrowGray);
+                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.GrayDownArrow, IconsAllRules.GrayDownInclineArrow, IconsAllRules.GraySideArrow, IconsAllRules.GrayUpInclineArrow, IconsAllRules.GrayUpArrow);
                     break;
                 case IconSetType.Rating5:
-                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.Bar0Percent, IconsAllRules.Bar25Percent, IconsAllRules.Bar50Percent, IconsAllRules.Bar75Percent, IconsAllRules.Bar100Percent);
+                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.SignalMeterWithNoFilledBars, IconsAllRules.SignalMeterWithOneFilledBar, IconsAllRules.SignalMeterWithTwoFilledBars, IconsAllRules.SignalMeterWithThreeFilledBars, IconsAllRules.SignalMeterWithFourFilledBars);
                     break;
                 case IconSetType.Quarters5:
-                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.BlackCircleClear, IconsAllRules.BlackCirclePartiallyClear, IconsAllRules.BlackCircleHalfClear, IconsAllRules.BlackCirclePartiallyFilled, IconsAllRules.BlackCircleFilled);
+                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.WhiteCircle, IconsAllRules.CircleWithThreeWhiteQuarters, IconsAllRules.CircleWithTwoWhiteQuarters, IconsAllRules.CircleWithOneWhiteQuarter, IconsAllRules.BlackCircle);
                     break;
                 case IconSetType.Boxes5:
-                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.BlackFilledNoBox, IconsAllRules.BlackFilledQuarterBox, IconsAllRules.BlackFilledHalfBox, IconsAllRules.BlackFilledThreeQuarterBox, IconsAllRules.BlackFilledBox);
+                    SetPredefinedIconsWithNon3IconCountCore(IconsAllRules.ZeroFilledBoxes, IconsAllRules.OneFilledBox, IconsAllRules.TwoFilledBoxes, IconsAllRules.ThreeFilledBoxes, IconsAllRules.FourFilledBoxes);
                     break;
             }
         }

@@ -13,8 +13,34 @@ namespace DevExpress.Garsator.Spreadsheet.Localization {
 		Caption_BorderStyleSlantDashDot,
 		Caption_BorderStyleDashed,
 		Caption_BorderStyleThin,
+		Caption_BorderStyleMedium,
+		Caption_BorderStyleThick,
+		Caption_BorderStyleDouble,
+		Caption_BorderStyleDashDot,
+		Caption_BorderStyleMediumDashed,
+		Caption_BorderStyleMediumDashDot,
+		Caption_BorderStyleMediumDashDotDot,
 		Caption_ConditionalFormattingIconSetsCustom,
 		Caption_ConditionalFormattingIconSetsNoCellIcon,
+		Caption_ConditionalFormattingRulesManagerForm,
+		Caption_ConditionalFormattingNewRuleForm,
+		Caption_ConditionalFormattingEditRuleForm,
+		Caption_ConditionalFormattingNegativeValueAndAxisForm,
+		Caption_ConditionalFormattingGreaterThanForm,
+		Caption_ConditionalFormattingLessThanForm,
+		Caption_ConditionalFormattingEqualToForm,
+		Caption_ConditionalFormattingTextContainsForm,
+		Caption_ConditionalFormattingBetweenForm,
+		Caption_ConditionalFormattingDateOccurringForm,
+		Caption_ConditionalFormattingDuplicateValuesForm,
+		Caption_ConditionalFormattingTop10Form,
+		Caption_ConditionalFormattingTop10PercentForm,
+		Caption_ConditionalFormattingBottom10Form,
+		Caption_ConditionalFormattingBottom10PercentForm,
+		Caption_ConditionalFormattingAboveAverageForm,
+		Caption_ConditionalFormattingBelowAverageForm,
+		Caption_FillEffectsForm,
+		Caption_FormatCellsForm,
 		Caption_FormatPictureBrightness,
 		Caption_FormatPictureContrast,
 		Caption_FormatPictureControlBrightnessThumbDescription,
@@ -67,8 +93,34 @@ namespace DevExpress.Garsator.Spreadsheet.Localization {
 			AddString(SpreadsheetControlStringId.Caption_BorderStyleSlantDashDot, "Slant Dash Dot");
 			AddString(SpreadsheetControlStringId.Caption_BorderStyleDashed, "Dashed");
 			AddString(SpreadsheetControlStringId.Caption_BorderStyleThin, "Thin");
+			AddString(SpreadsheetControlStringId.Caption_BorderStyleMedium, "Medium");
+			AddString(SpreadsheetControlStringId.Caption_BorderStyleThick, "Thick");
+			AddString(SpreadsheetControlStringId.Caption_BorderStyleDouble, "Double");
+			AddString(SpreadsheetControlStringId.Caption_BorderStyleDashDot, "Dash Dot");
+			AddString(SpreadsheetControlStringId.Caption_BorderStyleMediumDashed, "Medium Dashed");
+			AddString(SpreadsheetControlStringId.Caption_BorderStyleMediumDashDot, "Medium Dash Dot");
+			AddString(SpreadsheetControlStringId.Caption_BorderStyleMediumDashDotDot, "Medium Dash Dot Dot");
 			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingIconSetsCustom, "Custom");
 			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingIconSetsNoCellIcon, "No Cell Icon");
+			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingRulesManagerForm, "Conditional Formatting Rules Manager");
+			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingNewRuleForm, "New Formatting Rule");
+			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingEditRuleForm, "Edit Formatting Rule");
+			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingNegativeValueAndAxisForm, "Negative Value and Axis Settings");
+			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingGreaterThanForm, "Greater Than");
+			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingLessThanForm, "Less Than");
+			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingEqualToForm, "Equal To");
+			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingTextContainsForm, "Text That Contains");
+			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingBetweenForm, "Between");
+			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingDateOccurringForm, "A Date Occurring");
+			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingDuplicateValuesForm, "Duplicate Values");
+			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingTop10Form, "Top 10 Items");
+			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingTop10PercentForm, "Top 10%");
+			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingBottom10Form, "Bottom 10 Items");
+			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingBottom10PercentForm, "Bottom 10%");
+			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingAboveAverageForm, "Above Average");
+			AddString(SpreadsheetControlStringId.Caption_ConditionalFormattingBelowAverageForm, "Below Average");
+			AddString(SpreadsheetControlStringId.Caption_FillEffectsForm, "Fill Effects");
+			AddString(SpreadsheetControlStringId.Caption_FormatCellsForm, "Format Cells");
 			AddString(SpreadsheetControlStringId.Caption_FormatPictureBrightness, "Brightness");
 			AddString(SpreadsheetControlStringId.Caption_FormatPictureContrast, "Contrast");
 			AddString(SpreadsheetControlStringId.Caption_FormatPictureControlBrightnessThumbDescription, "Drag to change the brightness");

@@ -31,6 +31,13 @@ namespace DevExpress.SyvoRia.Forms {
 	public interface IReferenceEditViewModel {
 		ISpreadsheetControl Control { get; }
 	}
+	public class ReferenceEditViewModel : IReferenceEditViewModel {
+		readonly ISpreadsheetControl control;
+		public ReferenceEditViewModel(ISpreadsheetControl control) {
+			this.control = control;
+		}
+		public ISpreadsheetControl Control { get { return control; } }
+	}
 	public interface IFormulaBarControl {
 		ICellInplaceEditor InplaceEditor { get; }
 	}
@@ -39,5 +46,6 @@ namespace DevExpress.SyvoRia.Forms {
 	}
 	public interface IConditionalFormattingDataBarForm {
 		void Show();
+		void Update(ConditionalFormattingDataBarNegativeValueAndAxisViewModel viewModel);
 	}
 }

@@ -131,6 +131,7 @@ namespace DevExpress.SyvoRia.Model {
 		public XlPatternType PatternType { get; set; }
 		public Color ForeColor { get; set; }
 		public Color BackColor { get; set; }
+		public MergedGradientFill GradientFill { get; set; }
 		public CellFill Clone() {
 			return (CellFill)MemberwiseClone();
 		}

@@ -53,6 +53,7 @@ namespace DevExpress.SyvoRia.Model {
 		public ConditionalFormattingType Type { get; private set; }
 		public IList<int> OwnerIndexes { get { return ownerIndexes; } }
 		public string Reference { get; set; }
+		public bool StopIfTrue { get; set; }
 	}
 	public class ConditionalFormattingValueViewInfo {
 		public ConditionalFormattingValueObjectType ValueType { get; set; }
@@ -112,6 +113,7 @@ namespace DevExpress.SyvoRia.Model {
 			Format = format;
 		}
 		public MergedDifferentialFormat Format { get; private set; }
+		public string Condition { get; set; }
 	}
 	#region Merged formats
 	public class MergedFontInfo {

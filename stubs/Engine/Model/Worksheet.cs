@@ -1,5 +1,5 @@
 /* Stand-in for the engine's sheets: a worksheet holds its cells, column widths, row heights, drawing
-   objects, tables and its selection; a chartsheet is a sheet without cells. */
+   objects, tables, conditional formatting rules and its selection; a chartsheet is a sheet without cells. */
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -38,6 +38,7 @@ namespace DevExpress.SyvoRia.Model {
 		readonly Dictionary<int, double> rowHeights = new Dictionary<int, double>();
 		readonly List<Table> tables = new List<Table>();
 		readonly List<PivotTable> pivotTables = new List<PivotTable>();
+		readonly List<IConditionalFormattingViewInfo> conditionalFormattings = new List<IConditionalFormattingViewInfo>();
 		readonly SheetViewSelection selection;
 		public Worksheet(DocumentModel workbook, string name)
 			: base(workbook, name) {
@@ -53,6 +54,7 @@ namespace DevExpress.SyvoRia.Model {
 		public bool ShowGridlines { get; set; }
 		public List<Table> Tables { get { return tables; } }
 		public List<PivotTable> PivotTables { get { return pivotTables; } }
+		public List<IConditionalFormattingViewInfo> ConditionalFormattings { get { return conditionalFormattings; } }
 		public IEnumerable<Cell> GetExistingCells() {
 			return cells.Values;
 		}

@@ -31,6 +31,27 @@ namespace DevExpress.SyvoRia.Services.Implementation {
 		}
 		protected internal virtual void PopulateConstructorTable(SpreadsheetCommandConstructorTable table) {
 			AddCommandConstructor(table, SpreadsheetCommandId.FileNew, typeof(FileNewCommand));
+			// format cells
+			AddCommandConstructor(table, SpreadsheetCommandId.FormatCellsContextMenuItem, typeof(FormatCellsContextMenuItemCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.FormatCellsNumber, typeof(FormatCellsNumberCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.FormatCellsAlignment, typeof(FormatCellsAlignmentCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.FormatCellsFont, typeof(FormatCellsFontCommand));
+			// conditional formatting
+			AddCommandConstructor(table, SpreadsheetCommandId.ConditionalFormattingRulesManager, typeof(ConditionalFormattingRulesManagerCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.NewConditionalFormattingRule, typeof(NewConditionalFormattingRuleCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ConditionalFormattingGreaterThanRuleCommand, typeof(ConditionalFormattingGreaterThanRuleCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ConditionalFormattingLessThanRuleCommand, typeof(ConditionalFormattingLessThanRuleCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ConditionalFormattingEqualToRuleCommand, typeof(ConditionalFormattingEqualToRuleCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ConditionalFormattingTextContainsRuleCommand, typeof(ConditionalFormattingTextContainsRuleCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ConditionalFormattingBetweenRuleCommand, typeof(ConditionalFormattingBetweenRuleCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ConditionalFormattingDateOccurringRuleCommand, typeof(ConditionalFormattingDateOccurringRuleCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ConditionalFormattingDuplicateValuesRuleCommand, typeof(ConditionalFormattingDuplicateValuesRuleCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ConditionalFormattingTop10RuleCommand, typeof(ConditionalFormattingTop10RuleCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ConditionalFormattingTop10PercentRuleCommand, typeof(ConditionalFormattingTop10PercentRuleCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ConditionalFormattingBottom10RuleCommand, typeof(ConditionalFormattingBottom10RuleCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ConditionalFormattingBottom10PercentRuleCommand, typeof(ConditionalFormattingBottom10PercentRuleCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ConditionalFormattingAboveAverageRuleCommand, typeof(ConditionalFormattingAboveAverageRuleCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ConditionalFormattingBelowAverageRuleCommand, typeof(ConditionalFormattingBelowAverageRuleCommand));
 		}
 		protected void AddCommandConstructor(SpreadsheetCommandConstructorTable table, SpreadsheetCommandId id, Type commandType) {
 			ConstructorInfo constructor = GetConstructorInfo(commandType);

@@ -1,0 +1,265 @@
+/* Stand-in for the engine's Format Cells view models: the values of the dialog's Fill and Border pages,
+   read from the selection (its top-left and bottom-right cells) and written to every selected cell on OK;
+   the gradient of the Fill Effects dialog, written back to its Format Cells view model; and the format of
+   a conditional formatting rule, shown in the same pages and written to the rule's differential format. */
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using DevExpress.Export.Xl;
+using DevExpress.SyvoRia.Model;
+
+namespace DevExpress.SyvoRia.Forms {
+	public class FormatCellsViewModel : FormViewModelBase {
+		readonly ISpreadsheetControl control;
+		XlPatternType patternStyle;
+		Color patternColor = Color.Empty;
+		Color backgroundColor = Color.Empty;
+		MergedGradientFill gradientFill;
+		XlBorderLineStyle lineStyle = XlBorderLineStyle.Thin;
+		Color lineColor = Color.Empty;
+		bool leftBorder, rightBorder, topBorder, bottomBorder;
+		protected FormatCellsViewModel(ISpreadsheetControl control) {
+			this.control = control;
+			HorizontalAlignments = new List<string>(Enum.GetNames(typeof(XlHorizontalAlignment)));
+			VerticalAlignments = new List<string>(Enum.GetNames(typeof(XlVerticalAlignment)));
+			TextDirections = new List<string>() { "Context", "Left-to-Right", "Right-to-Left" };
+		}
+		public FormatCellsViewModel(ISpreadsheetControl control, FormatCellsFormInitialTabPage initialTabPage)
+			: this(control) {
+			InitialTabPage = initialTabPage;
+			CellRange range = Sheet.Selection.ActiveRange;
+			CellFormat first = GetFormat(range.TopLeft);
+			CellFormat last = GetFormat(range.BottomRight);
+			if (first.Fill.GradientFill != null)
+				gradientFill = first.Fill.GradientFill;
+			else if (first.Fill.PatternType != XlPatternType.None) {
+				patternStyle = first.Fill.PatternType;
+				patternColor = first.Fill.ForeColor;
+				backgroundColor = first.Fill.BackColor;
+			}
+			leftBorder = ReadBorder(first.Borders.Left);
+			topBorder = ReadBorder(first.Borders.Top);
+			rightBorder = ReadBorder(last.Borders.Right);
+			bottomBorder = ReadBorder(last.Borders.Bottom);
+		}
+		public ISpreadsheetControl Control { get { return control; } }
+		public FormatCellsFormInitialTabPage InitialTabPage { get; private set; }
+		public List<string> HorizontalAlignments { get; private set; }
+		public List<string> VerticalAlignments { get; private set; }
+		public List<string> TextDirections { get; private set; }
+		Worksheet Sheet { get { return control.InnerControl.DocumentModel.ActiveSheet; } }
+		#region Fill
+		public XlPatternType PatternStyle { get { return patternStyle; } set { SetProperty(ref patternStyle, value, "PatternStyle"); } }
+		public Color PatternColor { get { return patternColor; } set { SetProperty(ref patternColor, value, "PatternColor"); } }
+		public Color BackgroundColor { get { return backgroundColor; } set { SetProperty(ref backgroundColor, value, "BackgroundColor"); } }
+		public MergedGradientFill GradientFill { get { return gradientFill; } set { SetProperty(ref gradientFill, value, "GradientFill"); } }
+		#endregion
+		#region Border
+		public XlBorderLineStyle LineStyle { get { return lineStyle; } set { SetProperty(ref lineStyle, value, "LineStyle"); } }
+		public Color LineColor { get { return lineColor; } set { SetProperty(ref lineColor, value, "LineColor"); } }
+		public bool LeftBorder { get { return leftBorder; } set { SetProperty(ref leftBorder, value, "LeftBorder"); } }
+		public bool RightBorder { get { return rightBorder; } set { SetProperty(ref rightBorder, value, "RightBorder"); } }
+		public bool TopBorder { get { return topBorder; } set { SetProperty(ref topBorder, value, "TopBorder"); } }
+		public bool BottomBorder { get { return bottomBorder; } set { SetProperty(ref bottomBorder, value, "BottomBorder"); } }
+		public void SetNoBorders() {
+			SetBorders(false);
+		}
+		public void SetOutlineBorders() {
+			SetBorders(true);
+		}
+		void SetBorders(bool value) {
+			LeftBorder = value;
+			RightBorder = value;
+			TopBorder = value;
+			BottomBorder = value;
+		}
+		bool ReadBorder(BorderLine line) {
+			if (line.LineStyle == XlBorderLineStyle.None)
+				return false;
+			lineStyle = line.LineStyle;
+			lineColor = line.Color;
+			return true;
+		}
+		#endregion
+		CellFormat GetFormat(CellPosition position) {
+			ICell cell = Sheet.TryGetCell(position.Column, position.Row);
+			return cell != null ? cell.FormatInfo : new CellFormat();
+		}
+		public virtual void ApplyChanges() {
+			CellRange range = Sheet.Selection.ActiveRange;
+			for (int row = range.TopLeft.Row; row <= range.BottomRight.Row; row++)
+				for (int column = range.TopLeft.Column; column <= range.BottomRight.Column; column++) {
+					Cell cell = Sheet.GetCell(column, row);
+					ApplyFill(cell.FormatInfo.Fill);
+					CellBorders borders = cell.FormatInfo.Borders;
+					if (column == range.TopLeft.Column)
+						ApplyBorder(borders.Left, LeftBorder);
+					if (column == range.BottomRight.Column)
+						ApplyBorder(borders.Right, RightBorder);
+					if (row == range.TopLeft.Row)
+						ApplyBorder(borders.Top, TopBorder);
+					if (row == range.BottomRight.Row)
+						ApplyBorder(borders.Bottom, BottomBorder);
+				}
+			control.InnerControl.RaiseUpdateUI();
+		}
+		void ApplyFill(CellFill fill) {
+			fill.GradientFill = GradientFill;
+			bool solid = PatternStyle == XlPatternType.None && !BackgroundColor.IsEmpty;
+			fill.PatternType = GradientFill != null ? XlPatternType.None : solid ? XlPatternType.Solid : PatternStyle;
+			fill.ForeColor = solid ? BackgroundColor : PatternColor;
+			fill.BackColor = solid ? Color.Empty : BackgroundColor;
+		}
+		void ApplyBorder(BorderLine line, bool value) {
+			line.LineStyle = value ? LineStyle : XlBorderLineStyle.None;
+			line.Color = value ? LineColor : Color.Empty;
+		}
+	}
+	public class NumberFormatViewModel {
+		public string NumberFormat { get; set; }
+	}
+	public class ConditionalFormattingFormatCellsViewModel : FormatCellsViewModel {
+		readonly MergedDifferentialFormat format;
+		XlUnderlineType underline;
+		bool strikeThrough, bold, italic;
+		Color fontColor = Color.Empty;
+		public ConditionalFormattingFormatCellsViewModel(ISpreadsheetControl control, MergedDifferentialFormat format)
+			: base(control) {
+			this.format = format;
+			NumberFormatViewModel = new NumberFormatViewModel() { NumberFormat = format.NumberFormatCode };
+			underline = format.Font.Underline ?? XlUnderlineType.None;
+			strikeThrough = format.Font.StrikeThrough ?? false;
+			bold = format.Font.Bold ?? false;
+			italic = format.Font.Italic ?? false;
+			fontColor = format.Font.Color ?? Color.Empty;
+			MergedBorderInfo border = format.Border;
+			LeftBorder = ReadBorder(border.LeftLineStyle, border.LeftColor);
+			RightBorder = ReadBorder(border.RightLineStyle, border.RightColor);
+			TopBorder = ReadBorder(border.TopLineStyle, border.TopColor);
+			BottomBorder = ReadBorder(border.BottomLineStyle, border.BottomColor);
+			if (format.Fill.FillType == ModelFillType.Gradient)
+				GradientFill = format.Fill.GradientFill;
+			else if (format.Fill.FillType == ModelFillType.Pattern) {
+				PatternStyle = format.Fill.PatternFill.PatternType ?? XlPatternType.None;
+				PatternColor = format.Fill.PatternFill.ForeColor ?? Color.Empty;
+				BackgroundColor = format.Fill.PatternFill.BackColor ?? Color.Empty;
+			}
+		}
+		public NumberFormatViewModel NumberFormatViewModel { get; private set; }
+		public List<XlUnderlineType> UnderlineTypes { get { return new List<XlUnderlineType>() { XlUnderlineType.None, XlUnderlineType.Single, XlUnderlineType.Double }; } }
+		public XlUnderlineType Underline { get { return underline; } set { SetProperty(ref underline, value, "Underline"); } }
+		public bool StrikeThrough { get { return strikeThrough; } set { SetProperty(ref strikeThrough, value, "StrikeThrough"); } }
+		public bool Bold { get { return bold; } set { SetProperty(ref bold, value, "Bold"); } }
+		public bool Italic { get { return italic; } set { SetProperty(ref italic, value, "Italic"); } }
+		public Color FontColor { get { return fontColor; } set { SetProperty(ref fontColor, value, "FontColor"); } }
+		bool ReadBorder(XlBorderLineStyle? style, Color? color) {
+			if (!style.HasValue || style.Value == XlBorderLineStyle.None)
+				return false;
+			LineStyle = style.Value;
+			LineColor = color ?? Color.Empty;
+			return true;
+		}
+		public void Clear() {
+			NumberFormatViewModel.NumberFormat = null;
+			Underline = XlUnderlineType.None;
+			StrikeThrough = false;
+			Bold = false;
+			Italic = false;
+			FontColor = Color.Empty;
+			SetNoBorders();
+			PatternStyle = XlPatternType.None;
+			PatternColor = Color.Empty;
+			BackgroundColor = Color.Empty;
+			GradientFill = null;
+		}
+		public override void ApplyChanges() {
+			ApplyTo(format);
+		}
+		internal void ApplyTo(MergedDifferentialFormat format) {
+			format.NumberFormatCode = NumberFormatViewModel.NumberFormat;
+			format.Font.Underline = Underline != XlUnderlineType.None ? Underline : (XlUnderlineType?)null;
+			format.Font.StrikeThrough = StrikeThrough ? true : (bool?)null;
+			format.Font.Bold = Bold ? true : (bool?)null;
+			format.Font.Italic = Italic ? true : (bool?)null;
+			format.Font.Color = FontColor.IsEmpty ? (Color?)null : FontColor;
+			MergedBorderInfo border = format.Border;
+			border.LeftLineStyle = GetLineStyle(LeftBorder);
+			border.LeftColor = GetLineColor(LeftBorder);
+			border.RightLineStyle = GetLineStyle(RightBorder);
+			border.RightColor = GetLineColor(RightBorder);
+			border.TopLineStyle = GetLineStyle(TopBorder);
+			border.TopColor = GetLineColor(TopBorder);
+			border.BottomLineStyle = GetLineStyle(BottomBorder);
+			border.BottomColor = GetLineColor(BottomBorder);
+			ApplyFill(format.Fill);
+		}
+		XlBorderLineStyle? GetLineStyle(bool value) {
+			return value ? LineStyle : (XlBorderLineStyle?)null;
+		}
+		Color? GetLineColor(bool value) {
+			return value ? LineColor : (Color?)null;
+		}
+		void ApplyFill(MergedFillInfo fill) {
+			if (GradientFill != null) {
+				fill.FillType = ModelFillType.Gradient;
+				MergedGradientFill gradient = fill.GradientFill;
+				gradient.GradientType = GradientFill.GradientType;
+				gradient.Degree = GradientFill.Degree;
+				gradient.Convergence = GradientFill.Convergence;
+				gradient.FirstStopColor = GradientFill.FirstStopColor;
+				gradient.SecondStopColor = GradientFill.SecondStopColor;
+				gradient.IsSingleColorBothEnds = GradientFill.IsSingleColorBothEnds;
+				return;
+			}
+			bool hasFill = PatternStyle != XlPatternType.None || !BackgroundColor.IsEmpty;
+			fill.FillType = hasFill ? ModelFillType.Pattern : (ModelFillType?)null;
+			fill.PatternFill.PatternType = hasFill ? (PatternStyle == XlPatternType.None ? XlPatternType.Solid : PatternStyle) : (XlPatternType?)null;
+			fill.PatternFill.ForeColor = hasFill ? PatternColor : (Color?)null;
+			fill.PatternFill.BackColor = hasFill ? BackgroundColor : (Color?)null;
+		}
+	}
+	public class FillEffectsFormatCellsViewModel : FormViewModelBase {
+		// the shading styles: horizontal, vertical, diagonal up, diagonal down (by their angle), from corner, from center
+		static readonly double[] shadingDegrees = { 90, 0, 45, 135 };
+		static readonly IConvergenceInfo[] cornerConvergences = {
+			new ConvergenceInfo(0, 0, 0, 0), new ConvergenceInfo(1, 1, 0, 0), new ConvergenceInfo(0, 0, 1, 1), new ConvergenceInfo(1, 1, 1, 1)
+		};
+		readonly FormatCellsViewModel owner;
+		int gradientIndex;
+		Color firstColor = Color.White;
+		Color secondColor = Color.FromArgb(68, 114, 196);
+		public FillEffectsFormatCellsViewModel(FormatCellsViewModel owner) {
+			this.owner = owner;
+			MergedGradientFill fill = owner.GradientFill ?? new MergedGradientFill() { Degree = shadingDegrees[0] };
+			firstColor = fill.FirstStopColor ?? firstColor;
+			secondColor = fill.SecondStopColor ?? secondColor;
+			Convergence = fill.Convergence;
+			GradientType = fill.GradientType;
+			Degree = fill.Degree;
+			IsSingleColorBothEnds = fill.IsSingleColorBothEnds;
+		}
+		public int GradientIndex { get { return gradientIndex; } set { SetProperty(ref gradientIndex, value, "GradientIndex"); } }
+		public Color FirstColor { get { return firstColor; } set { SetProperty(ref firstColor, value, "FirstColor"); } }
+		public Color SecondColor { get { return secondColor; } set { SetProperty(ref secondColor, value, "SecondColor"); } }
+		public IConvergenceInfo Convergence { get; set; }
+		public ModelGradientFillType? GradientType { get; set; }
+		public double? Degree { get; set; }
+		public bool IsSingleColorBothEnds { get; set; }
+		public GradientVariantInfo FirstGradientVariant { get { return GetGradientVariant(0); } }
+		public GradientVariantInfo SecondGradientVariant { get { return GetGradientVariant(1); } }
+		public GradientVariantInfo ThirdGradientVariant { get { return GetGradientVariant(2); } }
+		public GradientVariantInfo FourthGradientVariant { get { return GetGradientVariant(3); } }
+		GradientVariantInfo GetGradientVariant(int variant) {
+			if (gradientIndex < shadingDegrees.Length)
+				return new GradientVariantInfo(cornerConvergences[0], ModelGradientFillType.Linear, shadingDegrees[gradientIndex] + (variant % 2) * 180, variant >= 2);
+			IConvergenceInfo center = new ConvergenceInfo(0.5f, 0.5f, 0.5f, 0.5f);
+			return new GradientVariantInfo(gradientIndex == shadingDegrees.Length ? cornerConvergences[variant] : center, ModelGradientFillType.Path, 0, false);
+		}
+		public void ApplyChanges() {
+			owner.GradientFill = new MergedGradientFill() {
+				GradientType = GradientType ?? ModelGradientFillType.Linear, Degree = Degree ?? 0, Convergence = Convergence,
+				FirstStopColor = FirstColor, SecondStopColor = SecondColor, IsSingleColorBothEnds = IsSingleColorBothEnds
+			};
+		}
+	}
+}
