@@ -1,6 +1,6 @@
 /* Stand-in for the engine's sheets: a worksheet holds its cells, column widths, row heights, drawing
-   objects, tables, the ranges edited with a custom editor or a list of values, and its selection; a
-   chartsheet is a sheet without cells. */
+   objects, tables, conditional formatting rules, the ranges edited with a custom editor or a list of
+   values, and its selection; a chartsheet is a sheet without cells. */
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -41,6 +41,7 @@ namespace DevExpress.SyvoRia.Model {
 		readonly List<PivotTable> pivotTables = new List<PivotTable>();
 		readonly List<CustomCellInplaceEditor> customCellInplaceEditors = new List<CustomCellInplaceEditor>();
 		readonly List<DataValidationList> dataValidationLists = new List<DataValidationList>();
+		readonly List<IConditionalFormattingViewInfo> conditionalFormattings = new List<IConditionalFormattingViewInfo>();
 		readonly SheetViewSelection selection;
 		public Worksheet(DocumentModel workbook, string name)
 			: base(workbook, name) {
@@ -58,6 +59,7 @@ namespace DevExpress.SyvoRia.Model {
 		public List<PivotTable> PivotTables { get { return pivotTables; } }
 		public List<CustomCellInplaceEditor> CustomCellInplaceEditors { get { return customCellInplaceEditors; } }
 		public List<DataValidationList> DataValidationLists { get { return dataValidationLists; } }
+		public List<IConditionalFormattingViewInfo> ConditionalFormattings { get { return conditionalFormattings; } }
 		public IEnumerable<Cell> GetExistingCells() {
 			return cells.Values;
 		}
