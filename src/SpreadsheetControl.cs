@@ -35,6 +35,7 @@ namespace DevExpress.Garsator.Spreadsheet {
 			innerControl.Initialize();
 			AddServices();
 			commandProvider = new CommandProvider(this);
+			InitializeRibbonGalleryGroups();
 		}
 		#region Properties
 		public CommandBarStyle CommandBarStyle {

@@ -23,7 +23,7 @@ using Color = System.Drawing.Color;
 
 namespace DevExpress.Garsator.Spreadsheet.UI {
 	#region CellStyleGalleryBarItem
-	public class CellStyleGalleryBarItem : RibbonGalleryBarItem, Office.Internal.IEditValueBarItem, SyvoRia.Internal.ICellStyleBarItemOwner {
+	public class CellStyleGalleryBarItem : RibbonGalleryBarItem, DevExpress.Office.Internal.IEditValueBarItem, SyvoRia.Internal.ICellStyleBarItemOwner {
 		public static readonly DependencyProperty SpreadsheetControlProperty;
 
 		#region static
@@ -80,7 +80,7 @@ namespace DevExpress.Garsator.Spreadsheet.UI {
 		#region EditValue
 		public static readonly DependencyProperty EditValueProperty;
 
-		[TypeConverter(typeof(ObjectConverter))]
+		[TypeConverter(typeof(DevExpress.Utils.Serializing.Helpers.ObjectConverter))]
 		public object EditValue {
 			get { return GetValue(EditValueProperty); }
 			set { SetValue(EditValueProperty, value); }

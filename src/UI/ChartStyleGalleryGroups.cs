@@ -6,7 +6,6 @@ using DevExpress.SyvoRia.Model;
 using DevExpress.Spreadsheet;
 using DevExpress.Garsator.Spreadsheet.Localization;
 using DevExpress.SyvoRia.Localization;
-using DevExpress.Garsator.Spreadsheet.UI.Internal;
 using DevExpress.SyvoRia.Internal;
 using DevExpress.SyvoRia.Services;
 using DevExpress.Utils;

@@ -24,7 +24,6 @@ using DevExpress.SyvoRia.HistoryNotifications;
 using DevExpress.SyvoRia.Model;
 using DevExpress.SyvoRia.Services;
 using DevExpress.XtraPrinting;
-using DevExpress.Garsator.Spreadsheet.Native;
 using DevExpress.Utils.UI;
 using System.Windows;
 using DevExpress.Garsator.Spreadsheet.UI;
@@ -76,7 +75,7 @@ namespace DevExpress.Garsator.Spreadsheet.UI {
 				// Closing the context commits the drawing to the visual, which must happen before
 				// bmp.Render reads it.
 				if (drawingContext != null)
-					drawingContext.Dispose();
+					drawingContext.Close();
 			}
 			// The strip is 120 · 48 = 5760 by 72 pixels at 96 DPI.
 			RenderTargetBitmap bmp = new RenderTargetBitmap((int)(ImageSize.Width * 48), (int)ImageSize.Height, 96d, 96d, System.Windows.Media.PixelFormats.Pbgra32);

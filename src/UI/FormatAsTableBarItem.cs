@@ -33,7 +33,7 @@ namespace DevExpress.Garsator.Spreadsheet.UI {
 		#region EditValue
 		public static readonly DependencyProperty EditValueProperty;
 
-		[TypeConverter(typeof(ObjectConverter))]
+		[TypeConverter(typeof(DevExpress.Utils.Serializing.Helpers.ObjectConverter))]
 		public object EditValue {
 			get { return GetValue(EditValueProperty); }
 			set { SetValue(EditValueProperty, value); }
