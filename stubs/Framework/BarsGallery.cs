@@ -1,5 +1,6 @@
 /* Stand-in for the framework's gallery (DevExpress.Garsator.Bars): a plain model of groups of
- * checkable items, and a control that shows a gallery as rows of toggle buttons. */
+ * checkable items (declared, or made from a source of groups and their item sources with the gallery's
+ * group and item styles), and a control that shows a gallery as rows of toggle buttons. */
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
@@ -10,6 +11,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Input;
+using System.Windows.Markup;
 using System.Windows.Media;
 
 namespace DevExpress.Garsator.Bars {
@@ -64,6 +66,7 @@ namespace DevExpress.Garsator.Bars {
 		}
 		protected override void InsertItem(int index, GalleryItem item) {
 			item.Group = owner;
+			owner.AddChild(item);
 			base.InsertItem(index, item);
 		}
 		protected override void SetItem(int index, GalleryItem item) {
@@ -76,8 +79,11 @@ namespace DevExpress.Garsator.Bars {
 				owner.Gallery.OnChanged();
 		}
 	}
+	[ContentProperty("Items")]
 	public class GalleryItemGroup : FrameworkContentElement {
 		public static readonly DependencyProperty CaptionProperty = DependencyProperty.Register("Caption", typeof(object), typeof(GalleryItemGroup));
+		public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register("ItemsSource", typeof(IEnumerable), typeof(GalleryItemGroup),
+			new PropertyMetadata(null, (d, e) => ((GalleryItemGroup)d).OnItemsSourceChanged()));
 		readonly GalleryItemCollection items;
 		public GalleryItemGroup() {
 			items = new GalleryItemCollection(this);
@@ -88,6 +94,20 @@ namespace DevExpress.Garsator.Bars {
 			set { SetValue(CaptionProperty, value); }
 		}
 		public GalleryItemCollection Items { get { return items; } }
+		public IEnumerable ItemsSource {
+			get { return (IEnumerable)GetValue(ItemsSourceProperty); }
+			set { SetValue(ItemsSourceProperty, value); }
+		}
+		internal void AddChild(object child) {
+			AddLogicalChild(child);
+		}
+		protected override IEnumerator LogicalChildren { get { return items.GetEnumerator(); } }
+		void OnItemsSourceChanged() {
+			Items.Clear();
+			if (ItemsSource != null)
+				foreach (object source in ItemsSource)
+					Items.Add(new GalleryItem { DataContext = source, Style = Gallery != null ? Gallery.ItemStyle : null });
+		}
 	}
 	public class GalleryItemGroupCollection : ObservableCollection<GalleryItemGroup> {
 		readonly Gallery owner;
@@ -96,6 +116,7 @@ namespace DevExpress.Garsator.Bars {
 		}
 		protected override void InsertItem(int index, GalleryItemGroup item) {
 			item.Gallery = owner;
+			owner.AddChild(item);
 			base.InsertItem(index, item);
 		}
 		protected override void SetItem(int index, GalleryItemGroup item) {
@@ -107,6 +128,7 @@ namespace DevExpress.Garsator.Bars {
 			owner.OnChanged();
 		}
 	}
+	[ContentProperty("Groups")]
 	public class Gallery : FrameworkContentElement {
 		public static readonly DependencyProperty GroupsSourceProperty = DependencyProperty.Register("GroupsSource", typeof(IEnumerable), typeof(Gallery),
 			new PropertyMetadata(null, (d, e) => ((Gallery)d).OnGroupsSourceChanged((IEnumerable)e.OldValue, (IEnumerable)e.NewValue)));
@@ -125,6 +147,13 @@ namespace DevExpress.Garsator.Bars {
 			get { return (GalleryItemCheckMode)GetValue(ItemCheckModeProperty); }
 			set { SetValue(ItemCheckModeProperty, value); }
 		}
+		public Style GroupStyle { get; set; }
+		public Style ItemStyle { get; set; }
+		public DataTemplate ItemCaptionTemplate { get; set; }
+		internal void AddChild(object child) {
+			AddLogicalChild(child);
+		}
+		protected override IEnumerator LogicalChildren { get { return groups.GetEnumerator(); } }
 		public event GalleryItemEventHandler ItemClick;
 		public event GalleryItemEventHandler ItemChecked;
 		internal event EventHandler Changed;
@@ -147,14 +176,19 @@ namespace DevExpress.Garsator.Bars {
 		void CreateGroupsFromSource() {
 			Groups.Clear();
 			if (GroupsSource != null)
-				foreach (object source in GroupsSource)
-					Groups.Add(new GalleryItemGroup { DataContext = source });
+				foreach (object source in GroupsSource) {
+					GalleryItemGroup group = new GalleryItemGroup { DataContext = source };
+					Groups.Add(group);
+					group.Style = GroupStyle;
+				}
 		}
 		internal void OnItemClick(GalleryItem item) {
 			if (ItemCheckMode != GalleryItemCheckMode.None)
 				item.IsChecked = true;
 			if (ItemClick != null)
 				ItemClick(this, new GalleryItemEventArgs(item));
+			if (item.Command != null && item.Command.CanExecute(null))
+				item.Command.Execute(null);
 		}
 		internal void OnItemCheckedChanged(GalleryItem item) {
 			if (item.IsChecked && ItemCheckMode == GalleryItemCheckMode.Single && !uncheckingItems) {
@@ -206,8 +240,8 @@ namespace DevExpress.Garsator.Bars {
 		UIElement CreateItemButton(GalleryItem item) {
 			Image glyph = new Image { Stretch = Stretch.None };
 			glyph.SetBinding(Image.SourceProperty, new Binding("Glyph") { Source = item });
-			TextBlock caption = new TextBlock { HorizontalAlignment = HorizontalAlignment.Center };
-			caption.SetBinding(TextBlock.TextProperty, new Binding("Caption") { Source = item });
+			ContentPresenter caption = new ContentPresenter { HorizontalAlignment = HorizontalAlignment.Center, ContentTemplate = Gallery != null ? Gallery.ItemCaptionTemplate : null };
+			caption.SetBinding(ContentPresenter.ContentProperty, new Binding("Caption") { Source = item });
 			StackPanel content = new StackPanel();
 			content.Children.Add(glyph);
 			content.Children.Add(caption);

@@ -17,7 +17,7 @@ namespace DevExpress.Garsator.Editors.Helpers {
 namespace DevExpress.Garsator.Editors.Settings {
 	public delegate BaseEdit CreateEditorMethod();
 	public delegate BaseEditSettings CreateEditorSettingsMethod();
-	public abstract class BaseEditSettings : DependencyObject {
+	public abstract class BaseEditSettings : FrameworkContentElement {
 		public BaseEdit CreateEditor(EditorOptimizationMode optimizationMode) {
 			BaseEdit edit = EditorSettingsProvider.Default.CreateEditor(GetType());
 			if (edit != null)
