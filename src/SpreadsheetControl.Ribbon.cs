@@ -1,9 +1,11 @@
 /*
  * The control's part of its ribbon: the style gallery groups and chart layouts its galleries show,
- * made for this control once, and the lists of items that insert a function, insert a defined name
- * or set a paper size on this control.
+ * made for this control once, the lists of items that insert a function, insert a defined name or set
+ * a paper size on this control, and a UI update when the ribbon is switched on, so that its commands
+ * and tool categories show the document's state.
  */
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing.Printing;
 using DevExpress.Garsator.Bars;
 using DevExpress.Garsator.Spreadsheet.UI;
@@ -41,7 +43,8 @@ namespace DevExpress.Garsator.Spreadsheet {
 					yield return CreateListItem(paperKind.ToString(), new ChangePaperKindSpreadsheetUICommand(paperKind));
 			}
 		}
-		void InitializeRibbonGalleryGroups() {
+		void InitializeRibbon() {
+			DependencyPropertyDescriptor.FromProperty(CommandBarStyleProperty, typeof(SpreadsheetControl)).AddValueChanged(this, (sender, e) => InnerControl.RaiseUpdateUI());
 			tableStyleGalleryGroups.Initialize(this);
 			tableStylePopupGalleryGroups.Initialize(this);
 			pivotTableStyleGalleryGroups.Initialize(this);

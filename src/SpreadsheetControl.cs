@@ -35,7 +35,7 @@ namespace DevExpress.Garsator.Spreadsheet {
 			innerControl.Initialize();
 			AddServices();
 			commandProvider = new CommandProvider(this);
-			InitializeRibbonGalleryGroups();
+			InitializeRibbon();
 		}
 		#region Properties
 		public CommandBarStyle CommandBarStyle {

@@ -295,10 +295,15 @@ namespace DevExpress.Garsator.Bars {
 				if (link != null)
 					return;
 				link = value;
-				content = link.Item.CreateLinkContent(link);
-				AddVisualChild(content);
 				SetBinding(VisibilityProperty, new Binding("IsVisible") { Source = link.Item, Converter = visibilityConverter });
 			}
+		}
+		protected override Size MeasureOverride(Size constraint) {
+			if (content == null && link != null) {
+				content = link.Item.CreateLinkContent(link);
+				AddVisualChild(content);
+			}
+			return base.MeasureOverride(constraint);
 		}
 		protected override int VisualChildrenCount { get { return content != null ? 1 : 0; } }
 		protected override Visual GetVisualChild(int index) {

@@ -134,6 +134,8 @@ namespace DevExpress.Garsator.Bars {
 			new PropertyMetadata(null, (d, e) => ((Gallery)d).OnGroupsSourceChanged((IEnumerable)e.OldValue, (IEnumerable)e.NewValue)));
 		public static readonly DependencyProperty ItemCheckModeProperty = DependencyProperty.Register("ItemCheckMode", typeof(GalleryItemCheckMode), typeof(Gallery));
 		readonly GalleryItemGroupCollection groups;
+		Style groupStyle;
+		Style itemStyle;
 		bool uncheckingItems;
 		public Gallery() {
 			groups = new GalleryItemGroupCollection(this);
@@ -147,8 +149,22 @@ namespace DevExpress.Garsator.Bars {
 			get { return (GalleryItemCheckMode)GetValue(ItemCheckModeProperty); }
 			set { SetValue(ItemCheckModeProperty, value); }
 		}
-		public Style GroupStyle { get; set; }
-		public Style ItemStyle { get; set; }
+		public Style GroupStyle {
+			get { return groupStyle; }
+			set {
+				groupStyle = value;
+				if (GroupsSource != null)
+					CreateGroupsFromSource();
+			}
+		}
+		public Style ItemStyle {
+			get { return itemStyle; }
+			set {
+				itemStyle = value;
+				if (GroupsSource != null)
+					CreateGroupsFromSource();
+			}
+		}
 		public DataTemplate ItemCaptionTemplate { get; set; }
 		internal void AddChild(object child) {
 			AddLogicalChild(child);

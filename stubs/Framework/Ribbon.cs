@@ -57,14 +57,6 @@ namespace DevExpress.Garsator.Ribbon {
 			panel.Children.Add(gallery);
 			return panel;
 		}
-		class NullToCollapsedConverter : IValueConverter {
-			public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture) {
-				return value != null ? Visibility.Visible : Visibility.Collapsed;
-			}
-			public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture) {
-				throw new System.NotSupportedException();
-			}
-		}
 		protected virtual void OnLoaded(object sender, RoutedEventArgs e) {
 		}
 		protected virtual void OnUnloaded(object sender, RoutedEventArgs e) {
@@ -166,11 +158,20 @@ namespace DevExpress.Garsator.Ribbon {
 	[ContentProperty("Items")]
 	public class RibbonPageGroup : GroupBox {
 		public static readonly DependencyProperty CaptionProperty = DependencyProperty.Register("Caption", typeof(object), typeof(RibbonPageGroup));
+		public static readonly DependencyProperty CaptionButtonCommandProperty = DependencyProperty.Register("CaptionButtonCommand", typeof(System.Windows.Input.ICommand), typeof(RibbonPageGroup));
 		readonly ObservableCollection<BarItem> items = new ObservableCollection<BarItem>();
 		readonly WrapPanel itemsPanel = new WrapPanel { Orientation = Orientation.Vertical, MaxHeight = 72 };
 		public RibbonPageGroup() {
 			Content = itemsPanel;
-			SetBinding(HeaderProperty, new Binding("Caption") { Source = this });
+			TextBlock caption = new TextBlock { VerticalAlignment = VerticalAlignment.Center };
+			caption.SetBinding(TextBlock.TextProperty, new Binding("Caption") { Source = this });
+			Button captionButton = new Button { Content = "\u2198", Padding = new Thickness(2, 0, 2, 0), Margin = new Thickness(4, 0, 0, 0) };
+			captionButton.SetBinding(ButtonBase.CommandProperty, new Binding("CaptionButtonCommand") { Source = this });
+			captionButton.SetBinding(VisibilityProperty, new Binding("CaptionButtonCommand") { Source = this, Converter = new NullToCollapsedConverter() });
+			StackPanel header = new StackPanel { Orientation = Orientation.Horizontal };
+			header.Children.Add(caption);
+			header.Children.Add(captionButton);
+			Header = header;
 			items.CollectionChanged += (sender, e) => {
 				foreach (BarItem item in e.NewItems ?? new BarItem[0]) {
 					AddLogicalChild(item);
@@ -182,7 +183,19 @@ namespace DevExpress.Garsator.Ribbon {
 			get { return GetValue(CaptionProperty); }
 			set { SetValue(CaptionProperty, value); }
 		}
+		public System.Windows.Input.ICommand CaptionButtonCommand {
+			get { return (System.Windows.Input.ICommand)GetValue(CaptionButtonCommandProperty); }
+			set { SetValue(CaptionButtonCommandProperty, value); }
+		}
 		public ObservableCollection<BarItem> Items { get { return items; } }
-		protected override IEnumerator LogicalChildren { get { return new object[] { itemsPanel }.Concat(items).GetEnumerator(); } }
+		protected override IEnumerator LogicalChildren { get { return new object[] { itemsPanel, Header }.Concat(items).GetEnumerator(); } }
+	}
+	class NullToCollapsedConverter : IValueConverter {
+		public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture) {
+			return value != null ? Visibility.Visible : Visibility.Collapsed;
+		}
+		public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture) {
+			throw new System.NotSupportedException();
+		}
 	}
 }
