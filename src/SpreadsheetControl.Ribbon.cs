@@ -5,7 +5,7 @@
  * and tool categories show the document's state.
  */
 using System.Collections.Generic;
-using System.ComponentModel;
+using System.Windows;
 using System.Drawing.Printing;
 using DevExpress.Garsator.Bars;
 using DevExpress.Garsator.Spreadsheet.UI;
@@ -44,7 +44,6 @@ namespace DevExpress.Garsator.Spreadsheet {
 			}
 		}
 		void InitializeRibbon() {
-			DependencyPropertyDescriptor.FromProperty(CommandBarStyleProperty, typeof(SpreadsheetControl)).AddValueChanged(this, (sender, e) => InnerControl.RaiseUpdateUI());
 			tableStyleGalleryGroups.Initialize(this);
 			tableStylePopupGalleryGroups.Initialize(this);
 			pivotTableStyleGalleryGroups.Initialize(this);
@@ -54,6 +53,11 @@ namespace DevExpress.Garsator.Spreadsheet {
 				chartLayoutGalleryItems.Add(new ChartLayoutGalleryItemInfo(new ChartLayoutModifier(i + 1), i + 1, null));
 			foreach (KeyValuePair<SpreadsheetCommandId, string[]> category in InsertFunctionCommandGroups.FunctionNames)
 				functionItems.Add(category.Key.ToString(), CreateFunctionItems(category.Value));
+		}
+		protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e) {
+			base.OnPropertyChanged(e);
+			if (e.Property == CommandBarStyleProperty)
+				InnerControl.RaiseUpdateUI();
 		}
 		IEnumerable<BarItem> CreateFunctionItems(string[] functionNames) {
 			List<BarItem> result = new List<BarItem>();

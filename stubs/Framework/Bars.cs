@@ -50,7 +50,8 @@ namespace DevExpress.Garsator.Bars {
 		public static readonly DependencyProperty GlyphProperty = DependencyProperty.Register("Glyph", typeof(ImageSource), typeof(BarItem));
 		public static readonly DependencyProperty CommandProperty = DependencyProperty.Register("Command", typeof(ICommand), typeof(BarItem),
 			new PropertyMetadata(null, (d, e) => ((BarItem)d).OnCommandChanged((ICommand)e.OldValue, (ICommand)e.NewValue)));
-		public static readonly DependencyProperty CommandParameterProperty = DependencyProperty.Register("CommandParameter", typeof(object), typeof(BarItem));
+		public static readonly DependencyProperty CommandParameterProperty = DependencyProperty.Register("CommandParameter", typeof(object), typeof(BarItem),
+			new PropertyMetadata(null, (d, e) => d.CoerceValue(IsEnabledProperty)));
 		public static readonly DependencyProperty IsVisibleProperty = DependencyProperty.Register("IsVisible", typeof(bool), typeof(BarItem), new PropertyMetadata(true));
 		public object Content {
 			get { return GetValue(ContentProperty); }
@@ -97,12 +98,6 @@ namespace DevExpress.Garsator.Bars {
 			base.OnPropertyChanged(e);
 			if (e.Property.Name == "EditValue")
 				ExecuteCommand(e.NewValue);
-		}
-		internal void AddChild(object child) {
-			AddLogicalChild(child);
-		}
-		internal void RemoveChild(object child) {
-			RemoveLogicalChild(child);
 		}
 		internal virtual FrameworkElement CreateLinkContent(BarItemLink link) {
 			Button button = new Button { Margin = new Thickness(1) };
