@@ -37,6 +37,7 @@ namespace DevExpress.Garsator.Spreadsheet {
 			CreateOptions();
 			InitializeView();
 			commandProvider = new CommandProvider(this);
+			InitializeRibbon();
 		}
 		#region Properties
 		public CommandBarStyle CommandBarStyle {
