@@ -2,13 +2,12 @@
    protection, page setup and hyperlink dialogs. A view model reads its values from the plain model when it
    is made, tells the view of its changes, checks its values when the dialog is accepted (telling the user
    what is wrong) and then applies them to the model. */
-using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.SyvoRia.Model;
 using DevExpress.SyvoRia.Services;
 
 namespace DevExpress.SyvoRia.Forms {
-	public abstract class FormViewModel : INotifyPropertyChanged {
+	public abstract class FormViewModel : FormViewModelBase {
 		readonly ISpreadsheetControl control;
 		protected FormViewModel(ISpreadsheetControl control) {
 			this.control = control;
@@ -17,18 +16,6 @@ namespace DevExpress.SyvoRia.Forms {
 		protected DocumentModel DocumentModel { get { return control.InnerControl.DocumentModel; } }
 		protected Worksheet ActiveSheet { get { return DocumentModel.ActiveSheet; } }
 		protected CellRange ActiveRange { get { return ActiveSheet.Selection.ActiveRange; } }
-		public event PropertyChangedEventHandler PropertyChanged;
-		protected void SetProperty<T>(ref T field, T value, string propertyName) {
-			if (Equals(field, value))
-				return;
-			field = value;
-			OnPropertyChanged(propertyName);
-		}
-		protected void OnPropertyChanged(string propertyName) {
-			PropertyChangedEventHandler handler = PropertyChanged;
-			if (handler != null)
-				handler(this, new PropertyChangedEventArgs(propertyName));
-		}
 		public virtual bool Validate() {
 			return true;
 		}

@@ -3,8 +3,8 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.ComponentModel;
 using System.Globalization;
+using DevExpress.SyvoRia.Commands;
 using DevExpress.SyvoRia.Model;
 
 namespace DevExpress.SyvoRia.Forms {
@@ -186,8 +186,11 @@ namespace DevExpress.SyvoRia.Forms {
 			bool twoLimits = validationOperator == DataValidationOperator.Between || validationOperator == DataValidationOperator.NotBetween;
 			return !twoLimits || type == DataValidationType.AnyValue || type == DataValidationType.List || type == DataValidationType.Custom || !string.IsNullOrEmpty(formula2) || ShowError("Enter the maximum value.");
 		}
+		// A list's values, from its source cells or its comma-separated source, are what the cells' list editor offers.
 		public override void ApplyChanges() {
 			DataValidation target = validation != null && (applyToAllCells || validation.Range.ToString() == selection.ToString()) ? validation : null;
+			CellRange range = target != null ? target.Range : selection;
+			ActiveSheet.DataValidationLists.RemoveAll(x => x.Range.ToString() == range.ToString());
 			if (type == DataValidationType.AnyValue) {
 				ActiveSheet.DataValidations.Remove(target);
 				return;
@@ -200,10 +203,26 @@ namespace DevExpress.SyvoRia.Forms {
 			target.Operator = validationOperator;
 			target.Formula1 = formula1;
 			target.Formula2 = formula2;
+			if (type == DataValidationType.List)
+				ActiveSheet.DataValidationLists.Add(new DataValidationList(range, GetListValues()));
+		}
+		List<string> GetListValues() {
+			CellRangeBase source = CellRangeBase.TryParse(formula1, DocumentModel.DataContext);
+			if (source == null)
+				return new List<string>(formula1.Split(','));
+			List<string> values = new List<string>();
+			CellRange area = source.GetAreaByIndex(0);
+			for (int row = area.TopLeft.Row; row <= area.BottomRight.Row; row++)
+				for (int column = area.TopLeft.Column; column <= area.BottomRight.Column; column++) {
+					ICell cell = area.Worksheet.TryGetCell(column, row);
+					values.Add(cell != null ? cell.Text : string.Empty);
+				}
+			return values;
 		}
 	}
 	#endregion
 	#region Functions
+	// The functions of the engine's library, by the ribbon's function categories.
 	public class InsertFunctionViewModel : FormViewModel {
 		const string AllCategory = "All";
 		string category = AllCategory;
@@ -212,9 +231,13 @@ namespace DevExpress.SyvoRia.Forms {
 			: base(control) {
 		}
 		public IEnumerable<string> GetFunctionCategories() {
-			List<string> categories = new List<string>(FunctionCatalog.Categories.Keys);
-			categories.Insert(0, AllCategory);
+			List<string> categories = new List<string>() { AllCategory };
+			foreach (SpreadsheetCommandId id in InsertFunctionCommandGroups.FunctionNames.Keys)
+				categories.Add(GetCategoryName(id));
 			return categories;
+		}
+		string GetCategoryName(SpreadsheetCommandId id) {
+			return Control.CreateCommand(id).MenuCaption;
 		}
 		public string Category {
 			get { return category; }
@@ -225,22 +248,20 @@ namespace DevExpress.SyvoRia.Forms {
 		}
 		public List<string> Functions {
 			get {
-				List<string> names = new List<string>();
-				foreach (KeyValuePair<string, string[]> pair in FunctionCatalog.Categories)
-					if (category == AllCategory || pair.Key == category)
-						foreach (string signature in pair.Value)
-							names.Add(FunctionCatalog.GetName(signature));
-				names.Sort(StringComparer.Ordinal);
-				return names;
+				SortedSet<string> names = new SortedSet<string>(StringComparer.Ordinal);
+				foreach (KeyValuePair<SpreadsheetCommandId, string[]> pair in InsertFunctionCommandGroups.FunctionNames)
+					if (category == AllCategory || GetCategoryName(pair.Key) == category)
+						names.UnionWith(pair.Value);
+				return new List<string>(names);
 			}
 		}
 		public string FunctionName { get { return functionName; } set { SetProperty(ref functionName, value, "FunctionName"); } }
 		public override bool Validate() {
 			return !string.IsNullOrEmpty(functionName);
 		}
-		// A function with arguments has them asked for; one without is inserted at once.
+		// A function whose arguments are known has them asked for; another is inserted at once.
 		public override void ApplyChanges() {
-			if (FunctionCatalog.GetParameters(functionName).Length > 0)
+			if (FunctionParameters.Get(functionName).Length > 0)
 				Control.ShowFunctionArgumentsForm(new FunctionArgumentsViewModel(Control, functionName));
 			else
 				GetActiveCell().SetValueFromText("=" + functionName + "()");
@@ -252,7 +273,7 @@ namespace DevExpress.SyvoRia.Forms {
 		public FunctionArgumentsViewModel(ISpreadsheetControl control, string functionName)
 			: base(control) {
 			this.functionName = functionName;
-			string[] parameters = FunctionCatalog.GetParameters(functionName);
+			string[] parameters = FunctionParameters.Get(functionName);
 			for (int i = 0; i < parameters.Length; i++) {
 				bool optional = parameters[i].StartsWith("[");
 				arguments.Add(new FunctionArgumentViewModel(this, parameters[i].Trim('[', ']'), !optional, !optional || i == 0 || !parameters[i - 1].StartsWith("[")));
@@ -277,7 +298,7 @@ namespace DevExpress.SyvoRia.Forms {
 			GetActiveCell().SetValueFromText("=" + functionName + "(" + string.Join(",", values) + ")");
 		}
 	}
-	public class FunctionArgumentViewModel : INotifyPropertyChanged {
+	public class FunctionArgumentViewModel : FormViewModelBase {
 		readonly FunctionArgumentsViewModel owner;
 		readonly string name;
 		readonly bool isRequired;
@@ -310,42 +331,34 @@ namespace DevExpress.SyvoRia.Forms {
 		internal string Text { get { return Convert.ToString(value, CultureInfo.CurrentCulture); } }
 		// An error value typed as an argument, such as #N/A.
 		public bool IsInvalidOrError { get { return Text.StartsWith("#"); } }
-		public event PropertyChangedEventHandler PropertyChanged;
 		public void SetValueCore(string value) {
 			this.value = value;
 			OnPropertyChanged("Value");
 			OnPropertyChanged("ValueOrType");
 		}
-		void OnPropertyChanged(string propertyName) {
-			PropertyChangedEventHandler handler = PropertyChanged;
-			if (handler != null)
-				handler(this, new PropertyChangedEventArgs(propertyName));
-		}
 	}
-	// The functions offered for insertion, by category, each written as its name and parameters; an optional
-	// parameter is in brackets.
-	static class FunctionCatalog {
-		internal static readonly Dictionary<string, string[]> Categories = new Dictionary<string, string[]>() {
-			{ "Financial", new[] { "FV(rate,nper,pmt,[pv],[type])", "NPV(rate,value1,[value2],[value3])", "PMT(rate,nper,pv,[fv],[type])", "PV(rate,nper,pmt,[fv],[type])", "RATE(nper,pmt,pv,[fv],[type],[guess])" } },
-			{ "Logical", new[] { "AND(logical1,[logical2],[logical3])", "IF(logical_test,[value_if_true],[value_if_false])", "IFERROR(value,value_if_error)", "NOT(logical)", "OR(logical1,[logical2],[logical3])" } },
-			{ "Text", new[] { "CONCATENATE(text1,[text2],[text3])", "LEFT(text,[num_chars])", "LEN(text)", "LOWER(text)", "MID(text,start_num,num_chars)", "RIGHT(text,[num_chars])", "TRIM(text)", "UPPER(text)" } },
-			{ "Date & Time", new[] { "DATE(year,month,day)", "DAY(serial_number)", "MONTH(serial_number)", "NOW()", "TODAY()", "YEAR(serial_number)" } },
-			{ "Lookup & Reference", new[] { "CHOOSE(index_num,value1,[value2],[value3])", "HLOOKUP(lookup_value,table_array,row_index_num,[range_lookup])", "INDEX(array,row_num,[column_num])", "MATCH(lookup_value,lookup_array,[match_type])", "VLOOKUP(lookup_value,table_array,col_index_num,[range_lookup])" } },
-			{ "Math & Trig", new[] { "ABS(number)", "INT(number)", "MOD(number,divisor)", "PRODUCT(number1,[number2],[number3])", "ROUND(number,num_digits)", "SQRT(number)", "SUM(number1,[number2],[number3])", "SUMIF(range,criteria,[sum_range])" } },
-			{ "Statistical", new[] { "AVERAGE(number1,[number2],[number3])", "COUNT(value1,[value2],[value3])", "COUNTA(value1,[value2],[value3])", "COUNTIF(range,criteria)", "MAX(number1,[number2],[number3])", "MIN(number1,[number2],[number3])" } },
-			{ "Information", new[] { "ISBLANK(value)", "ISERROR(value)", "ISNUMBER(value)", "ISTEXT(value)" } }
+	// The arguments of the library's functions, as the function arguments dialog asks for them; an optional
+	// argument is in brackets.
+	static class FunctionParameters {
+		static readonly Dictionary<string, string> parameters = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase) {
+			{ "ABS", "number" }, { "AND", "logical1,[logical2],[logical3]" }, { "AVERAGE", "number1,[number2],[number3]" },
+			{ "CHOOSE", "index_num,value1,[value2],[value3]" }, { "CONCATENATE", "text1,[text2],[text3]" }, { "COUNT", "value1,[value2],[value3]" },
+			{ "COUNTA", "value1,[value2],[value3]" }, { "COUNTIF", "range,criteria" }, { "DATE", "year,month,day" }, { "DAY", "serial_number" },
+			{ "FIND", "find_text,within_text,[start_num]" }, { "FV", "rate,nper,pmt,[pv],[type]" }, { "HLOOKUP", "lookup_value,table_array,row_index_num,[range_lookup]" },
+			{ "IF", "logical_test,[value_if_true],[value_if_false]" }, { "IFERROR", "value,value_if_error" }, { "INDEX", "array,row_num,[column_num]" },
+			{ "INT", "number" }, { "ISBLANK", "value" }, { "ISERROR", "value" }, { "ISNUMBER", "value" }, { "ISTEXT", "value" },
+			{ "LEFT", "text,[num_chars]" }, { "LEN", "text" }, { "LOWER", "text" }, { "MATCH", "lookup_value,lookup_array,[match_type]" },
+			{ "MAX", "number1,[number2],[number3]" }, { "MEDIAN", "number1,[number2],[number3]" }, { "MID", "text,start_num,num_chars" },
+			{ "MIN", "number1,[number2],[number3]" }, { "MOD", "number,divisor" }, { "MONTH", "serial_number" }, { "NOT", "logical" },
+			{ "NPV", "rate,value1,[value2],[value3]" }, { "OR", "logical1,[logical2],[logical3]" }, { "PMT", "rate,nper,pv,[fv],[type]" },
+			{ "POWER", "number,power" }, { "PRODUCT", "number1,[number2],[number3]" }, { "PV", "rate,nper,pmt,[fv],[type]" },
+			{ "RATE", "nper,pmt,pv,[fv],[type],[guess]" }, { "RIGHT", "text,[num_chars]" }, { "ROUND", "number,num_digits" }, { "SQRT", "number" },
+			{ "SUM", "number1,[number2],[number3]" }, { "SUMIF", "range,criteria,[sum_range]" }, { "TRIM", "text" }, { "UPPER", "text" },
+			{ "VLOOKUP", "lookup_value,table_array,col_index_num,[range_lookup]" }, { "YEAR", "serial_number" }
 		};
-		internal static string GetName(string signature) {
-			return signature.Substring(0, signature.IndexOf('('));
-		}
-		internal static string[] GetParameters(string functionName) {
-			foreach (string[] signatures in Categories.Values)
-				foreach (string signature in signatures)
-					if (string.Equals(GetName(signature), functionName, StringComparison.OrdinalIgnoreCase)) {
-						string parameters = signature.Substring(signature.IndexOf('(') + 1).TrimEnd(')');
-						return parameters.Length > 0 ? parameters.Split(',') : new string[0];
-					}
-			return new string[0];
+		internal static string[] Get(string functionName) {
+			string list;
+			return parameters.TryGetValue(functionName ?? string.Empty, out list) ? list.Split(',') : new string[0];
 		}
 	}
 	#endregion
