@@ -4,7 +4,8 @@
  * applies its values, on Cancel nothing is applied. The rules manager, the new/edit rule form and the
  * negative value and axis settings of a data bar are modeless: the rules manager applies each change
  * at once, the rule form applies its rule when closed with OK unless the rules manager that opened it
- * takes the result.
+ * takes the result. The number format of a pivot field shows only the Number page, and its command
+ * keeps the index chosen there when the form is closed with OK.
  */
 using System;
 using System.Collections.Generic;
@@ -47,6 +48,10 @@ namespace DevExpress.Garsator.Spreadsheet {
 			view.tabControl.SelectedIndex = (int)viewModel.InitialTabPage;
 			if (ShowModalForm(CreateCheckedDialog(SpreadsheetControlStringId.Caption_FormatCellsForm, view.ValidateEditors), view))
 				viewModel.ApplyChanges();
+		}
+		public bool ShowPivotTableNumberFormatForm(PivotTableNumberFormatViewModel viewModel) {
+			FormatCellsControl view = new FormatCellsControl(viewModel);
+			return ShowModalForm(CreateCheckedDialog(SpreadsheetControlStringId.Caption_FormatCellsForm, view.ValidateEditors), view);
 		}
 		public void ShowFillEffectsForm(FillEffectsFormatCellsViewModel viewModel) {
 			if (ShowModalForm(new FillEffectsFormatCellsControl(viewModel), GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_FillEffectsForm)))

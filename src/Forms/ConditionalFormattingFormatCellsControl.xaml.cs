@@ -13,6 +13,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             InitializeComponent();
             this.viewModel = viewModel;
             this.DataContext = viewModel;
+            fillControl.InitializePatternStyleControl();
         }
         FormatCellsFormInitialTabPage CurrentTab { get { return (FormatCellsFormInitialTabPage)(tabControl.SelectedIndex); } }
 

@@ -1,10 +1,11 @@
 /* Stand-in for the engine's conditional formatting view models. A quick rule (highlight cells, text, between,
-   date occurring, duplicate values, top/bottom, above/below average) adds a rule with the chosen style for
-   the selection to the active sheet. The new/edit rule form makes a color scale, data bar or icon set rule,
-   or a rule with a differential format; its negative value and axis settings go back to it through its
-   data bar form. The rules manager shows the rules of the selection or of a sheet and applies each change
-   to the sheets at once. The model keeps a rule as its view info; a format rule records its condition as
-   text, which the stand-in does not evaluate. */
+   date occurring, duplicate values, top/bottom, above/below average) adds a rule with the chosen style and
+   values for the selection to the active sheet. The new/edit rule form makes a color scale, data bar or icon
+   set rule with the value types and values of its points, or a rule with a differential format whose
+   condition is the rule type and what its page sets; its negative value and axis settings go back to it
+   through its data bar form. The rules manager shows the rules of the selection or of a sheet and applies
+   each change to the sheets at once. The model keeps a rule as its view info; a format rule records its
+   condition as text, which the stand-in does not evaluate. */
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -12,6 +13,7 @@ using System.Drawing;
 using DevExpress.Export.Xl;
 using DevExpress.SyvoRia.Commands;
 using DevExpress.SyvoRia.Model;
+using ValueObjectType = DevExpress.SyvoRia.Model.ConditionalFormattingValueObjectType;
 
 namespace DevExpress.SyvoRia.Forms {
 	static class ConditionalFormattingHelper {
@@ -20,6 +22,10 @@ namespace DevExpress.SyvoRia.Forms {
 		static readonly Color[] textColors = { Color.FromArgb(156, 0, 6), Color.FromArgb(156, 87, 0), Color.FromArgb(0, 97, 0), Color.Empty, Color.FromArgb(156, 0, 6), Color.Empty };
 		internal static List<string> CreateList(params string[] items) {
 			return new List<string>(items);
+		}
+		// the chosen item of a list, none when a typed text matches no item
+		internal static string GetItem(List<string> items, int index) {
+			return index >= 0 && index < items.Count ? items[index] : string.Empty;
 		}
 		internal static List<string> CreateStyles() {
 			return CreateList(styles);
@@ -95,6 +101,9 @@ namespace DevExpress.SyvoRia.Forms {
 		public ConditionalFormattingBetweenRuleViewModel(ISpreadsheetControl control, SpreadsheetCommandId commandId)
 			: base(control, commandId) {
 		}
+		public string LowValue { get; set; }
+		public string HighValue { get; set; }
+		protected override string ConditionValue { get { return LowValue + " and " + HighValue; } }
 	}
 	public class ConditionalFormattingDateOccurringRuleViewModel : ConditionalFormattingViewModelBase {
 		public ConditionalFormattingDateOccurringRuleViewModel(ISpreadsheetControl control, SpreadsheetCommandId commandId)
@@ -102,6 +111,8 @@ namespace DevExpress.SyvoRia.Forms {
 			Conditions = ConditionalFormattingHelper.CreateList("Yesterday", "Today", "Tomorrow", "In the last 7 days", "Last week", "This week", "Next week", "Last month", "This month", "Next month");
 		}
 		public List<string> Conditions { get; private set; }
+		public int ConditionIndex { get; set; }
+		protected override string ConditionValue { get { return ConditionalFormattingHelper.GetItem(Conditions, ConditionIndex); } }
 	}
 	public class ConditionalFormattingDuplicateValuesRuleViewModel : ConditionalFormattingViewModelBase {
 		public ConditionalFormattingDuplicateValuesRuleViewModel(ISpreadsheetControl control, SpreadsheetCommandId commandId)
@@ -109,11 +120,16 @@ namespace DevExpress.SyvoRia.Forms {
 			Conditions = ConditionalFormattingHelper.CreateList("Duplicate", "Unique");
 		}
 		public List<string> Conditions { get; private set; }
+		public int ConditionIndex { get; set; }
+		protected override string ConditionValue { get { return ConditionalFormattingHelper.GetItem(Conditions, ConditionIndex); } }
 	}
 	public class ConditionalFormattingTopBottomRuleViewModel : ConditionalFormattingViewModelBase {
 		public ConditionalFormattingTopBottomRuleViewModel(ISpreadsheetControl control, SpreadsheetCommandId commandId)
 			: base(control, commandId) {
+			Rank = 10;
 		}
+		public int Rank { get; set; }
+		protected override string ConditionValue { get { return Rank.ToString(); } }
 	}
 	public class ConditionalFormattingAverageRuleViewModel : ConditionalFormattingViewModelBase {
 		public ConditionalFormattingAverageRuleViewModel(ISpreadsheetControl control, SpreadsheetCommandId commandId)
@@ -126,9 +142,15 @@ namespace DevExpress.SyvoRia.Forms {
 		static readonly string[] ruleTypes = { "Format all cells based on their values", "Format only cells that contain", "Format only top or bottom ranked values",
 			"Format only values that are above or below average", "Format only unique or duplicate values", "Use a formula to determine which cells to format" };
 		static readonly string[] valueTypes = { "Number", "Percent", "Formula", "Percentile" };
+		// the value types of the color scale points, data bar bounds and icons, in the order of their lists
+		static readonly ValueObjectType[] pointTypes = { ValueObjectType.Number, ValueObjectType.Percent, ValueObjectType.Formula, ValueObjectType.Percentile };
+		static readonly ValueObjectType[] lowPointTypes = { ValueObjectType.Min, ValueObjectType.Number, ValueObjectType.Percent, ValueObjectType.Formula, ValueObjectType.Percentile };
+		static readonly ValueObjectType[] highPointTypes = { ValueObjectType.Max, ValueObjectType.Number, ValueObjectType.Percent, ValueObjectType.Formula, ValueObjectType.Percentile };
+		static readonly ValueObjectType[] lowBoundTypes = { ValueObjectType.AutoMin, ValueObjectType.Min, ValueObjectType.Number, ValueObjectType.Percent, ValueObjectType.Formula, ValueObjectType.Percentile };
+		static readonly ValueObjectType[] highBoundTypes = { ValueObjectType.AutoMax, ValueObjectType.Max, ValueObjectType.Number, ValueObjectType.Percent, ValueObjectType.Formula, ValueObjectType.Percentile };
 		readonly ISpreadsheetControl control;
-		readonly int initialRuleType;
 		readonly string initialCondition;
+		readonly string readCondition;
 		int ruleType;
 		ConditionalFormattingCellsBasedOnValuesType formatCellsBasedOnValuesType;
 		bool hasMiddlePoint;
@@ -137,6 +159,8 @@ namespace DevExpress.SyvoRia.Forms {
 		int iconCount = 3;
 		IconsAllRules firstIcon, secondIcon, thirdIcon, fourthIcon, fifthIcon;
 		bool isCustom, reverseIconOrder;
+		readonly ValueObjectType[] iconValueTypes = new ValueObjectType[5];
+		readonly string[] iconValues = new string[5];
 		public ConditionalFormattingRuleViewModelBase(ISpreadsheetControl control, IConditionalFormattingViewInfo rule) {
 			this.control = control;
 			IsNewRuleViewModel = rule == null;
@@ -153,8 +177,8 @@ namespace DevExpress.SyvoRia.Forms {
 			UpdatePointsColorValues();
 			if (rule != null)
 				ReadRule(rule);
-			initialRuleType = ruleType;
 			initialCondition = rule is FormulaConditionalFormattingViewInfoBase ? ((FormulaConditionalFormattingViewInfoBase)rule).Condition : null;
+			readCondition = GetCondition();
 		}
 		void CreateLists() {
 			RuleTypeList = ConditionalFormattingHelper.CreateList(ruleTypes);
@@ -167,7 +191,7 @@ namespace DevExpress.SyvoRia.Forms {
 			DataBarFillTypeList = ConditionalFormattingHelper.CreateList("Solid Fill", "Gradient Fill");
 			DataBarBorderTypeList = ConditionalFormattingHelper.CreateList("No Border", "Solid Border");
 			DataBarDirectionList = ConditionalFormattingHelper.CreateList("Context", "Left-to-Right", "Right-to-Left");
-			ValueTypeList = ConditionalFormattingHelper.CreateList(valueTypes);
+			ValueTypeList = new List<ValueObjectType>(pointTypes);
 			FormatCellsThatContainTypeList = ConditionalFormattingHelper.CreateList("Cell Value", "Specific Text", "Dates Occurring", "Blanks", "No Blanks", "Errors", "No Errors");
 			ConditionalFormattingCellValueOperatorTypeList = ConditionalFormattingHelper.CreateList("between", "not between", "equal to", "not equal to", "greater than", "less than", "greater than or equal to", "less than or equal to");
 			ConditionalFormattingTextConditionList = ConditionalFormattingHelper.CreateList("containing", "not containing", "beginning with", "ending with");
@@ -187,6 +211,12 @@ namespace DevExpress.SyvoRia.Forms {
 				lowPointColor = colorScale.LowPointColor ?? lowPointColor;
 				middlePointColor = colorScale.MiddlePointColor ?? middlePointColor;
 				highPointColor = colorScale.HighPointColor ?? highPointColor;
+				LowPointValueTypeIndex = Array.IndexOf(lowPointTypes, colorScale.LowPoint.ValueType);
+				LowPointValue = colorScale.LowPoint.Value;
+				MiddlePointValueTypeIndex = Array.IndexOf(pointTypes, colorScale.MiddlePoint.ValueType);
+				MiddlePointValue = colorScale.MiddlePoint.Value;
+				HighPointValueTypeIndex = Array.IndexOf(highPointTypes, colorScale.HighPoint.ValueType);
+				HighPointValue = colorScale.HighPoint.Value;
 			}
 			else if (dataBar != null) {
 				formatCellsBasedOnValuesType = ConditionalFormattingCellsBasedOnValuesType.DataBar;
@@ -195,6 +225,10 @@ namespace DevExpress.SyvoRia.Forms {
 				FillColor = dataBar.FillColor;
 				HaveBorder = !dataBar.BorderColor.IsEmpty;
 				BorderColor = HaveBorder ? dataBar.BorderColor : BorderColor;
+				LowBoundValueTypeIndex = Array.IndexOf(lowBoundTypes, dataBar.LowBound.ValueType);
+				LowBoundValue = dataBar.LowBound.Value;
+				HighBoundValueTypeIndex = Array.IndexOf(highBoundTypes, dataBar.HighBound.ValueType);
+				HighBoundValue = dataBar.HighBound.Value;
 			}
 			else if (iconSet != null) {
 				formatCellsBasedOnValuesType = ConditionalFormattingCellsBasedOnValuesType.IconSets;
@@ -204,6 +238,8 @@ namespace DevExpress.SyvoRia.Forms {
 					CustomIconViewInfo icon = iconSet.CustomIcons[i];
 					icons[i] = ConditionalFormattingIconsAllRulesInfo.GetIcons(new ConditionalFormattingCustomIcon(icon.IconSet, icon.IconIndex));
 					iconSetRule = i == 0 || icon.IconSet == iconSetRule ? icon.IconSet : IconSetType.None;
+					iconValueTypes[i] = icon.ValueType;
+					iconValues[i] = icon.Value;
 				}
 				isCustom = iconSetRule == IconSetType.None;
 				firstIcon = icons[0];
@@ -213,7 +249,7 @@ namespace DevExpress.SyvoRia.Forms {
 				fifthIcon = icons[4];
 			}
 			else if (formula != null) {
-				int index = Array.IndexOf(ruleTypes, formula.Condition);
+				int index = Array.FindIndex(ruleTypes, x => formula.Condition.StartsWith(x));
 				ruleType = index > 0 ? index : 1;
 				new ConditionalFormattingFormatCellsViewModel(control, formula.Format).ApplyTo(Format);
 			}
@@ -248,6 +284,12 @@ namespace DevExpress.SyvoRia.Forms {
 		public List<string> LowPointValueTypeList { get; private set; }
 		public List<string> MiddlePointValueTypeList { get; private set; }
 		public List<string> HighPointValueTypeList { get; private set; }
+		public int LowPointValueTypeIndex { get; set; }
+		public int MiddlePointValueTypeIndex { get; set; }
+		public int HighPointValueTypeIndex { get; set; }
+		public string LowPointValue { get; set; }
+		public string MiddlePointValue { get; set; }
+		public string HighPointValue { get; set; }
 		public bool ConditionalFormattingHasMiddlePointColorScale { get { return hasMiddlePoint; } set { SetProperty(ref hasMiddlePoint, value, "ConditionalFormattingHasMiddlePointColorScale"); } }
 		public Color LowPointColor { get { return lowPointColor; } set { SetProperty(ref lowPointColor, value, "LowPointColor"); } }
 		public Color MiddlePointColor { get { return middlePointColor; } set { SetProperty(ref middlePointColor, value, "MiddlePointColor"); } }
@@ -265,6 +307,13 @@ namespace DevExpress.SyvoRia.Forms {
 		public List<string> DataBarFillTypeList { get; private set; }
 		public List<string> DataBarBorderTypeList { get; private set; }
 		public List<string> DataBarDirectionList { get; private set; }
+		public int LowBoundValueTypeIndex { get; set; }
+		public int HighBoundValueTypeIndex { get; set; }
+		public string LowBoundValue { get; set; }
+		public string HighBoundValue { get; set; }
+		public int DataBarFillTypeIndex { get { return GradientFill ? 1 : 0; } set { GradientFill = value == 1; } }
+		public int DataBarBorderTypeIndex { get { return HaveBorder ? 1 : 0; } set { HaveBorder = value == 1; } }
+		public int DataBarDirectionIndex { get { return (int)DataBarDirection; } set { DataBarDirection = (ConditionalFormattingDataBarDirection)value; } }
 		public ConditionalFormattingDataBarDirection DataBarDirection { get; set; }
 		public bool GradientFill { get; set; }
 		public bool HaveBorder { get; set; }
@@ -281,7 +330,7 @@ namespace DevExpress.SyvoRia.Forms {
 		}
 		#endregion
 		#region Icon sets
-		public List<string> ValueTypeList { get; private set; }
+		public List<ValueObjectType> ValueTypeList { get; private set; }
 		public event EventHandler IconSetRuleTypeChanged;
 		public IconSetType IconSetRule {
 			get { return iconSetRule; }
@@ -305,16 +354,16 @@ namespace DevExpress.SyvoRia.Forms {
 		public IconsAllRules CustomIconThirdMode { get { return thirdIcon; } set { SetProperty(ref thirdIcon, value, "CustomIconThirdMode"); } }
 		public IconsAllRules CustomIconFourthMode { get { return fourthIcon; } set { SetProperty(ref fourthIcon, value, "CustomIconFourthMode"); } }
 		public IconsAllRules CustomIconFifthMode { get { return fifthIcon; } set { SetProperty(ref fifthIcon, value, "CustomIconFifthMode"); } }
-		public string ValueFirst { get; set; }
-		public string ValueSecond { get; set; }
-		public string ValueThird { get; set; }
-		public string ValueFourth { get; set; }
-		public string ValueFifth { get; set; }
-		public ConditionalFormattingValueObjectType ValueTypeFirst { get; set; }
-		public ConditionalFormattingValueObjectType ValueTypeSecond { get; set; }
-		public ConditionalFormattingValueObjectType ValueTypeThird { get; set; }
-		public ConditionalFormattingValueObjectType ValueTypeFourth { get; set; }
-		public ConditionalFormattingValueObjectType ValueTypeFifth { get; set; }
+		public string ValueFirst { get { return iconValues[0]; } set { iconValues[0] = value; } }
+		public string ValueSecond { get { return iconValues[1]; } set { iconValues[1] = value; } }
+		public string ValueThird { get { return iconValues[2]; } set { iconValues[2] = value; } }
+		public string ValueFourth { get { return iconValues[3]; } set { iconValues[3] = value; } }
+		public string ValueFifth { get { return iconValues[4]; } set { iconValues[4] = value; } }
+		public ValueObjectType ValueTypeFirst { get { return iconValueTypes[0]; } set { SetProperty(ref iconValueTypes[0], value, "ValueTypeFirst"); } }
+		public ValueObjectType ValueTypeSecond { get { return iconValueTypes[1]; } set { SetProperty(ref iconValueTypes[1], value, "ValueTypeSecond"); } }
+		public ValueObjectType ValueTypeThird { get { return iconValueTypes[2]; } set { SetProperty(ref iconValueTypes[2], value, "ValueTypeThird"); } }
+		public ValueObjectType ValueTypeFourth { get { return iconValueTypes[3]; } set { SetProperty(ref iconValueTypes[3], value, "ValueTypeFourth"); } }
+		public ValueObjectType ValueTypeFifth { get { return iconValueTypes[4]; } set { SetProperty(ref iconValueTypes[4], value, "ValueTypeFifth"); } }
 		#endregion
 		#region Rule types
 		public List<string> FormatCellsThatContainTypeList { get; private set; }
@@ -324,6 +373,28 @@ namespace DevExpress.SyvoRia.Forms {
 		public List<string> ConditionalFormattingRankDirectionList { get; private set; }
 		public List<string> ConditionalFormattingSpecialConditionList { get; private set; }
 		public List<string> ConditionalFormattingAverageConditionList { get; private set; }
+		public int FormatCellsThatContainTypeIndex { get; set; }
+		public int CellValueOperatorTypeIndex { get; set; }
+		public int TextConditionIndex { get; set; }
+		public int TimePeriodIndex { get; set; }
+		public string FirstValue { get; set; }
+		public string SecondValue { get; set; }
+		public string SpecificText { get; set; }
+		public int RankDirectionIndex { get; set; }
+		public int AverageConditionIndex { get; set; }
+		public int SpecialConditionIndex { get; set; }
+		public string Formula { get; set; }
+		// a format rule's condition: its type and what its page sets
+		string GetCondition() {
+			Func<List<string>, int, string> item = ConditionalFormattingHelper.GetItem;
+			List<string> contains = ConditionalFormattingHelper.CreateList(
+				item(ConditionalFormattingCellValueOperatorTypeList, CellValueOperatorTypeIndex) + " " + FirstValue + (CellValueOperatorTypeIndex < 2 ? " and " + SecondValue : string.Empty),
+				item(ConditionalFormattingTextConditionList, TextConditionIndex) + " " + SpecificText, item(ConditionalFormattingTimePeriodList, TimePeriodIndex));
+			string[] details = { string.Empty, item(FormatCellsThatContainTypeList, FormatCellsThatContainTypeIndex) + " " + item(contains, FormatCellsThatContainTypeIndex),
+				item(ConditionalFormattingRankDirectionList, RankDirectionIndex), item(ConditionalFormattingAverageConditionList, AverageConditionIndex),
+				item(ConditionalFormattingSpecialConditionList, SpecialConditionIndex), Formula };
+			return ruleTypes[RuleType] + ": " + details[RuleType];
+		}
 		#endregion
 		public void ShowConditionalFormattingFormatCellsForm() {
 			control.ShowConditionalFormattingFormatCellsForm(new ConditionalFormattingFormatCellsViewModel(control, Format));
@@ -332,16 +403,21 @@ namespace DevExpress.SyvoRia.Forms {
 			if (RuleType != 0) {
 				FormulaConditionalFormattingViewInfoBase formula = new FormulaConditionalFormattingViewInfoBase(new MergedDifferentialFormat());
 				new ConditionalFormattingFormatCellsViewModel(control, Format).ApplyTo(formula.Format);
-				formula.Condition = RuleType == initialRuleType && initialCondition != null ? initialCondition : ruleTypes[RuleType];
+				// an edited rule keeps its condition while its type and page stay as they were read
+				string condition = GetCondition();
+				formula.Condition = condition == readCondition && initialCondition != null ? initialCondition : condition;
 				return formula;
 			}
 			switch (FormatCellsBasedOnValuesType) {
 				case ConditionalFormattingCellsBasedOnValuesType.DataBar:
-					return new DataBarConditionalFormattingViewInfo() {
+					DataBarConditionalFormattingViewInfo dataBar = new DataBarConditionalFormattingViewInfo() {
 						DataBarDirection = DataBarDirection, GradientFill = GradientFill, FillColor = FillColor,
 						BorderColor = HaveBorder ? BorderColor : Color.Empty,
 						NegativeValueBorderColor = HaveBorder ? (IsNegativeBorderColorSameAsPositive ? BorderColor : NegativeValueBorderColor) : Color.Empty
 					};
+					WriteValue(dataBar.LowBound, lowBoundTypes, LowBoundValueTypeIndex, LowBoundValue);
+					WriteValue(dataBar.HighBound, highBoundTypes, HighBoundValueTypeIndex, HighBoundValue);
+					return dataBar;
 				case ConditionalFormattingCellsBasedOnValuesType.IconSets:
 					IconsAllRules[] modes = { CustomIconFirstMode, CustomIconSecondMode, CustomIconThirdMode, CustomIconFourthMode, CustomIconFifthMode };
 					List<CustomIconViewInfo> icons = new List<CustomIconViewInfo>();
@@ -349,7 +425,7 @@ namespace DevExpress.SyvoRia.Forms {
 						ConditionalFormattingCustomIcon icon = ConditionalFormattingIconsAllRulesInfo.IconsInfo[modes[i]];
 						if (!IsCustom && IconSetRule != IconSetType.None)
 							icon = new ConditionalFormattingCustomIcon(IconSetRule, ReverseIconOrder ? IconCount - 1 - i : i);
-						icons.Add(new CustomIconViewInfo(icon.IconSet, icon.IconIndex));
+						icons.Add(new CustomIconViewInfo(icon.IconSet, icon.IconIndex) { ValueType = iconValueTypes[i], Value = iconValues[i] });
 					}
 					return new IconSetConditionalFormattingViewInfo(icons);
 			}
@@ -357,7 +433,14 @@ namespace DevExpress.SyvoRia.Forms {
 				LowPointColor = LowPointColor, MiddlePointColor = ConditionalFormattingHasMiddlePointColorScale ? MiddlePointColor : (Color?)null, HighPointColor = HighPointColor
 			};
 			colorScale.MiddlePoint.IsValid = ConditionalFormattingHasMiddlePointColorScale;
+			WriteValue(colorScale.LowPoint, lowPointTypes, LowPointValueTypeIndex, LowPointValue);
+			WriteValue(colorScale.MiddlePoint, pointTypes, MiddlePointValueTypeIndex, MiddlePointValue);
+			WriteValue(colorScale.HighPoint, highPointTypes, HighPointValueTypeIndex, HighPointValue);
 			return colorScale;
+		}
+		static void WriteValue(ConditionalFormattingValueViewInfo info, ValueObjectType[] types, int index, string value) {
+			info.ValueType = types[Math.Max(0, index)];
+			info.Value = value;
 		}
 		public void ApplyChanges() {
 			ConditionalFormattingHelper.AddRule(control, CreateViewInfo());

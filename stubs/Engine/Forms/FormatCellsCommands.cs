@@ -7,6 +7,7 @@ namespace DevExpress.SyvoRia {
 	public partial interface ISpreadsheetControl {
 		void ShowFormatCellsForm(FormatCellsViewModel viewModel);
 		void ShowFillEffectsForm(FillEffectsFormatCellsViewModel viewModel);
+		bool ShowPivotTableNumberFormatForm(PivotTableNumberFormatViewModel viewModel);
 	}
 }
 namespace DevExpress.SyvoRia.Commands {

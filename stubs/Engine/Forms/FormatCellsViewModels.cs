@@ -1,7 +1,8 @@
-/* Stand-in for the engine's Format Cells view models: the values of the dialog's Fill and Border pages,
-   read from the selection (its top-left and bottom-right cells) and written to every selected cell on OK;
-   the gradient of the Fill Effects dialog, written back to its Format Cells view model; and the format of
-   a conditional formatting rule, shown in the same pages and written to the rule's differential format. */
+/* Stand-in for the engine's Format Cells view models: the values of the dialog's Number, Alignment, Font,
+   Fill and Border pages, read from the selection (its top-left and bottom-right cells) and written to every
+   selected cell on OK; the gradient of the Fill Effects dialog, written back to its Format Cells view model;
+   and the format of a conditional formatting rule, shown in the same pages and written to the rule's
+   differential format. */
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -18,8 +19,12 @@ namespace DevExpress.SyvoRia.Forms {
 		XlBorderLineStyle lineStyle = XlBorderLineStyle.Thin;
 		Color lineColor = Color.Empty;
 		bool leftBorder, rightBorder, topBorder, bottomBorder;
+		XlUnderlineType underline;
+		bool strikeThrough;
+		Color fontColor = Color.Empty;
 		protected FormatCellsViewModel(ISpreadsheetControl control) {
 			this.control = control;
+			NumberFormatViewModel = new NumberFormatViewModel();
 			HorizontalAlignments = new List<string>(Enum.GetNames(typeof(XlHorizontalAlignment)));
 			VerticalAlignments = new List<string>(Enum.GetNames(typeof(XlVerticalAlignment)));
 			TextDirections = new List<string>() { "Context", "Left-to-Right", "Right-to-Left" };
@@ -30,6 +35,17 @@ namespace DevExpress.SyvoRia.Forms {
 			CellRange range = Sheet.Selection.ActiveRange;
 			CellFormat first = GetFormat(range.TopLeft);
 			CellFormat last = GetFormat(range.BottomRight);
+			NumberFormatViewModel.NumberFormat = first.NumberFormatInfo.FormatCode;
+			HorizontalAlignmentIndex = (int)first.Alignment.Horizontal;
+			VerticalAlignmentIndex = (int)first.Alignment.Vertical;
+			Indent = first.Alignment.Indent;
+			TextDirectionIndex = first.Alignment.ReadingOrder;
+			TextRotation = first.Alignment.TextRotation;
+			underline = first.Font.Underline;
+			strikeThrough = first.Font.StrikeThrough;
+			fontColor = first.Font.Color;
+			Superscript = first.Font.Superscript;
+			Subscript = first.Font.Subscript;
 			if (first.Fill.GradientFill != null)
 				gradientFill = first.Fill.GradientFill;
 			else if (first.Fill.PatternType != XlPatternType.None) {
@@ -48,6 +64,22 @@ namespace DevExpress.SyvoRia.Forms {
 		public List<string> VerticalAlignments { get; private set; }
 		public List<string> TextDirections { get; private set; }
 		Worksheet Sheet { get { return control.InnerControl.DocumentModel.ActiveSheet; } }
+		public NumberFormatViewModel NumberFormatViewModel { get; private set; }
+		#region Alignment
+		public int HorizontalAlignmentIndex { get; set; }
+		public int VerticalAlignmentIndex { get; set; }
+		public int Indent { get; set; }
+		public int TextDirectionIndex { get; set; }
+		public int TextRotation { get; set; }
+		#endregion
+		#region Font
+		public List<XlUnderlineType> UnderlineTypes { get { return new List<XlUnderlineType>() { XlUnderlineType.None, XlUnderlineType.Single, XlUnderlineType.Double }; } }
+		public XlUnderlineType Underline { get { return underline; } set { SetProperty(ref underline, value, "Underline"); } }
+		public bool StrikeThrough { get { return strikeThrough; } set { SetProperty(ref strikeThrough, value, "StrikeThrough"); } }
+		public Color FontColor { get { return fontColor; } set { SetProperty(ref fontColor, value, "FontColor"); } }
+		public bool Superscript { get; set; }
+		public bool Subscript { get; set; }
+		#endregion
 		#region Fill
 		public XlPatternType PatternStyle { get { return patternStyle; } set { SetProperty(ref patternStyle, value, "PatternStyle"); } }
 		public Color PatternColor { get { return patternColor; } set { SetProperty(ref patternColor, value, "PatternColor"); } }
@@ -90,6 +122,9 @@ namespace DevExpress.SyvoRia.Forms {
 			for (int row = range.TopLeft.Row; row <= range.BottomRight.Row; row++)
 				for (int column = range.TopLeft.Column; column <= range.BottomRight.Column; column++) {
 					Cell cell = Sheet.GetCell(column, row);
+					cell.FormatInfo.NumberFormatInfo = new NumberFormatInfo(NumberFormatViewModel.NumberFormat);
+					ApplyAlignment(cell.FormatInfo.Alignment);
+					ApplyFont(cell.FormatInfo.Font);
 					ApplyFill(cell.FormatInfo.Fill);
 					CellBorders borders = cell.FormatInfo.Borders;
 					if (column == range.TopLeft.Column)
@@ -103,6 +138,20 @@ namespace DevExpress.SyvoRia.Forms {
 				}
 			control.InnerControl.RaiseUpdateUI();
 		}
+		void ApplyAlignment(CellAlignment alignment) {
+			alignment.Horizontal = (XlHorizontalAlignment)HorizontalAlignmentIndex;
+			alignment.Vertical = (XlVerticalAlignment)VerticalAlignmentIndex;
+			alignment.Indent = Indent;
+			alignment.ReadingOrder = TextDirectionIndex;
+			alignment.TextRotation = TextRotation;
+		}
+		void ApplyFont(CellFont font) {
+			font.Underline = Underline;
+			font.StrikeThrough = StrikeThrough;
+			font.Color = FontColor;
+			font.Superscript = Superscript;
+			font.Subscript = Subscript;
+		}
 		void ApplyFill(CellFill fill) {
 			fill.GradientFill = GradientFill;
 			bool solid = PatternStyle == XlPatternType.None && !BackgroundColor.IsEmpty;
@@ -115,23 +164,51 @@ namespace DevExpress.SyvoRia.Forms {
 			line.Color = value ? LineColor : Color.Empty;
 		}
 	}
+	// The Number page: a category with its decimal places makes the format code; a code that no category
+	// makes (or none) selects no category and stays as it is until one is chosen. The category's index is
+	// the number format index of a pivot field.
 	public class NumberFormatViewModel {
-		public string NumberFormat { get; set; }
+		static readonly string[] categories = { "General", "Number", "Currency", "Percentage", "Scientific", "Date" };
+		static readonly string[] formatCodes = { "General", "0{0}", "$#,##0{0}", "0{0}%", "0{0}E+00", "m/d/yyyy" };
+		string numberFormat;
+		int numberFormatIndex = -1;
+		int decimalPlaces = 2;
+		public List<string> Categories { get { return new List<string>(categories); } }
+		public string NumberFormat {
+			get { return numberFormat; }
+			set {
+				numberFormat = value;
+				numberFormatIndex = -1;
+				for (int index = 0; index < formatCodes.Length && numberFormatIndex < 0; index++)
+					for (int places = 0; places <= 30 && numberFormatIndex < 0; places++)
+						if (GetFormatCode(index, places) == value)
+							SetFormat(index, places);
+			}
+		}
+		public int NumberFormatIndex { get { return numberFormatIndex; } set { SetFormat(value, decimalPlaces); } }
+		public int DecimalPlaces { get { return decimalPlaces; } set { SetFormat(numberFormatIndex, value); } }
+		void SetFormat(int index, int places) {
+			numberFormatIndex = index;
+			decimalPlaces = places;
+			if (index >= 0)
+				numberFormat = GetFormatCode(index, places);
+		}
+		static string GetFormatCode(int index, int places) {
+			return string.Format(formatCodes[index], places > 0 ? "." + new string('0', places) : string.Empty);
+		}
 	}
 	public class ConditionalFormattingFormatCellsViewModel : FormatCellsViewModel {
 		readonly MergedDifferentialFormat format;
-		XlUnderlineType underline;
-		bool strikeThrough, bold, italic;
-		Color fontColor = Color.Empty;
+		bool bold, italic;
 		public ConditionalFormattingFormatCellsViewModel(ISpreadsheetControl control, MergedDifferentialFormat format)
 			: base(control) {
 			this.format = format;
-			NumberFormatViewModel = new NumberFormatViewModel() { NumberFormat = format.NumberFormatCode };
-			underline = format.Font.Underline ?? XlUnderlineType.None;
-			strikeThrough = format.Font.StrikeThrough ?? false;
+			NumberFormatViewModel.NumberFormat = format.NumberFormatCode;
+			Underline = format.Font.Underline ?? XlUnderlineType.None;
+			StrikeThrough = format.Font.StrikeThrough ?? false;
 			bold = format.Font.Bold ?? false;
 			italic = format.Font.Italic ?? false;
-			fontColor = format.Font.Color ?? Color.Empty;
+			FontColor = format.Font.Color ?? Color.Empty;
 			MergedBorderInfo border = format.Border;
 			LeftBorder = ReadBorder(border.LeftLineStyle, border.LeftColor);
 			RightBorder = ReadBorder(border.RightLineStyle, border.RightColor);
@@ -145,13 +222,8 @@ namespace DevExpress.SyvoRia.Forms {
 				BackgroundColor = format.Fill.PatternFill.BackColor ?? Color.Empty;
 			}
 		}
-		public NumberFormatViewModel NumberFormatViewModel { get; private set; }
-		public List<XlUnderlineType> UnderlineTypes { get { return new List<XlUnderlineType>() { XlUnderlineType.None, XlUnderlineType.Single, XlUnderlineType.Double }; } }
-		public XlUnderlineType Underline { get { return underline; } set { SetProperty(ref underline, value, "Underline"); } }
-		public bool StrikeThrough { get { return strikeThrough; } set { SetProperty(ref strikeThrough, value, "StrikeThrough"); } }
 		public bool Bold { get { return bold; } set { SetProperty(ref bold, value, "Bold"); } }
 		public bool Italic { get { return italic; } set { SetProperty(ref italic, value, "Italic"); } }
-		public Color FontColor { get { return fontColor; } set { SetProperty(ref fontColor, value, "FontColor"); } }
 		bool ReadBorder(XlBorderLineStyle? style, Color? color) {
 			if (!style.HasValue || style.Value == XlBorderLineStyle.None)
 				return false;

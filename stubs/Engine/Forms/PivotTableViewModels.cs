@@ -175,9 +175,10 @@ namespace DevExpress.SyvoRia.Forms {
 	public class PivotTableNumberFormatViewModel : PivotChartViewModelBase {
 		public PivotTableNumberFormatViewModel(ISpreadsheetControl control, int numberFormatIndex)
 			: base(control) {
-			NumberFormatIndex = numberFormatIndex;
+			NumberFormatViewModel = new NumberFormatViewModel() { NumberFormatIndex = numberFormatIndex };
 		}
-		public int NumberFormatIndex { get; set; }
+		public NumberFormatViewModel NumberFormatViewModel { get; private set; }
+		public int NumberFormatIndex { get { return NumberFormatViewModel.NumberFormatIndex; } }
 		public override void ApplyChanges() {
 		}
 	}

@@ -115,6 +115,8 @@ namespace DevExpress.SyvoRia.Model {
 		public bool StrikeThrough { get; set; }
 		public XlUnderlineType Underline { get; set; }
 		public Color Color { get; set; }
+		public bool Superscript { get; set; }
+		public bool Subscript { get; set; }
 		public FontInfo GetFontInfo() {
 			FontStyle style = (Bold ? FontStyle.Bold : 0) | (Italic ? FontStyle.Italic : 0) | (StrikeThrough ? FontStyle.Strikeout : 0) | (Underline != XlUnderlineType.None ? FontStyle.Underline : 0);
 			return new FontInfo() { Font = new Font(Name, Size, style, GraphicsUnit.Point) };
@@ -141,6 +143,8 @@ namespace DevExpress.SyvoRia.Model {
 		public XlVerticalAlignment Vertical { get; set; }
 		public bool WrapText { get; set; }
 		public int Indent { get; set; }
+		public int ReadingOrder { get; set; }
+		public int TextRotation { get; set; }
 		public CellAlignment Clone() {
 			return (CellAlignment)MemberwiseClone();
 		}

@@ -63,9 +63,13 @@ namespace DevExpress.SyvoRia.Model {
 	public class ColorScaleConditionalFormattingViewInfo : ConditionalFormattingViewInfoBase {
 		public ColorScaleConditionalFormattingViewInfo()
 			: base(ConditionalFormattingType.ColorScale) {
+			LowPoint = new ConditionalFormattingValueViewInfo();
 			MiddlePoint = new ConditionalFormattingValueViewInfo();
+			HighPoint = new ConditionalFormattingValueViewInfo();
 		}
+		public ConditionalFormattingValueViewInfo LowPoint { get; private set; }
 		public ConditionalFormattingValueViewInfo MiddlePoint { get; private set; }
+		public ConditionalFormattingValueViewInfo HighPoint { get; private set; }
 		public Color? LowPointColor { get; set; }
 		public Color? MiddlePointColor { get; set; }
 		public Color? HighPointColor { get; set; }
@@ -75,7 +79,11 @@ namespace DevExpress.SyvoRia.Model {
 			: base(ConditionalFormattingType.DataBar) {
 			BorderColor = Color.Empty;
 			NegativeValueBorderColor = Color.Empty;
+			LowBound = new ConditionalFormattingValueViewInfo();
+			HighBound = new ConditionalFormattingValueViewInfo();
 		}
+		public ConditionalFormattingValueViewInfo LowBound { get; private set; }
+		public ConditionalFormattingValueViewInfo HighBound { get; private set; }
 		public ConditionalFormattingDataBarDirection DataBarDirection { get; set; }
 		public bool GradientFill { get; set; }
 		public Color FillColor { get; set; }
@@ -93,6 +101,8 @@ namespace DevExpress.SyvoRia.Model {
 		public IconSetType IconSet { get; private set; }
 		public int IconIndex { get; private set; }
 		public bool IsValid { get; private set; }
+		public ConditionalFormattingValueObjectType ValueType { get; set; }
+		public string Value { get; set; }
 	}
 	public class IconSetConditionalFormattingViewInfo : ConditionalFormattingViewInfoBase {
 		readonly List<CustomIconViewInfo> customIcons = new List<CustomIconViewInfo>();

@@ -1,6 +1,7 @@
 /* Stand-in for the engine's pivot tables: the cache with its source, fields and calculated items, the table's
    fields and data fields with their settings, transactions that a dialog commits or rolls back, and the model
-   commands that add, change, move and remove calculated fields and items. */
+   commands that add, change, move and remove calculated fields and items; the number format command shows the
+   Number page of Format Cells and keeps the index chosen there on OK. */
 using System;
 using System.Collections.Generic;
 
@@ -368,11 +369,18 @@ namespace DevExpress.SyvoRia.Model {
 	}
 }
 namespace DevExpress.SyvoRia.Commands {
+	using DevExpress.SyvoRia.Forms;
+	using DevExpress.Utils.Commands;
 	public class PivotTableNumberFormatCommand : SpreadsheetCommand {
 		public PivotTableNumberFormatCommand(ISpreadsheetControl control, int numberFormatIndex)
 			: base(control, SpreadsheetCommandId.FormatCellsNumber) {
 			NumberFormatIndex = numberFormatIndex;
 		}
 		public int NumberFormatIndex { get; set; }
+		protected override void ExecuteCore(ICommandUIState state) {
+			PivotTableNumberFormatViewModel viewModel = new PivotTableNumberFormatViewModel(Control, NumberFormatIndex);
+			if (Control.ShowPivotTableNumberFormatForm(viewModel))
+				NumberFormatIndex = viewModel.NumberFormatIndex;
+		}
 	}
 }
