@@ -1,11 +1,12 @@
 /*
  * The control's context menu: a popup menu with an item for each engine command of the element it
- * is shown for (a cell, a column or row heading, the select-all corner, a sheet tab, a picture or a
- * chart), captioned by the command and running it on the control.
+ * is shown for (a cell, a column or row heading, the select-all corner, a sheet tab, a picture, a
+ * chart or a cell of a pivot table), captioned by the command and running it on the control.
  */
 using System.Collections.Generic;
 using DevExpress.Garsator.Bars;
 using DevExpress.SyvoRia.Commands;
+using DevExpress.SyvoRia.Model;
 
 namespace DevExpress.Garsator.Spreadsheet.Menu {
 	public class SpreadsheetPopupMenu : PopupMenu {
@@ -18,11 +19,13 @@ namespace DevExpress.Garsator.Spreadsheet.Menu {
 			{ SpreadsheetMenuType.RowHeading, new SpreadsheetCommandId[] { SpreadsheetCommandId.InsertSheetRows, SpreadsheetCommandId.RemoveSheetRows, SpreadsheetCommandId.FormatClearContents,
 				SpreadsheetCommandId.FormatCellsContextMenuItem, SpreadsheetCommandId.FormatRowHeight, SpreadsheetCommandId.HideRows, SpreadsheetCommandId.UnhideRows } },
 			{ SpreadsheetMenuType.SelectAllButton, new SpreadsheetCommandId[] { SpreadsheetCommandId.FormatCellsContextMenuItem } },
-			{ SpreadsheetMenuType.Picture, new SpreadsheetCommandId[] { SpreadsheetCommandId.ArrangeBringToFront, SpreadsheetCommandId.ArrangeSendToBack } },
+			{ SpreadsheetMenuType.Picture, new SpreadsheetCommandId[] { SpreadsheetCommandId.FormatPicture, SpreadsheetCommandId.ArrangeBringToFront, SpreadsheetCommandId.ArrangeSendToBack } },
 			{ SpreadsheetMenuType.Chart, new SpreadsheetCommandId[] { SpreadsheetCommandId.ChartChangeType, SpreadsheetCommandId.ChartSelectData, SpreadsheetCommandId.MoveChart,
 				SpreadsheetCommandId.ArrangeBringToFront, SpreadsheetCommandId.ArrangeSendToBack } },
 			{ SpreadsheetMenuType.SheetTab, new SpreadsheetCommandId[] { SpreadsheetCommandId.InsertSheet, SpreadsheetCommandId.RemoveSheet, SpreadsheetCommandId.RenameSheet,
 				SpreadsheetCommandId.MoveOrCopySheet, SpreadsheetCommandId.HideSheet, SpreadsheetCommandId.UnhideSheet } },
+			{ SpreadsheetMenuType.PivotTable, new SpreadsheetCommandId[] { SpreadsheetCommandId.PivotTableFieldSettings, SpreadsheetCommandId.PivotTableDataFieldSettings, SpreadsheetCommandId.PivotTableSortOptions,
+				SpreadsheetCommandId.PivotTableLabelFilter, SpreadsheetCommandId.PivotTableValueFilter, SpreadsheetCommandId.PivotTableTop10Filter } },
 		};
 		public SpreadsheetPopupMenu(SpreadsheetControl control, SpreadsheetMenuType menuType) {
 			SpreadsheetCommandId[] menuCommands;
@@ -32,6 +35,9 @@ namespace DevExpress.Garsator.Spreadsheet.Menu {
 			if (menuType != SpreadsheetMenuType.SheetTab)
 				AddItems(control, ClipboardCommands);
 			AddItems(control, menuCommands);
+			// A cell of a table also offers the top 10 AutoFilter of its column.
+			if (menuType == SpreadsheetMenuType.Cell && control.DocumentModel.ActiveSheet.TryGetActiveTableBase() is Table)
+				AddItems(control, new SpreadsheetCommandId[] { SpreadsheetCommandId.DataFilterTop10 });
 		}
 		void AddItems(SpreadsheetControl control, SpreadsheetCommandId[] ids) {
 			foreach (SpreadsheetCommandId id in ids)

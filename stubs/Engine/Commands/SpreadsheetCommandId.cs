@@ -578,6 +578,14 @@ namespace DevExpress.SyvoRia.Commands {
 		public static readonly SpreadsheetCommandId FormatNumberFraction = new SpreadsheetCommandId(553);
 		public static readonly SpreadsheetCommandId FormatNumberScientific = new SpreadsheetCommandId(554);
 		public static readonly SpreadsheetCommandId FormatNumberText = new SpreadsheetCommandId(555);
+		public static readonly SpreadsheetCommandId PivotTableFieldSettings = new SpreadsheetCommandId(556);
+		public static readonly SpreadsheetCommandId PivotTableDataFieldSettings = new SpreadsheetCommandId(557);
+		public static readonly SpreadsheetCommandId PivotTableSortOptions = new SpreadsheetCommandId(558);
+		public static readonly SpreadsheetCommandId PivotTableLabelFilter = new SpreadsheetCommandId(559);
+		public static readonly SpreadsheetCommandId PivotTableValueFilter = new SpreadsheetCommandId(560);
+		public static readonly SpreadsheetCommandId PivotTableTop10Filter = new SpreadsheetCommandId(561);
+		public static readonly SpreadsheetCommandId DataFilterTop10 = new SpreadsheetCommandId(562);
+		public static readonly SpreadsheetCommandId FormatPicture = new SpreadsheetCommandId(563);
 	}
 	static class SpreadsheetCommandIdNames {
 		static System.Collections.Generic.Dictionary<SpreadsheetCommandId, string> names;

@@ -1,5 +1,5 @@
 /* Stand-in for the engine's chart dialog commands: each makes its dialog's view model for the selected chart
-   and has the control show the dialog; the control's show methods for the chart and picture dialogs. */
+   (Format Picture's for the selected picture) and has the control show the dialog; the control's show methods for the chart and picture dialogs. */
 using DevExpress.SyvoRia.Forms;
 using DevExpress.SyvoRia.Model;
 using DevExpress.Utils.Commands;
@@ -45,6 +45,24 @@ namespace DevExpress.SyvoRia.Commands {
 		}
 		protected override void ExecuteCore(ICommandUIState state) {
 			Control.ShowMoveChartForm(new MoveChartViewModel(Control, Chart));
+		}
+	}
+	public class FormatPictureCommand : SpreadsheetCommand {
+		public FormatPictureCommand(ISpreadsheetControl control)
+			: base(control, SpreadsheetCommandId.FormatPicture) {
+		}
+		Picture Picture {
+			get {
+				SheetViewSelection selection = Control.InnerControl.DocumentModel.ActiveSheet.Selection;
+				return selection.SelectedDrawingIndexes.Count > 0 ? selection.Sheet.DrawingObjects[selection.SelectedDrawingIndexes[0]] as Picture : null;
+			}
+		}
+		public override void UpdateUIState(ICommandUIState state) {
+			base.UpdateUIState(state);
+			state.Enabled = state.Enabled && Picture != null;
+		}
+		protected override void ExecuteCore(ICommandUIState state) {
+			Control.ShowFormatPictureForm(new FormatPictureViewModel(Control, Picture));
 		}
 	}
 }

@@ -82,16 +82,15 @@ namespace DevExpress.SyvoRia.Forms {
 			return ValidateDataField() && ValidateNumber(Value);
 		}
 	}
-	// Shows only the rows of the selected range (below its header row) whose values in the active cell's
+	// Shows only the rows of the filtered range (below its header row) whose values in the active cell's
 	// column are among the top or bottom items or percent of items; the other rows are hidden.
 	public class Top10FilterViewModel : PivotChartViewModelBase {
 		readonly CellRange range;
 		readonly int column;
-		public Top10FilterViewModel(ISpreadsheetControl control)
+		public Top10FilterViewModel(ISpreadsheetControl control, CellRange range)
 			: base(control) {
-			SheetViewSelection selection = DocumentModel.ActiveSheet.Selection;
-			range = selection.ActiveRange;
-			column = selection.ActiveCell.Column;
+			this.range = range;
+			column = DocumentModel.ActiveSheet.Selection.ActiveCell.Column;
 			OrderDataSource = new List<object>() { new FilterListItem("Top", true), new FilterListItem("Bottom", false) };
 			TypeDataSource = new List<object>() { new FilterListItem("Items", false), new FilterListItem("Percent", true) };
 			Order = true;

@@ -1,5 +1,6 @@
 /* Stand-in for the engine's pivot table dialog commands: each makes its dialog's view model for the active
-   pivot table and has the control show the dialog; the control's show methods for the pivot table dialogs. */
+   pivot table (the top 10 AutoFilter's for the active table) and has the control show the dialog; the
+   control's show methods for the pivot table and filter dialogs. */
 using DevExpress.SyvoRia.Forms;
 using DevExpress.SyvoRia.Model;
 using DevExpress.Utils.Commands;
@@ -111,6 +112,87 @@ namespace DevExpress.SyvoRia.Commands {
 		protected override bool NeedsFields { get { return true; } }
 		protected override void ExecuteCore(ICommandUIState state) {
 			Control.ShowPivotTableGroupFieldForm(new PivotTableGroupFieldViewModel(Control, PivotTable, ActiveFieldIndex));
+		}
+	}
+	public class PivotTableFieldSettingsCommand : PivotTableDialogCommandBase {
+		public PivotTableFieldSettingsCommand(ISpreadsheetControl control)
+			: base(control, SpreadsheetCommandId.PivotTableFieldSettings) {
+		}
+		protected override bool NeedsFields { get { return true; } }
+		protected override void ExecuteCore(ICommandUIState state) {
+			Control.ShowFieldSettingsPivotTableForm(new FieldSettingsPivotTableViewModel(Control, PivotTable, ActiveFieldIndex));
+		}
+	}
+	// Open to the data field of the active field; a field that is no data field has none.
+	public class PivotTableDataFieldSettingsCommand : PivotTableDialogCommandBase {
+		public PivotTableDataFieldSettingsCommand(ISpreadsheetControl control)
+			: base(control, SpreadsheetCommandId.PivotTableDataFieldSettings) {
+		}
+		int DataFieldIndex {
+			get {
+				int fieldIndex = ActiveFieldIndex;
+				for (int i = 0; i < PivotTable.DataFields.Count; i++)
+					if (PivotTable.DataFields[i].FieldIndex == fieldIndex)
+						return i;
+				return -1;
+			}
+		}
+		public override void UpdateUIState(ICommandUIState state) {
+			base.UpdateUIState(state);
+			state.Enabled = state.Enabled && DataFieldIndex >= 0;
+		}
+		protected override void ExecuteCore(ICommandUIState state) {
+			Control.ShowDataFieldSettingsPivotTableForm(new DataFieldSettingsPivotTableViewModel(Control, PivotTable, DataFieldIndex));
+		}
+	}
+	public class PivotTableSortOptionsCommand : PivotTableDialogCommandBase {
+		public PivotTableSortOptionsCommand(ISpreadsheetControl control)
+			: base(control, SpreadsheetCommandId.PivotTableSortOptions) {
+		}
+		protected override bool NeedsFields { get { return true; } }
+		protected override void ExecuteCore(ICommandUIState state) {
+			Control.ShowPivotTableSortOptionsForm(new PivotTableSortOptionsViewModel(Control, PivotTable, ActiveFieldIndex));
+		}
+	}
+	public class PivotTableLabelFilterCommand : PivotTableDialogCommandBase {
+		public PivotTableLabelFilterCommand(ISpreadsheetControl control)
+			: base(control, SpreadsheetCommandId.PivotTableLabelFilter) {
+		}
+		protected override bool NeedsFields { get { return true; } }
+		protected override void ExecuteCore(ICommandUIState state) {
+			Control.ShowPivotTableLabelFilterForm(new PivotTableLabelFiltersViewModel(Control, PivotTable, ActiveFieldIndex));
+		}
+	}
+	public class PivotTableValueFilterCommand : PivotTableDialogCommandBase {
+		public PivotTableValueFilterCommand(ISpreadsheetControl control)
+			: base(control, SpreadsheetCommandId.PivotTableValueFilter) {
+		}
+		protected override bool NeedsFields { get { return true; } }
+		protected override void ExecuteCore(ICommandUIState state) {
+			Control.ShowPivotTableValueFilterForm(new PivotTableValueFiltersViewModel(Control, PivotTable, ActiveFieldIndex));
+		}
+	}
+	public class PivotTableTop10FilterCommand : PivotTableDialogCommandBase {
+		public PivotTableTop10FilterCommand(ISpreadsheetControl control)
+			: base(control, SpreadsheetCommandId.PivotTableTop10Filter) {
+		}
+		protected override bool NeedsFields { get { return true; } }
+		protected override void ExecuteCore(ICommandUIState state) {
+			Control.ShowPivotTableTop10FilterForm(new PivotTableTop10FiltersViewModel(Control, PivotTable, ActiveFieldIndex));
+		}
+	}
+	// The top 10 AutoFilter of the active cell's column, over the table that holds the active cell.
+	public class DataFilterTop10Command : SpreadsheetCommand {
+		public DataFilterTop10Command(ISpreadsheetControl control)
+			: base(control, SpreadsheetCommandId.DataFilterTop10) {
+		}
+		Table Table { get { return Control.InnerControl.DocumentModel.ActiveSheet.TryGetActiveTableBase() as Table; } }
+		public override void UpdateUIState(ICommandUIState state) {
+			base.UpdateUIState(state);
+			state.Enabled = state.Enabled && Table != null;
+		}
+		protected override void ExecuteCore(ICommandUIState state) {
+			Control.ShowTop10FilterForm(new Top10FilterViewModel(Control, Table.Range));
 		}
 	}
 }

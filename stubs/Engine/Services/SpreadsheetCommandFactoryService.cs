@@ -43,10 +43,18 @@ namespace DevExpress.SyvoRia.Services.Implementation {
 			AddCommandConstructor(table, SpreadsheetCommandId.PivotTableCalculatedItem, typeof(PivotTableCalculatedItemCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.PivotTableCalculatedItemSolveOrder, typeof(PivotTableCalculatedItemSolveOrderCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.PivotTableGroupField, typeof(PivotTableGroupFieldCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PivotTableFieldSettings, typeof(PivotTableFieldSettingsCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PivotTableDataFieldSettings, typeof(PivotTableDataFieldSettingsCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PivotTableSortOptions, typeof(PivotTableSortOptionsCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PivotTableLabelFilter, typeof(PivotTableLabelFilterCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PivotTableValueFilter, typeof(PivotTableValueFilterCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PivotTableTop10Filter, typeof(PivotTableTop10FilterCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.DataFilterTop10, typeof(DataFilterTop10Command));
 			// charts
 			AddCommandConstructor(table, SpreadsheetCommandId.ChartChangeType, typeof(ChartChangeTypeCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.ChartSelectData, typeof(ChartSelectDataCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.MoveChart, typeof(MoveChartCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.FormatPicture, typeof(FormatPictureCommand));
 			// data validation list editor
 			AddCommandConstructor(table, SpreadsheetCommandId.DataValidationInplaceEndEdit, typeof(DataValidationInplaceEndEditCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.DataValidationCloseEditor, typeof(DataValidationCloseEditorCommand));
