@@ -14,33 +14,14 @@ namespace DevExpress.SyvoRia.Forms {
 	#region PivotChartViewModelBase
 	// The part that the pivot table, chart and picture dialogs share: the control, change notification,
 	// the check and apply that the control runs on OK, and errors shown through the message box service.
-	public abstract class PivotChartViewModelBase : IReferenceEditViewModel, INotifyPropertyChanged, IErrorHandler {
-		readonly ISpreadsheetControl control;
-		protected PivotChartViewModelBase(ISpreadsheetControl control) {
-			this.control = control;
+	public abstract class PivotChartViewModelBase : FormViewModel, IReferenceEditViewModel, IErrorHandler {
+		protected PivotChartViewModelBase(ISpreadsheetControl control)
+			: base(control) {
 		}
-		public ISpreadsheetControl Control { get { return control; } }
 		public IErrorHandler ErrorHandler { get { return this; } }
-		protected DocumentModel DocumentModel { get { return control.InnerControl.DocumentModel; } }
-		public event PropertyChangedEventHandler PropertyChanged;
-		protected void SetProperty<T>(ref T field, T value, string propertyName) {
-			if (EqualityComparer<T>.Default.Equals(field, value))
-				return;
-			field = value;
-			OnPropertyChanged(propertyName);
-		}
-		protected void OnPropertyChanged(string propertyName) {
-			if (PropertyChanged != null)
-				PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
-		}
-		public virtual bool Validate() {
-			return true;
-		}
-		public abstract void ApplyChanges();
+		public abstract override void ApplyChanges();
 		public void HandleError(string message) {
-			IMessageBoxService service = DocumentModel.GetService<IMessageBoxService>();
-			if (service != null)
-				service.ShowMessage(message, string.Empty, MessageBoxIcon.Warning);
+			ShowError(message);
 		}
 		protected CellRange ParseRange(string reference) {
 			CellRangeBase range = CellRangeBase.TryParse(reference, DocumentModel.DataContext);
