@@ -130,6 +130,13 @@ namespace DevExpress.Garsator.Editors {
 			ValidationEventArgs e = new ValidationEventArgs(EditValue);
 			if (Validate != null)
 				Validate(this, e);
+			// The error shows on the editor: its message as the tooltip, a red border around its content.
+			ToolTip = e.IsValid ? null : e.ErrorContent;
+			Control core = EditCore as Control;
+			if (core != null && e.IsValid)
+				core.ClearValue(BorderBrushProperty);
+			else if (core != null)
+				core.BorderBrush = Brushes.Red;
 			return e.IsValid;
 		}
 		protected override void OnInitialized(EventArgs e) {
