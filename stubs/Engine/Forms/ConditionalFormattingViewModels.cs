@@ -182,7 +182,6 @@ namespace DevExpress.SyvoRia.Forms {
 		}
 		void CreateLists() {
 			RuleTypeList = ConditionalFormattingHelper.CreateList(ruleTypes);
-			FormatCellsBasedOnValuesTypeList = ConditionalFormattingHelper.CreateList("2-Color Scale", "3-Color Scale", "Data Bar", "Icon Sets");
 			LowPointValueTypeList = ConditionalFormattingHelper.CreateList("Lowest Value", "Number", "Percent", "Formula", "Percentile");
 			MiddlePointValueTypeList = ConditionalFormattingHelper.CreateList(valueTypes);
 			HighPointValueTypeList = ConditionalFormattingHelper.CreateList("Highest Value", "Number", "Percent", "Formula", "Percentile");
@@ -242,6 +241,8 @@ namespace DevExpress.SyvoRia.Forms {
 					iconValues[i] = icon.Value;
 				}
 				isCustom = iconSetRule == IconSetType.None;
+				// a set's icons written in reverse order start with its last icon
+				reverseIconOrder = !isCustom && iconCount > 1 && iconSet.CustomIcons[0].IconIndex == iconCount - 1;
 				firstIcon = icons[0];
 				secondIcon = icons[1];
 				thirdIcon = icons[2];
@@ -261,7 +262,8 @@ namespace DevExpress.SyvoRia.Forms {
 		public List<string> RuleTypeList { get; private set; }
 		public int RuleType { get { return ruleType; } set { SetProperty(ref ruleType, value, "RuleType"); } }
 		#region Format style
-		public List<string> FormatCellsBasedOnValuesTypeList { get; private set; }
+		// a new list each time: the view adds to the list it measures
+		public List<string> FormatCellsBasedOnValuesTypeList { get { return ConditionalFormattingHelper.CreateList("2-Color Scale", "3-Color Scale", "Data Bar", "Icon Sets"); } }
 		public event EventHandler FormatCellsBasedOnValuesTypeChanged;
 		public ConditionalFormattingCellsBasedOnValuesType FormatCellsBasedOnValuesType {
 			get { return formatCellsBasedOnValuesType; }
