@@ -1,6 +1,6 @@
 /* Stand-in for the engine's Format Cells view models: the values of the dialog's Number, Alignment, Font,
-   Fill and Border pages, read from the selection (its top-left and bottom-right cells) and written to every
-   selected cell on OK; the gradient of the Fill Effects dialog, written back to its Format Cells view model;
+   Fill, Border and Protection pages, read from the selection (its top-left and bottom-right cells) and written
+   to every selected cell on OK, those the dialog changed; the gradient of the Fill Effects dialog, written back to its Format Cells view model;
    and the format of a conditional formatting rule, shown in the same pages and written to the rule's
    differential format. */
 using System;
@@ -22,6 +22,9 @@ namespace DevExpress.SyvoRia.Forms {
 		XlUnderlineType underline;
 		bool strikeThrough;
 		Color fontColor = Color.Empty;
+		// the values as read from the selection, and its number format
+		FormatCellsViewModel read;
+		string readNumberFormat;
 		protected FormatCellsViewModel(ISpreadsheetControl control) {
 			this.control = control;
 			NumberFormatViewModel = new NumberFormatViewModel();
@@ -57,6 +60,10 @@ namespace DevExpress.SyvoRia.Forms {
 			topBorder = ReadBorder(first.Borders.Top);
 			rightBorder = ReadBorder(last.Borders.Right);
 			bottomBorder = ReadBorder(last.Borders.Bottom);
+			Locked = first.Locked;
+			Hidden = first.Hidden;
+			read = (FormatCellsViewModel)MemberwiseClone();
+			readNumberFormat = NumberFormatViewModel.NumberFormat;
 		}
 		public ISpreadsheetControl Control { get { return control; } }
 		public FormatCellsFormInitialTabPage InitialTabPage { get; private set; }
@@ -81,10 +88,15 @@ namespace DevExpress.SyvoRia.Forms {
 		public bool Subscript { get; set; }
 		#endregion
 		#region Fill
-		public XlPatternType PatternStyle { get { return patternStyle; } set { SetProperty(ref patternStyle, value, "PatternStyle"); } }
+		// a background colour or pattern chosen after a gradient replaces it
+		public XlPatternType PatternStyle { get { return patternStyle; } set { ClearGradient(patternStyle, value); SetProperty(ref patternStyle, value, "PatternStyle"); } }
 		public Color PatternColor { get { return patternColor; } set { SetProperty(ref patternColor, value, "PatternColor"); } }
-		public Color BackgroundColor { get { return backgroundColor; } set { SetProperty(ref backgroundColor, value, "BackgroundColor"); } }
+		public Color BackgroundColor { get { return backgroundColor; } set { ClearGradient(backgroundColor, value); SetProperty(ref backgroundColor, value, "BackgroundColor"); } }
 		public MergedGradientFill GradientFill { get { return gradientFill; } set { SetProperty(ref gradientFill, value, "GradientFill"); } }
+		void ClearGradient<T>(T oldValue, T value) {
+			if (!EqualityComparer<T>.Default.Equals(oldValue, value))
+				GradientFill = null;
+		}
 		#endregion
 		#region Border
 		public XlBorderLineStyle LineStyle { get { return lineStyle; } set { SetProperty(ref lineStyle, value, "LineStyle"); } }
@@ -113,6 +125,10 @@ namespace DevExpress.SyvoRia.Forms {
 			return true;
 		}
 		#endregion
+		#region Protection
+		public bool Locked { get; set; }
+		public bool Hidden { get; set; }
+		#endregion
 		CellFormat GetFormat(CellPosition position) {
 			ICell cell = Sheet.TryGetCell(position.Column, position.Row);
 			return cell != null ? cell.FormatInfo : new CellFormat();
@@ -122,37 +138,61 @@ namespace DevExpress.SyvoRia.Forms {
 			for (int row = range.TopLeft.Row; row <= range.BottomRight.Row; row++)
 				for (int column = range.TopLeft.Column; column <= range.BottomRight.Column; column++) {
 					Cell cell = Sheet.GetCell(column, row);
-					cell.FormatInfo.NumberFormatInfo = new NumberFormatInfo(NumberFormatViewModel.NumberFormat);
+					if (read == null || NumberFormatViewModel.NumberFormat != readNumberFormat)
+						cell.FormatInfo.NumberFormatInfo = new NumberFormatInfo(NumberFormatViewModel.NumberFormat);
 					ApplyAlignment(cell.FormatInfo.Alignment);
 					ApplyFont(cell.FormatInfo.Font);
 					ApplyFill(cell.FormatInfo.Fill);
 					CellBorders borders = cell.FormatInfo.Borders;
-					if (column == range.TopLeft.Column)
+					if (column == range.TopLeft.Column && IsBorderChanged(x => x.LeftBorder))
 						ApplyBorder(borders.Left, LeftBorder);
-					if (column == range.BottomRight.Column)
+					if (column == range.BottomRight.Column && IsBorderChanged(x => x.RightBorder))
 						ApplyBorder(borders.Right, RightBorder);
-					if (row == range.TopLeft.Row)
+					if (row == range.TopLeft.Row && IsBorderChanged(x => x.TopBorder))
 						ApplyBorder(borders.Top, TopBorder);
-					if (row == range.BottomRight.Row)
+					if (row == range.BottomRight.Row && IsBorderChanged(x => x.BottomBorder))
 						ApplyBorder(borders.Bottom, BottomBorder);
+					if (IsChanged(x => x.Locked))
+						cell.FormatInfo.Locked = Locked;
+					if (IsChanged(x => x.Hidden))
+						cell.FormatInfo.Hidden = Hidden;
 				}
 			control.InnerControl.RaiseUpdateUI();
 		}
+		// a value is applied where the dialog changed it from the one read, so cells that differ keep the rest
+		bool IsChanged<T>(Func<FormatCellsViewModel, T> value) {
+			return read == null || !EqualityComparer<T>.Default.Equals(value(this), value(read));
+		}
+		bool IsBorderChanged(Func<FormatCellsViewModel, bool> side) {
+			return IsChanged(side) || side(this) && (IsChanged(x => x.LineStyle) || IsChanged(x => x.LineColor));
+		}
 		void ApplyAlignment(CellAlignment alignment) {
-			alignment.Horizontal = (XlHorizontalAlignment)HorizontalAlignmentIndex;
-			alignment.Vertical = (XlVerticalAlignment)VerticalAlignmentIndex;
-			alignment.Indent = Indent;
-			alignment.ReadingOrder = TextDirectionIndex;
-			alignment.TextRotation = TextRotation;
+			if (IsChanged(x => x.HorizontalAlignmentIndex))
+				alignment.Horizontal = (XlHorizontalAlignment)HorizontalAlignmentIndex;
+			if (IsChanged(x => x.VerticalAlignmentIndex))
+				alignment.Vertical = (XlVerticalAlignment)VerticalAlignmentIndex;
+			if (IsChanged(x => x.Indent))
+				alignment.Indent = Indent;
+			if (IsChanged(x => x.TextDirectionIndex))
+				alignment.ReadingOrder = TextDirectionIndex;
+			if (IsChanged(x => x.TextRotation))
+				alignment.TextRotation = TextRotation;
 		}
 		void ApplyFont(CellFont font) {
-			font.Underline = Underline;
-			font.StrikeThrough = StrikeThrough;
-			font.Color = FontColor;
-			font.Superscript = Superscript;
-			font.Subscript = Subscript;
+			if (IsChanged(x => x.Underline))
+				font.Underline = Underline;
+			if (IsChanged(x => x.StrikeThrough))
+				font.StrikeThrough = StrikeThrough;
+			if (IsChanged(x => x.FontColor))
+				font.Color = FontColor;
+			if (IsChanged(x => x.Superscript))
+				font.Superscript = Superscript;
+			if (IsChanged(x => x.Subscript))
+				font.Subscript = Subscript;
 		}
 		void ApplyFill(CellFill fill) {
+			if (!IsChanged(x => x.GradientFill) && !IsChanged(x => x.PatternStyle) && !IsChanged(x => x.PatternColor) && !IsChanged(x => x.BackgroundColor))
+				return;
 			fill.GradientFill = GradientFill;
 			bool solid = PatternStyle == XlPatternType.None && !BackgroundColor.IsEmpty;
 			fill.PatternType = GradientFill != null ? XlPatternType.None : solid ? XlPatternType.Solid : PatternStyle;
@@ -164,34 +204,66 @@ namespace DevExpress.SyvoRia.Forms {
 			line.Color = value ? LineColor : Color.Empty;
 		}
 	}
-	// The Number page: a category with its decimal places makes the format code; a code that no category
-	// makes (or none) selects no category and stays as it is until one is chosen. The category's index is
-	// the number format index of a pivot field.
-	public class NumberFormatViewModel {
-		static readonly string[] categories = { "General", "Number", "Currency", "Percentage", "Scientific", "Date" };
-		static readonly string[] formatCodes = { "General", "0{0}", "$#,##0{0}", "0{0}%", "0{0}E+00", "m/d/yyyy" };
+	// The Number page: a category with its decimal places or its type makes the format code; a code that no
+	// category makes shows in Custom, where any code can be typed; none selects no category. The category's
+	// index is the number format index of a pivot field.
+	public class NumberFormatViewModel : FormViewModelBase {
+		static readonly string[] categories = { "General", "Number", "Currency", "Percentage", "Scientific", "Date", "Time", "Custom" };
+		static readonly string[] formatCodes = { "General", "0{0}", "$#,##0{0}", "0{0}%", "0{0}E+00" };
+		// the types of the categories after those above, but Custom
+		static readonly string[][] types = {
+			new[] { "m/d/yyyy", "d-mmm-yy", "d-mmm", "mmm-yy", "mmmm d, yyyy" }, new[] { "h:mm", "h:mm AM/PM", "h:mm:ss", "h:mm:ss AM/PM" }
+		};
+		static readonly int customIndex = categories.Length - 1;
 		string numberFormat;
 		int numberFormatIndex = -1;
 		int decimalPlaces = 2;
+		int typeIndex;
 		public List<string> Categories { get { return new List<string>(categories); } }
 		public string NumberFormat {
 			get { return numberFormat; }
 			set {
 				numberFormat = value;
-				numberFormatIndex = -1;
-				for (int index = 0; index < formatCodes.Length && numberFormatIndex < 0; index++)
-					for (int places = 0; places <= 30 && numberFormatIndex < 0; places++)
-						if (GetFormatCode(index, places) == value)
-							SetFormat(index, places);
+				// a code typed in Custom stays there
+				if (value == null || numberFormatIndex != customIndex) {
+					numberFormatIndex = value == null ? -1 : customIndex;
+					for (int index = 0; index < formatCodes.Length && numberFormatIndex == customIndex; index++)
+						for (int places = 0; places <= 30 && numberFormatIndex == customIndex; places++)
+							if (GetFormatCode(index, places) == value)
+								SetFormat(index, places, 0);
+					for (int index = 0; index < types.Length && numberFormatIndex == customIndex; index++)
+						if (Array.IndexOf(types[index], value) >= 0)
+							SetFormat(formatCodes.Length + index, decimalPlaces, Array.IndexOf(types[index], value));
+				}
+				OnFormatChanged();
 			}
 		}
-		public int NumberFormatIndex { get { return numberFormatIndex; } set { SetFormat(value, decimalPlaces); } }
-		public int DecimalPlaces { get { return decimalPlaces; } set { SetFormat(numberFormatIndex, value); } }
-		void SetFormat(int index, int places) {
+		public int NumberFormatIndex { get { return numberFormatIndex; } set { SetFormat(value, decimalPlaces, 0); } }
+		public int DecimalPlaces { get { return decimalPlaces; } set { SetFormat(numberFormatIndex, value, typeIndex); } }
+		public List<string> Types { get { return new List<string>(HasTypes ? types[numberFormatIndex - formatCodes.Length] : new string[0]); } }
+		public int TypeIndex {
+			get { return typeIndex; }
+			set {
+				if (value >= 0 && value < Types.Count)
+					SetFormat(numberFormatIndex, decimalPlaces, value);
+			}
+		}
+		public bool HasDecimalPlaces { get { return numberFormatIndex > 0 && numberFormatIndex < formatCodes.Length; } }
+		public bool HasTypes { get { return numberFormatIndex >= formatCodes.Length && numberFormatIndex < customIndex; } }
+		public bool IsCustom { get { return numberFormatIndex == customIndex; } }
+		void SetFormat(int index, int places, int type) {
 			numberFormatIndex = index;
 			decimalPlaces = places;
-			if (index >= 0)
+			typeIndex = type;
+			if (index >= 0 && index < formatCodes.Length)
 				numberFormat = GetFormatCode(index, places);
+			else if (HasTypes)
+				numberFormat = Types[type];
+			OnFormatChanged();
+		}
+		void OnFormatChanged() {
+			foreach (string name in new[] { "NumberFormat", "NumberFormatIndex", "DecimalPlaces", "Types", "TypeIndex", "HasDecimalPlaces", "HasTypes", "IsCustom" })
+				OnPropertyChanged(name);
 		}
 		static string GetFormatCode(int index, int places) {
 			return string.Format(formatCodes[index], places > 0 ? "." + new string('0', places) : string.Empty);
@@ -310,6 +382,7 @@ namespace DevExpress.SyvoRia.Forms {
 			Degree = fill.Degree;
 			IsSingleColorBothEnds = fill.IsSingleColorBothEnds;
 		}
+		public List<string> ShadingStyles { get { return new List<string>() { "Horizontal", "Vertical", "Diagonal up", "Diagonal down", "From corner", "From center" }; } }
 		public int GradientIndex { get { return gradientIndex; } set { SetProperty(ref gradientIndex, value, "GradientIndex"); } }
 		public Color FirstColor { get { return firstColor; } set { SetProperty(ref firstColor, value, "FirstColor"); } }
 		public Color SecondColor { get { return secondColor; } set { SetProperty(ref secondColor, value, "SecondColor"); } }

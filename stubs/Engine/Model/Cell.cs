@@ -183,6 +183,7 @@ namespace DevExpress.SyvoRia.Model {
 		public CellAlignment Alignment { get; private set; }
 		public CellBorders Borders { get; private set; }
 		public bool Locked { get; set; }
+		public bool Hidden { get; set; }
 	}
 	public interface ICell {
 		CellPosition Position { get; }
