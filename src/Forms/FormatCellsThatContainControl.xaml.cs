@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Office.Internal;
 using DevExpress.Garsator.Spreadsheet.Internal;
+using DevExpress.Garsator.Editors;
 using DevExpress.SyvoRia.Forms;
 
 namespace DevExpress.Garsator.Spreadsheet.Forms {
@@ -19,6 +20,24 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 					ViewModel.ConditionalFormattingTimePeriodList});
 			firstColumn.Width = new GridLength(edtFormatCellsThatContainType.Width, GridUnitType.Auto);
 			secondColumn.Width = new GridLength(edtCellValueOperatorType.Width, GridUnitType.Auto);
+			UpdateEditorsVisibility();
+		}
+		void OnConditionChanged(object sender, EditValueChangedEventArgs e) {
+			UpdateEditorsVisibility();
+		}
+		// the editors of the chosen type show, a pair of values for between and not between (the first two operators)
+		void UpdateEditorsVisibility() {
+			int type = ViewModel.FormatCellsThatContainTypeIndex;
+			bool range = ViewModel.CellValueOperatorTypeIndex < 2;
+			SetVisible(type == 0, edtCellValueOperatorType);
+			SetVisible(type == 0 && range, edtFirstValueRangeOperators, edtSecondValueRangeOperators);
+			SetVisible(type == 0 && !range, edtValueCompareOperators);
+			SetVisible(type == 1, edtTextCondition, edtSpecificText);
+			SetVisible(type == 2, edtTimePeriod);
+		}
+		static void SetVisible(bool visible, params UIElement[] elements) {
+			foreach (UIElement element in elements)
+				element.Visibility = visible ? Visibility.Visible : Visibility.Collapsed;
 		}
 	}
 }
