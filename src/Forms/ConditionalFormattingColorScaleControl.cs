@@ -128,6 +128,8 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 					return;
 				case 2:
 					edtFormatStyle = (DevExpress.Garsator.Spreadsheet.Internal.SpreadsheetComboBoxEdit)target;
+					// the 2- or 3-colour switch shows or hides the midpoint of the preview
+					edtFormatStyle.EditValueChanged += MiddlePointColorChanged;
 					return;
 				case 3:
 					edtLowPointValueType = (DevExpress.Garsator.Spreadsheet.Internal.SpreadsheetComboBoxEdit)target;
@@ -149,12 +151,15 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 					return;
 				case 9:
 					edtLowPointColor = (DevExpress.Garsator.Spreadsheet.Internal.SpreadsheetPopupColorEdit)target;
+					edtLowPointColor.EditValueChanged += LowPointColorChanged;
 					return;
 				case 10:
 					edtMidPointColor = (DevExpress.Garsator.Spreadsheet.Internal.SpreadsheetPopupColorEdit)target;
+					edtMidPointColor.EditValueChanged += MiddlePointColorChanged;
 					return;
 				case 11:
 					edtHighPointColor = (DevExpress.Garsator.Spreadsheet.Internal.SpreadsheetPopupColorEdit)target;
+					edtHighPointColor.EditValueChanged += HighPointColorChanged;
 					return;
 				case 12:
 					preview = (Border)target;

@@ -452,5 +452,16 @@ namespace DevExpress.Garsator.Editors.Popups {
 		protected override bool IsItemItsOwnContainerOverride(object item) {
 			return item is ListBoxEditItem;
 		}
+		// an item whose display member is an image shows the image, not its type's name
+		protected override void PrepareContainerForItemOverride(DependencyObject element, object item) {
+			base.PrepareContainerForItemOverride(element, item);
+			PropertyDescriptor property = item != null && !string.IsNullOrEmpty(DisplayMemberPath) ? TypeDescriptor.GetProperties(item)[DisplayMemberPath] : null;
+			ImageSource image = property != null ? property.GetValue(item) as ImageSource : null;
+			if (image == null)
+				return;
+			ListBoxEditItem container = (ListBoxEditItem)element;
+			container.ContentTemplateSelector = null;
+			container.Content = new Image { Source = image, Stretch = Stretch.None };
+		}
 	}
 }

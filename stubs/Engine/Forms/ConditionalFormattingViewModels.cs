@@ -224,6 +224,13 @@ namespace DevExpress.SyvoRia.Forms {
 				FillColor = dataBar.FillColor;
 				HaveBorder = !dataBar.BorderColor.IsEmpty;
 				BorderColor = HaveBorder ? dataBar.BorderColor : BorderColor;
+				// a negative colour that is the positive one reads as the same as positive
+				IsNegativeFillColorSameAsPositive = dataBar.NegativeValueFillColor == dataBar.FillColor;
+				NegativeValueFillColor = IsNegativeFillColorSameAsPositive ? NegativeValueFillColor : dataBar.NegativeValueFillColor;
+				IsNegativeBorderColorSameAsPositive = !HaveBorder || dataBar.NegativeValueBorderColor == dataBar.BorderColor;
+				NegativeValueBorderColor = IsNegativeBorderColorSameAsPositive ? NegativeValueBorderColor : dataBar.NegativeValueBorderColor;
+				AxisPosition = dataBar.AxisPosition;
+				AxisColor = dataBar.AxisColor;
 				LowBoundValueTypeIndex = Array.IndexOf(lowBoundTypes, dataBar.LowBound.ValueType);
 				LowBoundValue = dataBar.LowBound.Value;
 				HighBoundValueTypeIndex = Array.IndexOf(highBoundTypes, dataBar.HighBound.ValueType);
@@ -356,11 +363,11 @@ namespace DevExpress.SyvoRia.Forms {
 		public IconsAllRules CustomIconThirdMode { get { return thirdIcon; } set { SetProperty(ref thirdIcon, value, "CustomIconThirdMode"); } }
 		public IconsAllRules CustomIconFourthMode { get { return fourthIcon; } set { SetProperty(ref fourthIcon, value, "CustomIconFourthMode"); } }
 		public IconsAllRules CustomIconFifthMode { get { return fifthIcon; } set { SetProperty(ref fifthIcon, value, "CustomIconFifthMode"); } }
-		public string ValueFirst { get { return iconValues[0]; } set { iconValues[0] = value; } }
-		public string ValueSecond { get { return iconValues[1]; } set { iconValues[1] = value; } }
-		public string ValueThird { get { return iconValues[2]; } set { iconValues[2] = value; } }
-		public string ValueFourth { get { return iconValues[3]; } set { iconValues[3] = value; } }
-		public string ValueFifth { get { return iconValues[4]; } set { iconValues[4] = value; } }
+		public string ValueFirst { get { return iconValues[0]; } set { SetProperty(ref iconValues[0], value, "ValueFirst"); } }
+		public string ValueSecond { get { return iconValues[1]; } set { SetProperty(ref iconValues[1], value, "ValueSecond"); } }
+		public string ValueThird { get { return iconValues[2]; } set { SetProperty(ref iconValues[2], value, "ValueThird"); } }
+		public string ValueFourth { get { return iconValues[3]; } set { SetProperty(ref iconValues[3], value, "ValueFourth"); } }
+		public string ValueFifth { get { return iconValues[4]; } set { SetProperty(ref iconValues[4], value, "ValueFifth"); } }
 		public ValueObjectType ValueTypeFirst { get { return iconValueTypes[0]; } set { SetProperty(ref iconValueTypes[0], value, "ValueTypeFirst"); } }
 		public ValueObjectType ValueTypeSecond { get { return iconValueTypes[1]; } set { SetProperty(ref iconValueTypes[1], value, "ValueTypeSecond"); } }
 		public ValueObjectType ValueTypeThird { get { return iconValueTypes[2]; } set { SetProperty(ref iconValueTypes[2], value, "ValueTypeThird"); } }
@@ -415,7 +422,8 @@ namespace DevExpress.SyvoRia.Forms {
 					DataBarConditionalFormattingViewInfo dataBar = new DataBarConditionalFormattingViewInfo() {
 						DataBarDirection = DataBarDirection, GradientFill = GradientFill, FillColor = FillColor,
 						BorderColor = HaveBorder ? BorderColor : Color.Empty,
-						NegativeValueBorderColor = HaveBorder ? (IsNegativeBorderColorSameAsPositive ? BorderColor : NegativeValueBorderColor) : Color.Empty
+						NegativeValueBorderColor = HaveBorder ? (IsNegativeBorderColorSameAsPositive ? BorderColor : NegativeValueBorderColor) : Color.Empty,
+						NegativeValueFillColor = IsNegativeFillColorSameAsPositive ? FillColor : NegativeValueFillColor, AxisPosition = AxisPosition, AxisColor = AxisColor
 					};
 					WriteValue(dataBar.LowBound, lowBoundTypes, LowBoundValueTypeIndex, LowBoundValue);
 					WriteValue(dataBar.HighBound, highBoundTypes, HighBoundValueTypeIndex, HighBoundValue);

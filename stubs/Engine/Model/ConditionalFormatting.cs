@@ -89,6 +89,9 @@ namespace DevExpress.SyvoRia.Model {
 		public Color FillColor { get; set; }
 		public Color BorderColor { get; set; }
 		public Color NegativeValueBorderColor { get; set; }
+		public Color NegativeValueFillColor { get; set; }
+		public ConditionalFormattingDataBarAxisPosition AxisPosition { get; set; }
+		public Color AxisColor { get; set; }
 	}
 	public class CustomIconViewInfo {
 		public CustomIconViewInfo(IconSetType iconSet, int iconIndex) {
