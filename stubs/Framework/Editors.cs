@@ -130,9 +130,9 @@ namespace DevExpress.Garsator.Editors {
 			ValidationEventArgs e = new ValidationEventArgs(EditValue);
 			if (Validate != null)
 				Validate(this, e);
-			// The error shows on the editor: its message as the tooltip, a red border around its content.
+			// The error shows on the editor: its message as the tooltip, a red border around its text box or content.
 			ToolTip = e.IsValid ? null : e.ErrorContent;
-			Control core = EditCore as Control;
+			Control core = EditCore == null ? null : VisualTreeEnumerator.Enumerate(EditCore).OfType<TextBox>().FirstOrDefault() ?? EditCore as Control;
 			if (core != null && e.IsValid)
 				core.ClearValue(BorderBrushProperty);
 			else if (core != null)
