@@ -1,6 +1,7 @@
 /* Stand-in for the engine's Format Cells view models: the values of the dialog's Number, Alignment, Font,
-   Fill, Border and Protection pages, read from the selection (its top-left and bottom-right cells) and written
-   to every selected cell on OK, those the dialog changed; the gradient of the Fill Effects dialog, written back to its Format Cells view model;
+   Fill, Border and Protection pages, read from the selection (its top-left and bottom-right cells) and those
+   the dialog changed written to every selected cell on OK; the gradient of the Fill Effects dialog, written
+   back to its Format Cells view model;
    and the format of a conditional formatting rule, shown in the same pages and written to the rule's
    differential format. */
 using System;
@@ -51,6 +52,8 @@ namespace DevExpress.SyvoRia.Forms {
 			Subscript = first.Font.Subscript;
 			if (first.Fill.GradientFill != null)
 				gradientFill = first.Fill.GradientFill;
+			else if (first.Fill.PatternType == XlPatternType.Solid)
+				backgroundColor = first.Fill.ForeColor; // a solid fill reads as the background colour it shows as
 			else if (first.Fill.PatternType != XlPatternType.None) {
 				patternStyle = first.Fill.PatternType;
 				patternColor = first.Fill.ForeColor;
