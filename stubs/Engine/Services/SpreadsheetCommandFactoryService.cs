@@ -31,6 +31,12 @@ namespace DevExpress.SyvoRia.Services.Implementation {
 		}
 		protected internal virtual void PopulateConstructorTable(SpreadsheetCommandConstructorTable table) {
 			AddCommandConstructor(table, SpreadsheetCommandId.FileNew, typeof(FileNewCommand));
+			// tool categories
+			AddCommandConstructor(table, SpreadsheetCommandId.ToolsChartCommandGroup, typeof(ToolsChartCommandGroup));
+			AddCommandConstructor(table, SpreadsheetCommandId.ToolsPictureCommandGroup, typeof(ToolsPictureCommandGroup));
+			AddCommandConstructor(table, SpreadsheetCommandId.ToolsDrawingCommandGroup, typeof(ToolsDrawingCommandGroup));
+			AddCommandConstructor(table, SpreadsheetCommandId.TableToolsCommandGroup, typeof(TableToolsCommandGroup));
+			AddCommandConstructor(table, SpreadsheetCommandId.ToolsPivotTableCommandGroup, typeof(ToolsPivotTableCommandGroup));
 			// services
 			AddCommandConstructor(table, SpreadsheetCommandId.FilePrintPreview, typeof(FilePrintPreviewCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.CopySelection, typeof(CopySelectionCommand));
