@@ -18,6 +18,7 @@ using DevExpress.Garsator.Core.Native;
 using DevExpress.Garsator.Editors.Settings;
 using DevExpress.Garsator.Spreadsheet.Extensions.Internal;
 using DevExpress.Garsator.Spreadsheet.Implementations.Internal;
+using DevExpress.SyvoRia;
 using DevExpress.SyvoRia.Commands;
 using DevExpress.SyvoRia.Forms;
 using DevExpress.SyvoRia.Internal;
@@ -158,7 +159,10 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 		void OnEditorKeyDown(object sender, KeyEventArgs e) {
 			if (e.Key == Key.Enter || e.Key == Key.Tab) {
 				EndEdit(true);
-				MoveActiveCell(e.Key == Key.Tab ? 1 : 0, e.Key == Key.Enter ? 1 : 0);
+				if (e.Key == Key.Tab)
+					MoveActiveCell(1, 0);
+				else
+					MoveActiveCellOnEnter();
 			}
 			else if (e.Key == Key.Escape)
 				EndEdit(false);
@@ -183,6 +187,11 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			CellPosition position = sheet.Selection.ActiveCell;
 			sheet.Selection.SetSelection(new CellPosition(Math.Max(0, position.Column + columnOffset), Math.Max(0, position.Row + rowOffset)));
 		}
+		// Enter moves the active cell the way the selection behaviour says (None leaves it in place).
+		void MoveActiveCellOnEnter() {
+			MoveActiveCellModeOnEnterPress mode = control.InnerControl.Options.Behavior.Selection.MoveActiveCellMode;
+			MoveActiveCell(mode == MoveActiveCellModeOnEnterPress.Right ? 1 : mode == MoveActiveCellModeOnEnterPress.Left ? -1 : 0, mode == MoveActiveCellModeOnEnterPress.Down ? 1 : mode == MoveActiveCellModeOnEnterPress.Up ? -1 : 0);
+		}
 		protected override void OnKeyDown(KeyEventArgs e) {
 			base.OnKeyDown(e);
 			if (e.Handled || IsEditing || control == null)
@@ -198,7 +207,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 						MoveActiveCell(0, 1);
 					break;
 				case Key.Enter:
-					MoveActiveCell(0, 1);
+					MoveActiveCellOnEnter();
 					break;
 				case Key.Up:
 					MoveActiveCell(0, -1);
