@@ -1,5 +1,6 @@
-/* Stand-in for the engine's inner control: it owns the document model and its options, runs the
-   commands' reports and tells its host control when the UI needs an update or a document was created. */
+/* Stand-in for the engine's inner control: it owns the document model (a new document clears and reuses it)
+   and its options, runs the commands' reports and tells its host control when the UI needs an update (also
+   when the selection or the active sheet changes) or a document was created. */
 using System;
 using System.Windows.Forms;
 using DevExpress.Office.Services.Implementation;
@@ -17,10 +18,12 @@ namespace DevExpress.SyvoRia.Internal {
 		public event EventHandler DocumentLoaded;
 		public event EventHandler EmptyDocumentCreated;
 		public void CreateNewDocument() {
-			DocumentModel previous = documentModel;
-			documentModel = new DocumentModel();
-			if (previous != null)
-				previous.MoveServicesTo(documentModel);
+			if (documentModel == null)
+				documentModel = new DocumentModel(options);
+			else {
+				documentModel.BeginSetContent();
+				documentModel.EndSetContent(DocumentModelChangeType.CreateEmptyDocument);
+			}
 			RaiseEvent(EmptyDocumentCreated);
 			OnUpdateUI();
 		}
@@ -58,6 +61,8 @@ namespace DevExpress.SyvoRia.Internal {
 		public bool IsInitialized { get { return DocumentModel != null; } }
 		public void Initialize() {
 			CreateNewDocument();
+			DocumentModel.InnerSelectionChanged += (sender, e) => RaiseUpdateUI();
+			DocumentModel.ActiveSheetChanged += (sender, e) => RaiseUpdateUI();
 		}
 		public void RaiseUpdateUI() {
 			IThreadSyncService threadSync = DocumentModel.GetService<IThreadSyncService>();

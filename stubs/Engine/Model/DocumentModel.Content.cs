@@ -1,4 +1,4 @@
-/* Stand-in for the engine's document model: the workbook (its worksheets, the active sheet, styles, theme,
+/* Stand-in for the engine's document model: the workbook (its worksheets, the active sheet, styles, theme, the culture of its options,
    defined names) and the events that report its changes to the control. */
 using System;
 using System.Collections.Generic;
@@ -36,10 +36,14 @@ namespace DevExpress.SyvoRia.Model {
 		int activeSheetIndex;
 		int updateCount;
 		bool selectionChangedInUpdate;
-		public DocumentModel() {
+		readonly DocumentOptions options;
+		public DocumentModel()
+			: this(new DocumentOptions()) {
+		}
+		public DocumentModel(DocumentOptions options) {
+			this.options = options;
 			dataContext = new WorkbookDataContext(this);
 			styleSheet = new StyleSheet(this);
-			Culture = CultureInfo.CurrentCulture;
 			SkinBackColor = Color.White;
 			SkinForeColor = Color.Black;
 			sheets.Add(CreateWorksheet());
@@ -53,7 +57,7 @@ namespace DevExpress.SyvoRia.Model {
 		public UIBorderInfoRepository UiBorderInfoRepository { get { return uiBorderInfoRepository; } }
 		public WorkbookDataContext DataContext { get { return dataContext; } }
 		public OfficeTheme OfficeTheme { get { return officeTheme; } set { officeTheme = value; } }
-		public CultureInfo Culture { get; set; }
+		public CultureInfo Culture { get { return options.Culture; } }
 		public Color SkinBackColor { get; set; }
 		public Color SkinForeColor { get; set; }
 		public bool ShowReferenceSelection { get; set; }

@@ -18,9 +18,5 @@ namespace DevExpress.SyvoRia.Model {
 		public T GetService<T>() where T : class {
 			return GetService(typeof(T)) as T;
 		}
-		internal void MoveServicesTo(DocumentModel target) {
-			foreach (KeyValuePair<Type, object> pair in services)
-				target.AddService(pair.Key, pair.Value);
-		}
 	}
 }
