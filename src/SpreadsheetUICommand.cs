@@ -1,13 +1,15 @@
 /*
  * The WPF command behind a ribbon item or gallery item: it stands for one spreadsheet command id,
  * on its control or, for the shared instances below, on the control it is executed for. CanExecute
- * follows the engine command's UI state; Execute runs the engine command with the parameter as its
- * value.
+ * follows the engine command's UI state, and UpdateItem shows that whole state on a bar item; Execute
+ * runs the engine command with the parameter as its value.
  */
 using System;
 using System.ComponentModel;
 using System.Windows.Input;
+using DevExpress.Garsator.Bars;
 using DevExpress.SyvoRia.Commands;
+using DevExpress.SyvoRia.Internal;
 using DevExpress.Utils.Commands;
 
 namespace DevExpress.Garsator.Spreadsheet {
@@ -149,6 +151,14 @@ namespace DevExpress.Garsator.Spreadsheet {
 			ICommandUIState state = command.CreateDefaultCommandUIState();
 			command.UpdateUIState(state);
 			return state.Enabled && state.Visible;
+		}
+		// Shows the command's state on its bar item through the item's command UI state: enabled, visible,
+		// checked and value.
+		public void UpdateItem(BarItem item) {
+			SpreadsheetControl control = GetControl(item.CommandParameter);
+			SpreadsheetCommand command = control != null ? control.CreateCommand(commandId) : null;
+			if (command != null)
+				command.UpdateUIState(new SpreadsheetBarItemCommandUIState(item));
 		}
 		public void Execute(object parameter) {
 			SpreadsheetControl control = GetControl(parameter);

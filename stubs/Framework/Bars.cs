@@ -1,6 +1,7 @@
 /* Stand-in for the framework's bar model (DevExpress.Garsator.Bars): bar items, their links, the
  * registries that create links for items, the link controls that show them (a button, a toggle button,
- * an editor, a drop-down list of links), popup menus and the actions that customize them. */
+ * an editor, a drop-down list of links), popup menus and the actions that customize them. An item runs its
+ * command when clicked or edited by the user. */
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -81,9 +82,21 @@ namespace DevExpress.Garsator.Bars {
 				ItemClick(this, new ItemClickEventArgs(this));
 			ExecuteCommand(CommandParameter);
 		}
-		void ExecuteCommand(object parameter) {
+		internal void ExecuteCommand(object parameter) {
 			if (Command != null && Command.CanExecute(parameter))
 				Command.Execute(parameter);
+		}
+		// An EditValue change runs the command only while a user's edit runs (a gallery item click), not when a
+		// state refresh sets the value.
+		static int userEdits;
+		internal static void RunUserEdit(Action edit) {
+			userEdits++;
+			try {
+				edit();
+			}
+			finally {
+				userEdits--;
+			}
 		}
 		void OnCommandChanged(ICommand oldValue, ICommand newValue) {
 			if (oldValue != null)
@@ -98,7 +111,7 @@ namespace DevExpress.Garsator.Bars {
 		protected override bool IsEnabledCore { get { return base.IsEnabledCore && (Command == null || Command.CanExecute(CommandParameter)); } }
 		protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e) {
 			base.OnPropertyChanged(e);
-			if (e.Property.Name == "EditValue")
+			if (e.Property.Name == "EditValue" && userEdits > 0)
 				ExecuteCommand(e.NewValue);
 		}
 		internal virtual FrameworkElement CreateLinkContent(BarItemLink link) {
@@ -182,8 +195,10 @@ namespace DevExpress.Garsator.Bars {
 				editor.Width = EditWidth;
 			editor.SetBinding(FrameworkElement.ToolTipProperty, new Binding("ToolTip") { Source = this });
 			editor.SetBinding(UIElement.IsEnabledProperty, new Binding("IsEnabled") { Source = this });
-			if (editor is BaseEdit)
-				editor.SetBinding(BaseEdit.EditValueProperty, new Binding("EditValue") { Source = this, Mode = BindingMode.TwoWay });
+			if (editor is BaseEdit) {
+				editor.SetBinding(BaseEdit.EditValueProperty, new Binding("EditValue") { Source = this, Mode = BindingMode.TwoWay, NotifyOnSourceUpdated = true });
+				editor.SourceUpdated += (sender, e) => ExecuteCommand(EditValue);
+			}
 			return editor;
 		}
 	}

@@ -202,7 +202,7 @@ namespace DevExpress.Garsator.Bars {
 			if (ItemCheckMode != GalleryItemCheckMode.None)
 				item.IsChecked = true;
 			if (ItemClick != null)
-				ItemClick(this, new GalleryItemEventArgs(item));
+				BarItem.RunUserEdit(() => ItemClick(this, new GalleryItemEventArgs(item)));
 			if (item.Command != null && item.Command.CanExecute(null))
 				item.Command.Execute(null);
 		}
