@@ -97,6 +97,10 @@ namespace DevExpress.SyvoRia.Model {
 			return sections.Count > 0 ? string.Join(", ", sections) : "(none)";
 		}
 	}
+	public enum PageOrientation {
+		Portrait,
+		Landscape
+	}
 	public class PrintSetup {
 		readonly HeaderFooterText header;
 		readonly HeaderFooterText footer;
@@ -106,6 +110,7 @@ namespace DevExpress.SyvoRia.Model {
 			PaperKind = PaperKind.Letter;
 		}
 		public PaperKind PaperKind { get; set; }
+		public PageOrientation Orientation { get; set; }
 		public HeaderFooterText Header { get { return header; } }
 		public HeaderFooterText Footer { get { return footer; } }
 		public string PrintArea { get; set; }
