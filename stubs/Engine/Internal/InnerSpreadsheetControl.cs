@@ -17,6 +17,7 @@ namespace DevExpress.SyvoRia.Internal {
 		public event EventHandler DocumentLoaded;
 		public event EventHandler EmptyDocumentCreated;
 		public void CreateNewDocument() {
+			FileName = null;
 			DocumentModel previous = documentModel;
 			documentModel = new DocumentModel();
 			if (previous != null)
@@ -29,6 +30,16 @@ namespace DevExpress.SyvoRia.Internal {
 		}
 		protected void OnDocumentLoaded() {
 			RaiseEvent(DocumentLoaded);
+		}
+		// The file the document was loaded from or last saved to, which Save writes.
+		public string FileName { get; set; }
+		public void LoadDocument(string fileName, Action<DocumentModel> setContent) {
+			documentModel.BeginSetContent();
+			setContent(documentModel);
+			documentModel.EndSetContent(DocumentModelChangeType.LoadNewDocument);
+			FileName = fileName;
+			OnDocumentLoaded();
+			OnUpdateUI();
 		}
 		void RaiseEvent(EventHandler handler) {
 			if (handler != null)

@@ -34,6 +34,10 @@ namespace DevExpress.SyvoRia.Services.Implementation {
 			// services
 			AddCommandConstructor(table, SpreadsheetCommandId.FilePrintPreview, typeof(FilePrintPreviewCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.CopySelection, typeof(CopySelectionCommand));
+			// open and save
+			AddCommandConstructor(table, SpreadsheetCommandId.FileOpen, typeof(FileOpenCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.FileSave, typeof(FileSaveCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.FileSaveAs, typeof(FileSaveAsCommand));
 			// pivot tables
 			AddCommandConstructor(table, SpreadsheetCommandId.InsertPivotTable, typeof(InsertPivotTableCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.ChangeDataSourcePivotTable, typeof(ChangeDataSourcePivotTableCommand));
