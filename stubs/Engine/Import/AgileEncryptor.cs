@@ -1,6 +1,6 @@
 /* Stand-in for the engine's OpenXML encryptor: writes a workbook package encrypted with a password as
-   agile encryption (AES-256, SHA-512) in a compound file. The package that NPOI reads it with does the
-   container; it reads such files but does not write them. */
+   agile encryption (AES-256, SHA-512) in a compound file, as [MS-OFFCRYPTO] describes. NPOI reads such
+   files but does not write them; its compound file holds the streams. */
 using System;
 using System.IO;
 using System.Security.Cryptography;
@@ -48,7 +48,36 @@ namespace DevExpress.SyvoRia.Import {
 			POIFSFileSystem fileSystem = new POIFSFileSystem();
 			fileSystem.CreateDocument(new MemoryStream(info.ToArray()), "EncryptionInfo");
 			fileSystem.CreateDocument(new MemoryStream(encrypted.ToArray()), "EncryptedPackage");
+			AddDataSpaces(fileSystem.Root.CreateDirectory("\u0006DataSpaces"));
 			fileSystem.WriteFileSystem(output);
+		}
+		// The data spaces that name the encryption transform of the package ([MS-OFFCRYPTO] 2.1).
+		static void AddDataSpaces(DirectoryEntry dataSpaces) {
+			MemoryStream version = new MemoryStream(), map = new MemoryStream(), definition = new MemoryStream(), transform = new MemoryStream();
+			Write(version, "Microsoft.Container.DataSpaces", 1, 1, 1);
+			Write(map, 8, 1, 0x68, 1, 0, "EncryptedPackage", "StrongEncryptionDataSpace");
+			Write(definition, 8, 1, "StrongEncryptionTransform");
+			Write(transform, 0x58, 1, "{FF9A3F03-56EF-4613-BDD5-5A41C1D07246}", "Microsoft.Container.EncryptionTransform", 1, 1, 1, 0, 0, 0, 4);
+			dataSpaces.CreateDocument("Version", new MemoryStream(version.ToArray()));
+			dataSpaces.CreateDocument("DataSpaceMap", new MemoryStream(map.ToArray()));
+			dataSpaces.CreateDirectory("DataSpaceInfo").CreateDocument("StrongEncryptionDataSpace", new MemoryStream(definition.ToArray()));
+			dataSpaces.CreateDirectory("TransformInfo").CreateDirectory("StrongEncryptionTransform").CreateDocument("\u0006Primary", new MemoryStream(transform.ToArray()));
+		}
+		// Numbers as 32-bit integers, texts as UTF-16 with their byte length before and padded to 4 bytes.
+		static void Write(MemoryStream stream, params object[] values) {
+			BinaryWriter writer = new BinaryWriter(stream);
+			foreach (object value in values) {
+				string text = value as string;
+				if (text == null) {
+					writer.Write((int)value);
+					continue;
+				}
+				byte[] bytes = Encoding.Unicode.GetBytes(text);
+				writer.Write(bytes.Length);
+				writer.Write(bytes);
+				writer.Write(new byte[(4 - bytes.Length % 4) % 4]);
+			}
+			writer.Flush();
 		}
 		static byte[] Random(int length) {
 			byte[] bytes = new byte[length];

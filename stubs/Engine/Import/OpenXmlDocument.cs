@@ -1,6 +1,7 @@
 /* Stand-in for the engine's OpenXML (.xlsx) importer and exporter: NPOI reads and writes the file,
    decrypting a password-encrypted one; sheet names, cell values, number formats, fonts, fills, borders,
-   alignment, column widths and row heights pass between it and the plain model. The rest is skipped. */
+   alignment, column widths, row heights and merged cells pass between it and the plain model. The rest is
+   skipped. */
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -10,6 +11,7 @@ using DevExpress.SyvoRia.Model;
 using NPOI.POIFS.Crypt;
 using NPOI.POIFS.FileSystem;
 using NPOI.SS.UserModel;
+using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
 using ICell = NPOI.SS.UserModel.ICell;
 
@@ -53,6 +55,8 @@ namespace DevExpress.SyvoRia.Import {
 				for (int column = 0; column <= lastColumn; column++)
 					if (sheet.GetColumnHelper().GetColumn(column, false) != null)
 						worksheet.SetColumnWidth(column, Math.Round(sheet.GetColumnWidth(column) / 256.0 * 7));
+				foreach (CellRangeAddress region in sheet.MergedRegions)
+					worksheet.MergedCells.Add(new CellRange(worksheet, new CellPosition(region.FirstColumn, region.FirstRow), new CellPosition(region.LastColumn, region.LastRow)));
 			}
 		}
 		static VariantValue GetValue(ICell cell) {
@@ -125,6 +129,8 @@ namespace DevExpress.SyvoRia.Import {
 				for (int row = 0; row <= lastRow; row++)
 					if (worksheet.GetRowHeight(row) != Worksheet.DefaultRowHeightInPixels)
 						(sheet.GetRow(row) ?? sheet.CreateRow(row)).HeightInPoints = (float)(worksheet.GetRowHeight(row) * 72 / 96);
+				foreach (CellRange range in worksheet.MergedCells)
+					sheet.AddMergedRegion(new CellRangeAddress(range.TopLeft.Row, range.BottomRight.Row, range.TopLeft.Column, range.BottomRight.Column));
 			}
 			if (documentModel.ActiveSheetIndex < workbook.NumberOfSheets)
 				workbook.SetActiveSheet(documentModel.ActiveSheetIndex);
