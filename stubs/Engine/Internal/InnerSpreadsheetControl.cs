@@ -18,6 +18,7 @@ namespace DevExpress.SyvoRia.Internal {
 		public event EventHandler DocumentLoaded;
 		public event EventHandler EmptyDocumentCreated;
 		public void CreateNewDocument() {
+			FileName = null;
 			if (documentModel == null)
 				documentModel = new DocumentModel(options);
 			else {
@@ -32,6 +33,16 @@ namespace DevExpress.SyvoRia.Internal {
 		}
 		protected void OnDocumentLoaded() {
 			RaiseEvent(DocumentLoaded);
+		}
+		// The file the document was loaded from or last saved to, which Save writes.
+		public string FileName { get; set; }
+		public void LoadDocument(string fileName, Action<DocumentModel> setContent) {
+			documentModel.BeginSetContent();
+			setContent(documentModel);
+			documentModel.EndSetContent(DocumentModelChangeType.LoadNewDocument);
+			FileName = fileName;
+			OnDocumentLoaded();
+			OnUpdateUI();
 		}
 		void RaiseEvent(EventHandler handler) {
 			if (handler != null)
