@@ -188,10 +188,19 @@ namespace DevExpress.SyvoRia.Forms {
 			}
 		}
 	}
-	// Its view offers no settings of its own: accepting it changes nothing.
 	public class OutlineSettingsViewModel : FormViewModel {
+		bool summaryRowsBelow;
+		bool summaryColumnsRight;
 		public OutlineSettingsViewModel(ISpreadsheetControl control)
 			: base(control) {
+			summaryRowsBelow = ActiveSheet.SummaryRowsBelow;
+			summaryColumnsRight = ActiveSheet.SummaryColumnsRight;
+		}
+		public bool SummaryRowsBelow { get { return summaryRowsBelow; } set { SetProperty(ref summaryRowsBelow, value, "SummaryRowsBelow"); } }
+		public bool SummaryColumnsRight { get { return summaryColumnsRight; } set { SetProperty(ref summaryColumnsRight, value, "SummaryColumnsRight"); } }
+		public override void ApplyChanges() {
+			ActiveSheet.SummaryRowsBelow = summaryRowsBelow;
+			ActiveSheet.SummaryColumnsRight = summaryColumnsRight;
 		}
 	}
 	public class OutlineSubtotalViewModel : FormViewModel {
@@ -209,9 +218,10 @@ namespace DevExpress.SyvoRia.Forms {
 		}
 		public List<string> ColumnNames { get { return columnNames; } }
 		public IList<int> SubtotalColumnIndices { get { return subtotalColumnIndices; } }
-		// A total row below the data: a SUBTOTAL sum of each chosen column over the rows under its header.
+		// A total row below the data, or above its header where summary rows go above detail (and a row is
+		// there): a SUBTOTAL sum of each chosen column over the rows under its header.
 		public override void ApplyChanges() {
-			int totalRow = range.BottomRight.Row + 1;
+			int totalRow = ActiveSheet.SummaryRowsBelow || range.TopLeft.Row == 0 ? range.BottomRight.Row + 1 : range.TopLeft.Row - 1;
 			ActiveSheet.GetCell(range.TopLeft.Column, totalRow).SetValueFromText("Grand Total");
 			foreach (int index in subtotalColumnIndices) {
 				int column = range.TopLeft.Column + index;
@@ -219,9 +229,9 @@ namespace DevExpress.SyvoRia.Forms {
 				ActiveSheet.GetCell(column, totalRow).SetValueFromText(SubtotalFormulaStart + "9," + data + ")");
 			}
 		}
-		// Clears every row of the data, and the row below it, that holds a SUBTOTAL formula.
+		// Clears every row of the data, and the rows above and below it, that holds a SUBTOTAL formula.
 		public void RemoveAll() {
-			for (int row = range.TopLeft.Row; row <= range.BottomRight.Row + 1; row++) {
+			for (int row = System.Math.Max(0, range.TopLeft.Row - 1); row <= range.BottomRight.Row + 1; row++) {
 				bool hasSubtotal = false;
 				for (int column = range.TopLeft.Column; column <= range.BottomRight.Column; column++) {
 					ICell cell = ActiveSheet.TryGetCell(column, row);

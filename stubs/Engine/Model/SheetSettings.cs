@@ -22,8 +22,12 @@ namespace DevExpress.SyvoRia.Model {
 		readonly List<DataValidation> dataValidations = new List<DataValidation>();
 		PrintSetup printSetup;
 		int zoomScale = 100;
+		bool summaryRowsBelow = true;
+		bool summaryColumnsRight = true;
 		public bool Hidden { get; set; }
 		public int ZoomScale { get { return zoomScale; } set { zoomScale = value; } }
+		public bool SummaryRowsBelow { get { return summaryRowsBelow; } set { summaryRowsBelow = value; } }
+		public bool SummaryColumnsRight { get { return summaryColumnsRight; } set { summaryColumnsRight = value; } }
 		public Dictionary<int, int> RowOutlineLevels { get { return rowOutlineLevels; } }
 		public Dictionary<int, int> ColumnOutlineLevels { get { return columnOutlineLevels; } }
 		public List<ProtectedRange> ProtectedRanges { get { return protectedRanges; } }
