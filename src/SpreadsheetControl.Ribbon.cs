@@ -11,12 +11,12 @@ using DevExpress.Garsator.Bars;
 using DevExpress.Garsator.Spreadsheet.UI;
 using DevExpress.SyvoRia.Commands;
 using DevExpress.SyvoRia.Commands.Internal;
+using DevExpress.SyvoRia.Forms;
 using DevExpress.SyvoRia.Model;
 
 namespace DevExpress.Garsator.Spreadsheet {
 	public partial class SpreadsheetControl {
 		const int chartLayoutPresetsCount = 11;
-		static readonly PaperKind[] paperKinds = { PaperKind.Letter, PaperKind.Tabloid, PaperKind.Legal, PaperKind.Statement, PaperKind.Executive, PaperKind.A3, PaperKind.A4, PaperKind.A5, PaperKind.B4, PaperKind.B5, PaperKind.Number10Envelope, PaperKind.DLEnvelope };
 		readonly TableStyleGalleryGroups tableStyleGalleryGroups = new TableStyleGalleryGroups();
 		readonly TableStylePopupGalleryGroups tableStylePopupGalleryGroups = new TableStylePopupGalleryGroups();
 		readonly PivotTableStyleGalleryGroups pivotTableStyleGalleryGroups = new PivotTableStyleGalleryGroups();
@@ -39,7 +39,7 @@ namespace DevExpress.Garsator.Spreadsheet {
 		}
 		public IEnumerable<BarItem> PaperKindItems {
 			get {
-				foreach (PaperKind paperKind in paperKinds)
+				foreach (PaperKind paperKind in PageSetupViewModel.PaperKinds)
 					yield return CreateListItem(paperKind.ToString(), new ChangePaperKindSpreadsheetUICommand(paperKind));
 			}
 		}

@@ -1,6 +1,7 @@
 /* Stand-in for the engine's view models of the page setup, header/footer and hyperlink dialogs: each holds
    what its view shows and applies it to the active sheet's print setup or hyperlinks. */
 using System.Collections.Generic;
+using System.Drawing.Printing;
 using DevExpress.SyvoRia.Model;
 
 namespace DevExpress.SyvoRia.Forms {
@@ -13,6 +14,16 @@ namespace DevExpress.SyvoRia.Forms {
 	public class PageSetupViewModel : FormViewModel {
 		// The built-in headers and footers offered in the lists, each in the center section.
 		static readonly string[] presets = { string.Empty, "Page &P", "Page &P of &N", "&A", "&A, Page &P", "&D" };
+		// The paper sizes offered, on the Page page and in the ribbon's size list.
+		public static readonly PaperKind[] PaperKinds = { PaperKind.Letter, PaperKind.Tabloid, PaperKind.Legal, PaperKind.Statement, PaperKind.Executive, PaperKind.A3, PaperKind.A4, PaperKind.A5, PaperKind.B4, PaperKind.B5, PaperKind.Number10Envelope, PaperKind.DLEnvelope };
+		PageOrientation orientation;
+		PaperKind paperKind;
+		double topMargin;
+		double bottomMargin;
+		double leftMargin;
+		double rightMargin;
+		double headerMargin;
+		double footerMargin;
 		HeaderFooterText header;
 		HeaderFooterText footer;
 		string printArea;
@@ -21,6 +32,14 @@ namespace DevExpress.SyvoRia.Forms {
 		public PageSetupViewModel(ISpreadsheetControl control, PageSetupFormInitialTabPage initialTabPage)
 			: base(control) {
 			PrintSetup setup = ActiveSheet.PrintSetup;
+			orientation = setup.Orientation;
+			paperKind = setup.PaperKind;
+			topMargin = setup.TopMargin;
+			bottomMargin = setup.BottomMargin;
+			leftMargin = setup.LeftMargin;
+			rightMargin = setup.RightMargin;
+			headerMargin = setup.HeaderMargin;
+			footerMargin = setup.FooterMargin;
 			header = new HeaderFooterText(ActiveSheet);
 			header.CopyFrom(setup.Header);
 			footer = new HeaderFooterText(ActiveSheet);
@@ -31,6 +50,25 @@ namespace DevExpress.SyvoRia.Forms {
 			InitialTabPage = initialTabPage;
 		}
 		public PageSetupFormInitialTabPage InitialTabPage { get; private set; }
+		#region Page
+		public bool Portrait {
+			get { return orientation == PageOrientation.Portrait; }
+			set {
+				SetProperty(ref orientation, value ? PageOrientation.Portrait : PageOrientation.Landscape, "Portrait");
+				OnPropertyChanged("Landscape");
+			}
+		}
+		public bool Landscape { get { return !Portrait; } set { Portrait = !value; } }
+		public PaperKind PaperKind { get { return paperKind; } set { SetProperty(ref paperKind, value, "PaperKind"); } }
+		#endregion
+		#region Margins
+		public double TopMargin { get { return topMargin; } set { SetProperty(ref topMargin, value, "TopMargin"); } }
+		public double BottomMargin { get { return bottomMargin; } set { SetProperty(ref bottomMargin, value, "BottomMargin"); } }
+		public double LeftMargin { get { return leftMargin; } set { SetProperty(ref leftMargin, value, "LeftMargin"); } }
+		public double RightMargin { get { return rightMargin; } set { SetProperty(ref rightMargin, value, "RightMargin"); } }
+		public double HeaderMargin { get { return headerMargin; } set { SetProperty(ref headerMargin, value, "HeaderMargin"); } }
+		public double FooterMargin { get { return footerMargin; } set { SetProperty(ref footerMargin, value, "FooterMargin"); } }
+		#endregion
 		#region Header/Footer
 		public HeaderFooterText Header { get { return header; } }
 		public HeaderFooterText Footer { get { return footer; } }
@@ -99,6 +137,9 @@ namespace DevExpress.SyvoRia.Forms {
 		}
 		public override void ApplyChanges() {
 			PrintSetup setup = ActiveSheet.PrintSetup;
+			setup.Orientation = orientation;
+			setup.PaperKind = paperKind;
+			setup.SetMargins(topMargin, bottomMargin, leftMargin, rightMargin, headerMargin, footerMargin);
 			setup.Header.CopyFrom(header);
 			setup.Footer.CopyFrom(footer);
 			setup.PrintArea = printArea;

@@ -1,6 +1,7 @@
 /* Stand-in for the engine's sheet and workbook settings that the dialogs edit: visibility, zoom, outline
-   levels, protection, protected ranges, hyperlinks, data validations, the print setup with its headers
-   and footers, the document properties and the range copied for pasting. */
+   levels and summary positions, protection, protected ranges, hyperlinks, data validations, the print setup
+   with its orientation, paper size, margins, headers and footers, the document properties and the range
+   copied for pasting. */
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
@@ -101,6 +102,10 @@ namespace DevExpress.SyvoRia.Model {
 			return sections.Count > 0 ? string.Join(", ", sections) : "(none)";
 		}
 	}
+	public enum PageOrientation {
+		Portrait,
+		Landscape
+	}
 	public class PrintSetup {
 		readonly HeaderFooterText header;
 		readonly HeaderFooterText footer;
@@ -108,8 +113,25 @@ namespace DevExpress.SyvoRia.Model {
 			header = new HeaderFooterText(sheet);
 			footer = new HeaderFooterText(sheet);
 			PaperKind = PaperKind.Letter;
+			SetMargins(0.75, 0.75, 0.7, 0.7, 0.3, 0.3);
 		}
 		public PaperKind PaperKind { get; set; }
+		public PageOrientation Orientation { get; set; }
+		// The margins, in inches.
+		public double TopMargin { get; set; }
+		public double BottomMargin { get; set; }
+		public double LeftMargin { get; set; }
+		public double RightMargin { get; set; }
+		public double HeaderMargin { get; set; }
+		public double FooterMargin { get; set; }
+		public void SetMargins(double top, double bottom, double left, double right, double header, double footer) {
+			TopMargin = top;
+			BottomMargin = bottom;
+			LeftMargin = left;
+			RightMargin = right;
+			HeaderMargin = header;
+			FooterMargin = footer;
+		}
 		public HeaderFooterText Header { get { return header; } }
 		public HeaderFooterText Footer { get { return footer; } }
 		public string PrintArea { get; set; }

@@ -116,6 +116,12 @@ namespace DevExpress.SyvoRia.Services.Implementation {
 			AddCommandConstructor(table, SpreadsheetCommandId.PageSetupSheet, typeof(PageSetupSheetCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.PageSetupPrintTitles, typeof(PageSetupPrintTitlesCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.PageSetupSetPaperKind, typeof(PageSetupSetPaperKindCommand));
+			// page orientation and margin presets
+			AddCommandConstructor(table, SpreadsheetCommandId.PageSetupOrientationPortrait, typeof(PageSetupOrientationPortraitCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PageSetupOrientationLandscape, typeof(PageSetupOrientationLandscapeCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PageSetupMarginsNormal, typeof(PageSetupMarginsNormalCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PageSetupMarginsWide, typeof(PageSetupMarginsWideCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.PageSetupMarginsNarrow, typeof(PageSetupMarginsNarrowCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.InsertHyperlink, typeof(InsertHyperlinkCommand));
 		}
 		protected void AddCommandConstructor(SpreadsheetCommandConstructorTable table, SpreadsheetCommandId id, Type commandType) {
