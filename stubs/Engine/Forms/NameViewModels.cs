@@ -270,23 +270,34 @@ namespace DevExpress.SyvoRia.Forms {
 	public class FunctionArgumentsViewModel : FormViewModel, IReferenceEditViewModel {
 		readonly ObservableCollection<FunctionArgumentViewModel> arguments = new ObservableCollection<FunctionArgumentViewModel>();
 		readonly string functionName;
+		readonly bool unlimitedArguments;
 		public FunctionArgumentsViewModel(ISpreadsheetControl control, string functionName)
 			: base(control) {
 			this.functionName = functionName;
 			string[] parameters = FunctionParameters.Get(functionName);
-			for (int i = 0; i < parameters.Length; i++) {
+			// A function whose list ends in ... takes any number of its last argument; another shows all its arguments.
+			unlimitedArguments = parameters.Length > 0 && parameters[parameters.Length - 1] == "...";
+			for (int i = 0; i < parameters.Length - (unlimitedArguments ? 1 : 0); i++) {
 				bool optional = parameters[i].StartsWith("[");
-				arguments.Add(new FunctionArgumentViewModel(this, parameters[i].Trim('[', ']'), !optional, !optional || i == 0 || !parameters[i - 1].StartsWith("[")));
+				arguments.Add(new FunctionArgumentViewModel(this, parameters[i].Trim('[', ']'), !optional, !unlimitedArguments || !optional || i == 0 || !parameters[i - 1].StartsWith("[")));
 			}
 		}
 		public string FunctionName { get { return functionName; } }
+		public bool UnlimitedArguments { get { return unlimitedArguments; } }
 		public ISpreadsheetControl SpreadsheetControl { get { return Control; } }
 		public ObservableCollection<FunctionArgumentViewModel> Arguments { get { return arguments; } }
-		// An optional argument shows once the one before it has a value.
+		// Of unlimited arguments, an optional one shows once the one before it has a value, and a next one is
+		// added once the last has a value.
 		internal void OnArgumentValueChanged(FunctionArgumentViewModel argument) {
 			int index = arguments.IndexOf(argument);
-			if (index + 1 < arguments.Count && !string.IsNullOrEmpty(argument.Text))
+			if (string.IsNullOrEmpty(argument.Text))
+				return;
+			if (index + 1 < arguments.Count)
 				arguments[index + 1].IsVisible = true;
+			else if (unlimitedArguments) {
+				string stem = argument.Name.TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9');
+				arguments.Add(new FunctionArgumentViewModel(this, stem + (int.Parse(argument.Name.Substring(stem.Length)) + 1), false, true));
+			}
 		}
 		public override void ApplyChanges() {
 			List<string> values = new List<string>();
@@ -338,23 +349,39 @@ namespace DevExpress.SyvoRia.Forms {
 		}
 	}
 	// The arguments of the library's functions, as the function arguments dialog asks for them; an optional
-	// argument is in brackets.
+	// argument is in brackets, and ... ends the list of a function that takes any number of its last one.
+	// FALSE, NOW, NA, PI, RAND, TODAY and TRUE take none.
 	static class FunctionParameters {
 		static readonly Dictionary<string, string> parameters = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase) {
-			{ "ABS", "number" }, { "AND", "logical1,[logical2],[logical3]" }, { "AVERAGE", "number1,[number2],[number3]" },
-			{ "CHOOSE", "index_num,value1,[value2],[value3]" }, { "CONCATENATE", "text1,[text2],[text3]" }, { "COUNT", "value1,[value2],[value3]" },
-			{ "COUNTA", "value1,[value2],[value3]" }, { "COUNTIF", "range,criteria" }, { "DATE", "year,month,day" }, { "DAY", "serial_number" },
+			{ "ABS", "number" }, { "AND", "logical1,[logical2],[logical3],..." }, { "AVERAGE", "number1,[number2],[number3],..." },
+			{ "CHOOSE", "index_num,value1,[value2],[value3],..." }, { "CONCATENATE", "text1,[text2],[text3],..." }, { "COUNT", "value1,[value2],[value3],..." },
+			{ "COUNTA", "value1,[value2],[value3],..." }, { "COUNTIF", "range,criteria" }, { "DATE", "year,month,day" }, { "DAY", "serial_number" },
 			{ "FIND", "find_text,within_text,[start_num]" }, { "FV", "rate,nper,pmt,[pv],[type]" }, { "HLOOKUP", "lookup_value,table_array,row_index_num,[range_lookup]" },
 			{ "IF", "logical_test,[value_if_true],[value_if_false]" }, { "IFERROR", "value,value_if_error" }, { "INDEX", "array,row_num,[column_num]" },
 			{ "INT", "number" }, { "ISBLANK", "value" }, { "ISERROR", "value" }, { "ISNUMBER", "value" }, { "ISTEXT", "value" },
 			{ "LEFT", "text,[num_chars]" }, { "LEN", "text" }, { "LOWER", "text" }, { "MATCH", "lookup_value,lookup_array,[match_type]" },
-			{ "MAX", "number1,[number2],[number3]" }, { "MEDIAN", "number1,[number2],[number3]" }, { "MID", "text,start_num,num_chars" },
-			{ "MIN", "number1,[number2],[number3]" }, { "MOD", "number,divisor" }, { "MONTH", "serial_number" }, { "NOT", "logical" },
-			{ "NPV", "rate,value1,[value2],[value3]" }, { "OR", "logical1,[logical2],[logical3]" }, { "PMT", "rate,nper,pv,[fv],[type]" },
-			{ "POWER", "number,power" }, { "PRODUCT", "number1,[number2],[number3]" }, { "PV", "rate,nper,pmt,[fv],[type]" },
+			{ "MAX", "number1,[number2],[number3],..." }, { "MEDIAN", "number1,[number2],[number3],..." }, { "MID", "text,start_num,num_chars" },
+			{ "MIN", "number1,[number2],[number3],..." }, { "MOD", "number,divisor" }, { "MONTH", "serial_number" }, { "NOT", "logical" },
+			{ "NPV", "rate,value1,[value2],[value3],..." }, { "OR", "logical1,[logical2],[logical3],..." }, { "PMT", "rate,nper,pv,[fv],[type]" },
+			{ "POWER", "number,power" }, { "PRODUCT", "number1,[number2],[number3],..." }, { "PV", "rate,nper,pmt,[fv],[type]" },
 			{ "RATE", "nper,pmt,pv,[fv],[type],[guess]" }, { "RIGHT", "text,[num_chars]" }, { "ROUND", "number,num_digits" }, { "SQRT", "number" },
-			{ "SUM", "number1,[number2],[number3]" }, { "SUMIF", "range,criteria,[sum_range]" }, { "TRIM", "text" }, { "UPPER", "text" },
-			{ "VLOOKUP", "lookup_value,table_array,col_index_num,[range_lookup]" }, { "YEAR", "serial_number" }
+			{ "SUM", "number1,[number2],[number3],..." }, { "SUMIF", "range,criteria,[sum_range]" }, { "TRIM", "text" }, { "UPPER", "text" },
+			{ "VLOOKUP", "lookup_value,table_array,col_index_num,[range_lookup]" }, { "YEAR", "serial_number" },
+			{ "IPMT", "rate,per,nper,pv,[fv],[type]" }, { "IRR", "values,[guess]" }, { "NPER", "rate,pmt,pv,[fv],[type]" }, { "PPMT", "rate,per,nper,pv,[fv],[type]" },
+			{ "CHAR", "number" }, { "CLEAN", "text" }, { "EXACT", "text1,text2" }, { "PROPER", "text" }, { "REPLACE", "old_text,start_num,num_chars,new_text" },
+			{ "REPT", "text,number_times" }, { "SEARCH", "find_text,within_text,[start_num]" }, { "SUBSTITUTE", "text,old_text,new_text,[instance_num]" },
+			{ "TEXT", "value,format_text" }, { "VALUE", "text" }, { "DATEVALUE", "date_text" }, { "HOUR", "serial_number" }, { "MINUTE", "serial_number" },
+			{ "SECOND", "serial_number" }, { "TIME", "hour,minute,second" }, { "WEEKDAY", "serial_number,[return_type]" },
+			{ "ADDRESS", "row_num,column_num,[abs_num],[a1],[sheet_text]" }, { "COLUMN", "[reference]" }, { "COLUMNS", "array" }, { "INDIRECT", "ref_text,[a1]" },
+			{ "LOOKUP", "lookup_value,lookup_vector,[result_vector]" }, { "OFFSET", "reference,rows,cols,[height],[width]" }, { "ROW", "[reference]" }, { "ROWS", "array" },
+			{ "CEILING", "number,significance" }, { "COS", "number" }, { "EXP", "number" }, { "FLOOR", "number,significance" }, { "LN", "number" },
+			{ "LOG", "number,[base]" }, { "SIN", "number" }, { "TAN", "number" }, { "TRUNC", "number,[num_digits]" },
+			{ "MODE", "number1,[number2],[number3],..." }, { "STDEV", "number1,[number2],[number3],..." }, { "VAR", "number1,[number2],[number3],..." },
+			{ "BIN2DEC", "number" }, { "CONVERT", "number,from_unit,to_unit" }, { "DEC2BIN", "number,[places]" }, { "DEC2HEX", "number,[places]" },
+			{ "DELTA", "number1,[number2]" }, { "HEX2DEC", "number" }, { "CELL", "info_type,[reference]" }, { "N", "value" }, { "TYPE", "value" },
+			{ "CHIDIST", "x,deg_freedom" }, { "FDIST", "x,deg_freedom1,deg_freedom2" }, { "NORMDIST", "x,mean,standard_dev,cumulative" },
+			{ "PERCENTILE", "array,k" }, { "RANK", "number,ref,[order]" }, { "STDEVP", "number1,[number2],[number3],..." },
+			{ "ENCODEURL", "text" }, { "FILTERXML", "xml,xpath" }, { "WEBSERVICE", "url" }
 		};
 		internal static string[] Get(string functionName) {
 			string list;
