@@ -5,6 +5,7 @@
  * dialog open) and applies them, and the method tells whether that happened.
  */
 using System.Windows;
+using System.Windows.Threading;
 using DevExpress.Garsator.Spreadsheet.Forms;
 using DevExpress.Garsator.Spreadsheet.Internal;
 using DevExpress.SyvoRia.Forms;
@@ -16,13 +17,24 @@ namespace DevExpress.Garsator.Spreadsheet {
 		}
 		bool ShowForm(CustomDXDialog dialog, FrameworkElement view, FormViewModel viewModel) {
 			dialog.Closing += (sender, e) => {
-				if (dialog.DialogResult == true && !viewModel.Validate())
+				if (dialog.DialogResult == true && !viewModel.Validate()) {
 					e.Cancel = true;
+					if (!dialog.IsModal)
+						dialog.DialogResult = null;
+				}
 			};
-			if (!ShowModalForm(dialog, view))
+			if (!(dialog.IsModal ? ShowModalForm(dialog, view) : ShowAwaitedModelessForm((ModelessDXDialog)dialog, view)))
 				return false;
 			viewModel.ApplyChanges();
 			return true;
+		}
+		// A dialog with reference editors is modeless, so that while their collapse button has collapsed it the
+		// user picks cells in the sheet, yet it is awaited as a modal one is.
+		bool ShowAwaitedModelessForm(ModelessDXDialog dialog, FrameworkElement view) {
+			DispatcherFrame frame = new DispatcherFrame();
+			ShowModelessForm(dialog, view, (sender, e) => frame.Continue = false);
+			Dispatcher.PushFrame(frame);
+			return dialog.DialogResult == true;
 		}
 		#region Sheets, rows and columns, view
 		public bool ShowColumnWidthForm(ColumnWidthViewModel viewModel) {
@@ -74,12 +86,12 @@ namespace DevExpress.Garsator.Spreadsheet {
 			return ShowForm(new PasteSpecialLocalControl(viewModel), "Paste Special", viewModel);
 		}
 		public bool ShowInsertTableForm(InsertTableViewModel viewModel) {
-			return ShowForm(new InsertTableControl(viewModel), "Create Table", viewModel);
+			return ShowForm(new ModelessDXDialog("Create Table"), new InsertTableControl(viewModel), viewModel);
 		}
 		#endregion
 		#region Names and functions
 		public bool ShowDefineNameForm(DefineNameViewModel viewModel) {
-			return ShowForm(new DefineNameControl(viewModel), "New Name", viewModel);
+			return ShowForm(new ModelessDXDialog("New Name"), new DefineNameControl(viewModel), viewModel);
 		}
 		public void ShowNameManagerForm(NameManagerViewModel viewModel) {
 			ShowModelessForm(new NameManagerDXDialog("Name Manager"), new NameManagerControl(viewModel), null);
@@ -91,7 +103,7 @@ namespace DevExpress.Garsator.Spreadsheet {
 			return ShowForm(new NameForDefinedNameRequestControl(viewModel), "Name Conflict", viewModel);
 		}
 		public bool ShowDataValidationForm(DataValidationViewModel viewModel) {
-			return ShowForm(new DataValidationControl(viewModel), "Data Validation", viewModel);
+			return ShowForm(new ModelessDXDialog("Data Validation"), new DataValidationControl(viewModel), viewModel);
 		}
 		public bool ShowInsertFunctionForm(InsertFunctionViewModel viewModel) {
 			return ShowForm(new InsertFunctionControl(viewModel), "Insert Function", viewModel);
@@ -145,7 +157,7 @@ namespace DevExpress.Garsator.Spreadsheet {
 		#endregion
 		#region Page setup and hyperlinks
 		public bool ShowPageSetupForm(PageSetupViewModel viewModel) {
-			return ShowForm(new PageSetupControl(viewModel), "Page Setup", viewModel);
+			return ShowForm(new ModelessDXDialog("Page Setup"), new PageSetupControl(viewModel), viewModel);
 		}
 		public bool ShowHeaderFooterForm(HeaderFooterViewModel viewModel) {
 			return ShowForm(new HeaderFooterControl(viewModel), "Header/Footer", viewModel);

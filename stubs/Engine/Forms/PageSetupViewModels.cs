@@ -11,7 +11,7 @@ namespace DevExpress.SyvoRia.Forms {
 		HeaderFooter,
 		Sheet
 	}
-	public class PageSetupViewModel : FormViewModel {
+	public class PageSetupViewModel : FormViewModel, IReferenceEditViewModel {
 		// The built-in headers and footers offered in the lists, each in the center section.
 		static readonly string[] presets = { string.Empty, "Page &P", "Page &P of &N", "&A", "&A, Page &P", "&D" };
 		// The paper sizes offered, on the Page page and in the ribbon's size list.
