@@ -283,14 +283,16 @@ namespace DevExpress.SyvoRia.Forms {
 		public List<string> Items { get { return items; } }
 		public List<bool> ItemChecked { get { return itemChecked; } }
 		// Pastes the copied range at the active cell: values for all but formats, comments, validation and
-		// widths; number formats for all, formats, all except borders and formulas with number formats; column
-		// widths for widths. The plain model has no comments to paste.
+		// widths; number format, font, fill, alignment and borders for all and formats, all of them but borders
+		// for all except borders, number formats for formulas with number formats; column widths for widths.
+		// The plain model has no comments to paste.
 		public override void ApplyChanges() {
 			CellRange source = DocumentModel.CopiedRange;
 			int option = itemChecked.IndexOf(true);
 			CellPosition start = ActiveSheet.Selection.ActiveCell;
 			bool values = option == 0 || option == 1 || option == 2 || option == 6 || option == 8;
-			bool numberFormats = option == 0 || option == 3 || option == 6 || option == 8;
+			bool formats = option == 0 || option == 3 || option == 6;
+			bool numberFormats = formats || option == 8;
 			for (int column = source.TopLeft.Column; column <= source.BottomRight.Column; column++) {
 				int targetColumn = start.Column + column - source.TopLeft.Column;
 				if (option == 7)
@@ -302,7 +304,9 @@ namespace DevExpress.SyvoRia.Forms {
 					Cell target = ActiveSheet.GetCell(targetColumn, start.Row + row - source.TopLeft.Row);
 					if (values)
 						target.Value = cell.Value;
-					if (numberFormats)
+					if (formats)
+						target.FormatInfo.CopyFrom(cell.FormatInfo, option != 6);
+					else if (numberFormats)
 						target.FormatInfo.NumberFormatInfo = cell.FormatInfo.NumberFormatInfo;
 				}
 			}

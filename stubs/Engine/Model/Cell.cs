@@ -155,6 +155,9 @@ namespace DevExpress.SyvoRia.Model {
 		}
 		public XlBorderLineStyle LineStyle { get; set; }
 		public Color Color { get; set; }
+		public BorderLine Clone() {
+			return (BorderLine)MemberwiseClone();
+		}
 	}
 	public class CellBorders {
 		public CellBorders() {
@@ -167,6 +170,9 @@ namespace DevExpress.SyvoRia.Model {
 		public BorderLine Right { get; private set; }
 		public BorderLine Top { get; private set; }
 		public BorderLine Bottom { get; private set; }
+		public CellBorders Clone() {
+			return new CellBorders() { Left = Left.Clone(), Right = Right.Clone(), Top = Top.Clone(), Bottom = Bottom.Clone() };
+		}
 	}
 	public class CellFormat {
 		public CellFormat() {
@@ -183,6 +189,15 @@ namespace DevExpress.SyvoRia.Model {
 		public CellAlignment Alignment { get; private set; }
 		public CellBorders Borders { get; private set; }
 		public bool Locked { get; set; }
+		// Takes over the source's number format, font, fill, alignment and, if asked, borders.
+		public void CopyFrom(CellFormat source, bool borders) {
+			NumberFormatInfo = source.NumberFormatInfo;
+			Font = source.Font.Clone();
+			Fill = source.Fill.Clone();
+			Alignment = source.Alignment.Clone();
+			if (borders)
+				Borders = source.Borders.Clone();
+		}
 	}
 	public interface ICell {
 		CellPosition Position { get; }
