@@ -28,6 +28,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             InitializeComponent();
             this.viewModel = viewModel;
             DataContext = viewModel;
+            viewModel.PropertyChanged += (sender, e) => UpdateValueEditorsVisibility();
             // DataContext is set first so the initial predefined-name selection and its settings
             // go to this view model.
             InitializeLstPredefinedPropertiesSelectedIndex();
@@ -219,6 +220,17 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             // disabled.
             chkLinkToContent.IsChecked = isPropertyContainsLinkDefinedName;
             edtType.IsEnabled = !isPropertyContainsLinkDefinedName;
+        }
+
+        /// <summary>
+        /// The value is chosen from the defined names when linked to content, from Yes and No for a
+        /// Yes or No property, and typed otherwise.
+        /// </summary>
+        void UpdateValueEditorsVisibility() {
+            bool yesNo = !viewModel.LinkToContent && viewModel.PropertyType == CustomDocumentPropertyType.YesNo;
+            edtDefinedNames.Visibility = viewModel.LinkToContent ? Visibility.Visible : Visibility.Collapsed;
+            edtYesNoSelector.Visibility = yesNo ? Visibility.Visible : Visibility.Collapsed;
+            edtPropertyValue.Visibility = !viewModel.LinkToContent && !yesNo ? Visibility.Visible : Visibility.Collapsed;
         }
 
         CustomDocumentPropertyViewModel GetDocumentCustomProperty(int index) {
