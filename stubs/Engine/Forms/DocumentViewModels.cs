@@ -261,7 +261,9 @@ namespace DevExpress.SyvoRia.Forms {
 		public string Reference { get { return reference; } set { SetProperty(ref reference, value, "Reference"); } }
 		public bool HasPassword { get; set; }
 		public bool PasswordChanged { get; set; }
-		// The plain model keeps no user permissions for a range: there is nothing to edit.
+		// The plain model keeps no user permissions for a range: there is nothing to edit, so the view's
+		// Permissions button is disabled.
+		public bool CanEditPermissions { get { return false; } }
 		public void EditPermissions() {
 		}
 		CellRangeBase Range { get { return CellRangeBase.TryParse(reference, DocumentModel.DataContext); } }
