@@ -170,6 +170,13 @@ namespace DevExpress.Garsator.Editors {
 			textBox = new TextBox();
 			textBox.SetBinding(VerticalContentAlignmentProperty, new Binding("VerticalContentAlignment") { Source = this });
 			textBox.TextChanged += (sender, e) => OnTextBoxTextChanged();
+			// The box takes typed text in its TextInput and marks it handled; the editor's own TextInput is
+			// raised before that, and the text is refused when a handler of it marks it handled.
+			textBox.PreviewTextInput += (sender, e) => {
+				TextCompositionEventArgs args = new TextCompositionEventArgs(e.Device, e.TextComposition) { RoutedEvent = TextInputEvent };
+				RaiseEvent(args);
+				e.Handled = args.Handled;
+			};
 			textBox.LostFocus += (sender, e) => {
 				if (EditValuePostMode == PostMode.Delayed)
 					PostText();
