@@ -1,5 +1,5 @@
 /*
- * Provides a modeless dialog that closes itself on Cancel, and a range-protection form bound to its view
+ * Provides a dialog that closes itself on Cancel, and a range-protection form bound to its view
  * model. The form links its reference editor to the view model's spreadsheet control, focuses the
  * title once loaded, and passes both button clicks on to the view model.
  */

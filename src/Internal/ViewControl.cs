@@ -1,5 +1,5 @@
 /*
- * The worksheet view in the control's template: it lays the active sheet out as one page, at its zoom, for its
+ * The worksheet view in the control's template: it lays the active sheet out as one page for its
  * paint controls (the worksheet renderer, or the chart sheet background), shows a tab for each sheet
  * that is not hidden and activates the clicked one, selects cells with the mouse and the arrow keys,
  * and shows the control's context menu for what was right-clicked (a cell of a pivot table has its
