@@ -9,7 +9,7 @@ using DevExpress.SyvoRia.Forms;
 using System.Windows;
 namespace DevExpress.Garsator.Spreadsheet.Forms
 {
-    public class ProtectedRangeManagerDXDialog : CustomDXDialog
+    public class ProtectedRangeManagerDXDialog : ModelessDXDialog
     {
         public ProtectedRangeManagerDXDialog(string title) : base(title) { }
         protected override void OnButtonClick(bool? result, MessageBoxResult messageBoxResult)

@@ -95,6 +95,8 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			bool chartsheet = model.ActiveChartsheet != null;
 			worksheetControl.LayoutInfo = layout;
 			chartsheetControl.LayoutInfo = layout;
+			if (sheet is Worksheet)
+				worksheetControl.ScaleFactor = ((Worksheet)sheet).ZoomScale / 100d;
 			worksheetControl.Visibility = chartsheet ? Visibility.Collapsed : Visibility.Visible;
 			chartsheetControl.Visibility = chartsheet ? Visibility.Visible : Visibility.Collapsed;
 			updatingTabs = true;

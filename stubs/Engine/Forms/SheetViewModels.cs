@@ -188,10 +188,19 @@ namespace DevExpress.SyvoRia.Forms {
 			}
 		}
 	}
-	// Its view offers no settings of its own: accepting it changes nothing.
 	public class OutlineSettingsViewModel : FormViewModel {
+		bool summaryRowsBelow;
+		bool summaryColumnsRight;
 		public OutlineSettingsViewModel(ISpreadsheetControl control)
 			: base(control) {
+			summaryRowsBelow = ActiveSheet.SummaryRowsBelow;
+			summaryColumnsRight = ActiveSheet.SummaryColumnsRight;
+		}
+		public bool SummaryRowsBelow { get { return summaryRowsBelow; } set { SetProperty(ref summaryRowsBelow, value, "SummaryRowsBelow"); } }
+		public bool SummaryColumnsRight { get { return summaryColumnsRight; } set { SetProperty(ref summaryColumnsRight, value, "SummaryColumnsRight"); } }
+		public override void ApplyChanges() {
+			ActiveSheet.SummaryRowsBelow = summaryRowsBelow;
+			ActiveSheet.SummaryColumnsRight = summaryColumnsRight;
 		}
 	}
 	public class OutlineSubtotalViewModel : FormViewModel {
@@ -209,9 +218,10 @@ namespace DevExpress.SyvoRia.Forms {
 		}
 		public List<string> ColumnNames { get { return columnNames; } }
 		public IList<int> SubtotalColumnIndices { get { return subtotalColumnIndices; } }
-		// A total row below the data: a SUBTOTAL sum of each chosen column over the rows under its header.
+		// A total row below the data, or above its header where summary rows go above detail (and a row is
+		// there): a SUBTOTAL sum of each chosen column over the rows under its header.
 		public override void ApplyChanges() {
-			int totalRow = range.BottomRight.Row + 1;
+			int totalRow = ActiveSheet.SummaryRowsBelow || range.TopLeft.Row == 0 ? range.BottomRight.Row + 1 : range.TopLeft.Row - 1;
 			ActiveSheet.GetCell(range.TopLeft.Column, totalRow).SetValueFromText("Grand Total");
 			foreach (int index in subtotalColumnIndices) {
 				int column = range.TopLeft.Column + index;
@@ -219,9 +229,9 @@ namespace DevExpress.SyvoRia.Forms {
 				ActiveSheet.GetCell(column, totalRow).SetValueFromText(SubtotalFormulaStart + "9," + data + ")");
 			}
 		}
-		// Clears every row of the data, and the row below it, that holds a SUBTOTAL formula.
+		// Clears every row of the data, and the rows above and below it, that holds a SUBTOTAL formula.
 		public void RemoveAll() {
-			for (int row = range.TopLeft.Row; row <= range.BottomRight.Row + 1; row++) {
+			for (int row = System.Math.Max(0, range.TopLeft.Row - 1); row <= range.BottomRight.Row + 1; row++) {
 				bool hasSubtotal = false;
 				for (int column = range.TopLeft.Column; column <= range.BottomRight.Column; column++) {
 					ICell cell = ActiveSheet.TryGetCell(column, row);
@@ -273,14 +283,16 @@ namespace DevExpress.SyvoRia.Forms {
 		public List<string> Items { get { return items; } }
 		public List<bool> ItemChecked { get { return itemChecked; } }
 		// Pastes the copied range at the active cell: values for all but formats, comments, validation and
-		// widths; number formats for all, formats, all except borders and formulas with number formats; column
-		// widths for widths. The plain model has no comments to paste.
+		// widths; number format, font, fill, alignment and borders for all and formats, all of them but borders
+		// for all except borders, number formats for formulas with number formats; column widths for widths.
+		// The plain model has no comments to paste.
 		public override void ApplyChanges() {
 			CellRange source = DocumentModel.CopiedRange;
 			int option = itemChecked.IndexOf(true);
 			CellPosition start = ActiveSheet.Selection.ActiveCell;
 			bool values = option == 0 || option == 1 || option == 2 || option == 6 || option == 8;
-			bool numberFormats = option == 0 || option == 3 || option == 6 || option == 8;
+			bool formats = option == 0 || option == 3 || option == 6;
+			bool numberFormats = formats || option == 8;
 			for (int column = source.TopLeft.Column; column <= source.BottomRight.Column; column++) {
 				int targetColumn = start.Column + column - source.TopLeft.Column;
 				if (option == 7)
@@ -292,7 +304,9 @@ namespace DevExpress.SyvoRia.Forms {
 					Cell target = ActiveSheet.GetCell(targetColumn, start.Row + row - source.TopLeft.Row);
 					if (values)
 						target.Value = cell.Value;
-					if (numberFormats)
+					if (formats)
+						target.FormatInfo.CopyFrom(cell.FormatInfo, option != 6);
+					else if (numberFormats)
 						target.FormatInfo.NumberFormatInfo = cell.FormatInfo.NumberFormatInfo;
 				}
 			}
