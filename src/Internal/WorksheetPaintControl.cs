@@ -136,12 +136,17 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 			Size size = new Size(bounds.Width / ScaleFactor, bounds.Height / ScaleFactor);
 			dc.PushClip(new RectangleGeometry(bounds));
 			dc.PushTransform(new MatrixTransform(ScaleFactor, 0, 0, ScaleFactor, bounds.X, bounds.Y));
-			DrawHeadings(dc, columns, rows, size);
+			if (sheet.ShowHeadings)
+				DrawHeadings(dc, columns, rows, size);
 			if (sheet.ShowGridlines)
 				DrawGridlines(dc, columns, rows, size);
 			// Borders come after every cell's fill and text, so that no neighbour paints over them.
+			// A merged cell is drawn over its whole range.
 			foreach (Cell cell in sheet.GetExistingCells()) {
 				Rect rect = GetCellRect(columns, rows, cell.Position);
+				CellRange merged = sheet.FindMergedCell(cell.Position);
+				if (!rect.IsEmpty && merged != null && merged.TopLeft.Equals(cell.Position))
+					rect.Union(GetCellRect(columns, rows, new CellPosition(Math.Min(merged.BottomRight.Column, columns.Count - 1), Math.Min(merged.BottomRight.Row, rows.Count - 1))));
 				if (!rect.IsEmpty)
 					DrawCell(dc, cell, rect);
 			}
@@ -189,7 +194,8 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 			settings.TextAlignment = stringFormat.Alignment == StringAlignment.Near ? TextAlignment.Left : stringFormat.Alignment == StringAlignment.Center ? TextAlignment.Center : TextAlignment.Right;
 			settings.VerticalAlignment = stringFormat.LineAlignment == StringAlignment.Near ? VerticalAlignment.Top : stringFormat.LineAlignment == StringAlignment.Center ? VerticalAlignment.Center : VerticalAlignment.Bottom;
 			settings.TextWrapping = (stringFormat.FormatFlags & StringFormatFlags.NoWrap) != 0 ? TextWrapping.NoWrap : TextWrapping.Wrap;
-			settings.TextBounds = rect;
+			double indent = Math.Min(rect.Width, format.Alignment.Indent * 9);
+			settings.TextBounds = horizontal == XlHorizontalAlignment.Right ? new Rect(rect.X, rect.Y, rect.Width - indent, rect.Height) : new Rect(rect.X + indent, rect.Y, rect.Width - indent, rect.Height);
 			DrawText(dc, settings);
 		}
 		void DrawText(DrawingContext dc, TextSettings settings) {

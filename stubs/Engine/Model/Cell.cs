@@ -225,6 +225,8 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 		public const string GeneralFormatCode = "General";
 		public const string ShortDateFormatCode = "m/d/yyyy";
 		public const string LongDateFormatCode = "[$-F800]dddd, mmmm dd, yyyy";
+		public const string TimeFormatCode = "[$-F400]h:mm:ss AM/PM";
+		public const string TextFormatCode = "@";
 		readonly string formatCode;
 		protected NumberFormat(string formatCode) {
 			this.formatCode = formatCode;
@@ -240,8 +242,10 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 		public virtual string Format(VariantValue value, CultureInfo culture) {
 			switch (value.Type) {
 				case VariantValueType.Numeric:
-					if (formatCode == GeneralFormatCode)
+					if (formatCode == GeneralFormatCode || formatCode == TextFormatCode)
 						return value.NumericValue.ToString("G10", culture);
+					if (formatCode == TimeFormatCode)
+						return DateTime.FromOADate(value.NumericValue).ToString(culture.DateTimeFormat.LongTimePattern, culture);
 					return value.NumericValue.ToString(formatCode.Replace("\"", "'"), culture);
 				case VariantValueType.Boolean:
 					return value.BooleanValue ? "TRUE" : "FALSE";

@@ -141,7 +141,7 @@ namespace DevExpress.SyvoRia.Model {
 		public string Name { get; set; }
 		public CellRange Range { get; set; }
 	}
-	public class Table : TableBase {
+	public partial class Table : TableBase {
 		public Table(string name, CellRange range)
 			: base(name, range) {
 		}

@@ -78,6 +78,8 @@ namespace DevExpress.SyvoRia.Model {
 		}
 		public double GetColumnWidth(int column) {
 			double width;
+			if (hiddenColumns.ContainsKey(column))
+				return 0;
 			return columnWidths.TryGetValue(column, out width) ? width : DefaultColumnWidth;
 		}
 		public void SetColumnWidth(int column, double width) {
@@ -85,6 +87,8 @@ namespace DevExpress.SyvoRia.Model {
 		}
 		public double GetRowHeight(int row) {
 			double height;
+			if (hiddenRows.ContainsKey(row))
+				return 0;
 			return rowHeights.TryGetValue(row, out height) ? height : DefaultRowHeight;
 		}
 		public void SetRowHeight(int row, double height) {

@@ -1,5 +1,5 @@
 /* Stand-in for the engine's command factory: a table from command id to the constructor of the command
-   class that handles it; ids without a class get the plain command. */
+   class that handles it; ids without a class get the model command where its table holds them, else the plain command. */
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -27,6 +27,8 @@ namespace DevExpress.SyvoRia.Services.Implementation {
 			ConstructorInfo constructor;
 			if (constructorTable.TryGetValue(id, out constructor))
 				return (SpreadsheetCommand)constructor.Invoke(new object[] { control });
+			if (ModelCommand.Handles(id))
+				return new ModelCommand(control, id);
 			return new SpreadsheetCommand(control, id);
 		}
 		protected internal virtual void PopulateConstructorTable(SpreadsheetCommandConstructorTable table) {
