@@ -31,7 +31,7 @@ namespace DevExpress.SyvoRia.Commands {
 		};
 		static readonly Dictionary<Id, Action<ModelCommand, ICommandUIState>> actions = new Dictionary<Id, Action<ModelCommand, ICommandUIState>> {
 			// clipboard
-			{ Id.CutSelection, (c, s) => { c.Model.CopiedRange = c.Range; c.Model.CopiedRangeIsCut = true; } },
+			{ Id.CutSelection, (c, s) => c.Model.CopiedRange = c.Model.CutRange = new CellRange(c.Sheet, c.Range.TopLeft, c.Range.BottomRight) },
 			{ Id.PasteSelection, (c, s) => c.Paste() },
 			// font and fill
 			{ Id.FormatFontName, (c, s) => { if (s.EditValue != null) c.FormatCells(f => f.Font.Name = s.EditValue.ToString()); } },
@@ -177,6 +177,7 @@ namespace DevExpress.SyvoRia.Commands {
 		};
 		// the commands that need a table, a pivot table, a drawing object or another visible sheet
 		static readonly Dictionary<Id, Func<ModelCommand, bool>> conditions = new Dictionary<Id, Func<ModelCommand, bool>> {
+			{ Id.ModifyTableStyles, c => c.ActiveTable != null },
 			{ Id.ModifyPivotTableStyles, c => c.Sheet.TryGetActiveTableBase() is PivotTable },
 			{ Id.RemoveSheet, c => c.Model.Sheets.Count(x => !x.Hidden) > 1 },
 		};
@@ -273,7 +274,7 @@ namespace DevExpress.SyvoRia.Commands {
 			copy.Value = cell.Value;
 			Worksheet.CopyFormat(cell.FormatInfo, copy.FormatInfo);
 		}
-		// Copy or Cut took a range: paste special pastes all of it; else the clipboard's text
+		// Copy or Cut took a range: paste special pastes all of it, and a cut range is then cleared; else the clipboard's text
 		void Paste() {
 			CellRange source = Model.CopiedRange;
 			if (source == null) {
@@ -284,7 +285,7 @@ namespace DevExpress.SyvoRia.Commands {
 				return;
 			}
 			new PasteSpecialLocalViewModel(Control).ApplyChanges();
-			if (!Model.CopiedRangeIsCut)
+			if (source != Model.CutRange)
 				return;
 			CellPosition start = Sheet.Selection.ActiveCell;
 			CellRange target = new CellRange(Sheet, start, new CellPosition(start.Column + source.BottomRight.Column - source.TopLeft.Column, start.Row + source.BottomRight.Row - source.TopLeft.Row));
@@ -292,8 +293,7 @@ namespace DevExpress.SyvoRia.Commands {
 				for (int column = source.TopLeft.Column; column <= source.BottomRight.Column; column++)
 					if (source.Worksheet != Sheet || !target.ContainsCell(new CellPosition(column, row)))
 						source.Worksheet.RemoveCell(new CellPosition(column, row));
-			Model.CopiedRange = null;
-			Model.CopiedRangeIsCut = false;
+			Model.CopiedRange = Model.CutRange = null;
 		}
 		void Fill(bool down, bool forward) {
 			CellRange range = Range;

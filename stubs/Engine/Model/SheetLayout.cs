@@ -81,7 +81,7 @@ namespace DevExpress.SyvoRia.Model {
 		public bool ShowLastColumn { get; set; }
 	}
 	public partial class DocumentModel {
-		public bool CopiedRangeIsCut { get; set; }
+		public CellRange CutRange { get; set; }
 		public XlBorderLineStyle BorderLineStyle { get; set; } = XlBorderLineStyle.Thin;
 		public Color BorderLineColor { get; set; }
 		public void RemoveSheet(int index) {
