@@ -101,6 +101,12 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			if (!names.SequenceEqual(sheetTabs.Items.OfType<string>()))
 				sheetTabs.ItemsSource = names;
 			sheetTabs.SelectedIndex = sheet != null ? names.IndexOf(sheet.Name) : -1;
+			// a tab shows its sheet's tab colour once its item is made
+			foreach (Worksheet tabSheet in model.Sheets) {
+				ListBoxItem tab = sheetTabs.ItemContainerGenerator.ContainerFromItem(tabSheet.Name) as ListBoxItem;
+				if (tab != null && !tabSheet.TabColor.IsEmpty)
+					tab.Background = new SolidColorBrush(tabSheet.TabColor.ToWpfColor());
+			}
 			updatingTabs = false;
 		}
 		#region Editing

@@ -36,8 +36,8 @@ namespace DevExpress.SyvoRia.Commands {
 			// font and fill
 			{ Id.FormatFontName, (c, s) => { if (s.EditValue != null) c.FormatCells(f => f.Font.Name = s.EditValue.ToString()); } },
 			{ Id.FormatFontSize, (c, s) => { if (s.EditValue != null) c.FormatCells(f => f.Font.Size = Convert.ToSingle(s.EditValue, c.Model.Culture)); } },
-			{ Id.FormatIncreaseFontSize, (c, s) => c.FormatCells(f => f.Font.Size = fontSizes.FirstOrDefault(x => x > c.ActiveFormat.Font.Size) is float size && size > 0 ? size : c.ActiveFormat.Font.Size) },
-			{ Id.FormatDecreaseFontSize, (c, s) => c.FormatCells(f => f.Font.Size = fontSizes.LastOrDefault(x => x < c.ActiveFormat.Font.Size) is float size && size > 0 ? size : c.ActiveFormat.Font.Size) },
+			{ Id.FormatIncreaseFontSize, (c, s) => { float size = fontSizes.Where(x => x > c.ActiveFormat.Font.Size).DefaultIfEmpty(c.ActiveFormat.Font.Size).First(); c.FormatCells(f => f.Font.Size = size); } },
+			{ Id.FormatDecreaseFontSize, (c, s) => { float size = fontSizes.Where(x => x < c.ActiveFormat.Font.Size).DefaultIfEmpty(c.ActiveFormat.Font.Size).Last(); c.FormatCells(f => f.Font.Size = size); } },
 			{ Id.FormatFontBold, (c, s) => { bool value = !c.ActiveFormat.Font.Bold; c.FormatCells(f => f.Font.Bold = value); } },
 			{ Id.FormatFontItalic, (c, s) => { bool value = !c.ActiveFormat.Font.Italic; c.FormatCells(f => f.Font.Italic = value); } },
 			{ Id.FormatFontUnderline, (c, s) => { XlUnderlineType value = c.ActiveFormat.Font.Underline == XlUnderlineType.None ? XlUnderlineType.Single : XlUnderlineType.None; c.FormatCells(f => f.Font.Underline = value); } },
@@ -177,7 +177,6 @@ namespace DevExpress.SyvoRia.Commands {
 		};
 		// the commands that need a table, a pivot table, a drawing object or another visible sheet
 		static readonly Dictionary<Id, Func<ModelCommand, bool>> conditions = new Dictionary<Id, Func<ModelCommand, bool>> {
-			{ Id.ModifyTableStyles, c => c.ActiveTable != null },
 			{ Id.ModifyPivotTableStyles, c => c.Sheet.TryGetActiveTableBase() is PivotTable },
 			{ Id.RemoveSheet, c => c.Model.Sheets.Count(x => !x.Hidden) > 1 },
 		};
@@ -185,7 +184,8 @@ namespace DevExpress.SyvoRia.Commands {
 			foreach (KeyValuePair<Id, string> format in numberFormats)
 				if (!actions.ContainsKey(format.Key))
 					actions.Add(format.Key, (c, s) => c.SetNumberFormat(c.GetNumberFormat(format.Key)));
-			foreach (Id id in states.Keys.Concat(actions.Keys).Where(x => x.ToString().StartsWith("TableTools") || x.ToString().Contains("TableRow") || x.ToString().Contains("TableColumn")).ToList())
+			foreach (Id id in new[] { Id.TableToolsToggleHeaderRow, Id.TableToolsToggleTotalRow, Id.TableToolsToggleBandedRows, Id.TableToolsToggleBandedColumns, Id.TableToolsToggleFirstColumn, Id.TableToolsToggleLastColumn,
+				Id.TableToolsConvertToRange, Id.ModifyTableStyles, Id.InsertTableRowsAbove, Id.InsertTableRowBelow, Id.InsertTableColumnsToTheLeft, Id.InsertTableColumnToTheRight, Id.RemoveTableRows, Id.RemoveTableColumns })
 				conditions[id] = c => c.ActiveTable != null;
 			foreach (Id id in new[] { Id.ArrangeBringForward, Id.ArrangeBringToFront, Id.ArrangeSendBackward, Id.ArrangeSendToBack })
 				conditions[id] = c => c.Sheet.Selection.SelectedDrawingIndexes.Count > 0;
@@ -363,10 +363,8 @@ namespace DevExpress.SyvoRia.Commands {
 		void SetBorders(XlBorderLineStyle? left, XlBorderLineStyle? top, XlBorderLineStyle? right, XlBorderLineStyle? bottom, bool inner) {
 			CellRange range = Range;
 			Color color = Model.BorderLineColor;
-			FormatCells(f => { });
-			ForEachExistingCell(cell => {
-				CellBorders borders = cell.FormatInfo.Borders;
-				CellPosition p = cell.Position;
+			ForEachPosition(p => {
+				CellBorders borders = Sheet.GetCell(p.Column, p.Row).FormatInfo.Borders;
 				SetBorder(borders.Left, p.Column == range.TopLeft.Column || inner ? left : null, color);
 				SetBorder(borders.Top, p.Row == range.TopLeft.Row || inner ? top : null, color);
 				SetBorder(borders.Right, p.Column == range.BottomRight.Column || inner ? right : null, color);
