@@ -279,7 +279,7 @@ namespace DevExpress.SyvoRia.Commands {
 			CellRange source = Model.CopiedRange;
 			if (source == null) {
 				PasteSpecialViewModel text = new PasteSpecialViewModel(Control);
-				text.SelectedIndex = text.Formats.IndexOf(DataFormats.UnicodeText);
+				text.SelectedIndex = Math.Max(text.Formats.IndexOf(DataFormats.UnicodeText), text.Formats.IndexOf(DataFormats.Text));
 				if (text.SelectedIndex >= 0)
 					text.ApplyChanges();
 				return;
