@@ -38,7 +38,6 @@ namespace DevExpress.SyvoRia.Model {
 		readonly Dictionary<int, double> columnWidths = new Dictionary<int, double>();
 		readonly Dictionary<int, double> rowHeights = new Dictionary<int, double>();
 		readonly List<Table> tables = new List<Table>();
-		readonly List<CellRange> mergedCells = new List<CellRange>();
 		readonly List<PivotTable> pivotTables = new List<PivotTable>();
 		readonly List<CustomCellInplaceEditor> customCellInplaceEditors = new List<CustomCellInplaceEditor>();
 		readonly List<DataValidationList> dataValidationLists = new List<DataValidationList>();
@@ -57,7 +56,6 @@ namespace DevExpress.SyvoRia.Model {
 		public double DefaultRowHeight { get; set; }
 		public bool ShowGridlines { get; set; }
 		public List<Table> Tables { get { return tables; } }
-		public List<CellRange> MergedCells { get { return mergedCells; } }
 		public List<PivotTable> PivotTables { get { return pivotTables; } }
 		public List<CustomCellInplaceEditor> CustomCellInplaceEditors { get { return customCellInplaceEditors; } }
 		public List<DataValidationList> DataValidationLists { get { return dataValidationLists; } }
