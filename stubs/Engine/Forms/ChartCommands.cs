@@ -1,5 +1,7 @@
 /* Stand-in for the engine's chart dialog commands: each makes its dialog's view model for the selected chart
-   (Format Picture's for the selected picture) and has the control show the dialog; the control's show methods for the chart and picture dialogs. */
+   (Format Picture's for the selected picture) and has the control show the dialog; the control's show methods for the chart and picture dialogs;
+   the commands that apply the chart layout and style galleries' choice to the selected chart. */
+using DevExpress.SyvoRia.Commands.Internal;
 using DevExpress.SyvoRia.Forms;
 using DevExpress.SyvoRia.Model;
 using DevExpress.Utils.Commands;
@@ -45,6 +47,27 @@ namespace DevExpress.SyvoRia.Commands {
 		}
 		protected override void ExecuteCore(ICommandUIState state) {
 			Control.ShowMoveChartForm(new MoveChartViewModel(Control, Chart));
+		}
+	}
+	// The chart layout and style galleries hand their choice over as the state's EditValue: a layout
+	// modifier, a style number.
+	public class ModifyChartLayoutCommand : ChartDialogCommandBase {
+		public ModifyChartLayoutCommand(ISpreadsheetControl control)
+			: base(control, SpreadsheetCommandId.ModifyChartLayout) {
+		}
+		protected override void ExecuteCore(ICommandUIState state) {
+			ChartLayoutModifier modifier = state.EditValue as ChartLayoutModifier;
+			if (modifier != null)
+				modifier.Apply(Chart);
+		}
+	}
+	public class ModifyChartStyleCommand : ChartDialogCommandBase {
+		public ModifyChartStyleCommand(ISpreadsheetControl control)
+			: base(control, SpreadsheetCommandId.ModifyChartStyle) {
+		}
+		protected override void ExecuteCore(ICommandUIState state) {
+			if (state.EditValue is int)
+				Chart.Style = (int)state.EditValue;
 		}
 	}
 	public class FormatPictureCommand : SpreadsheetCommand {
