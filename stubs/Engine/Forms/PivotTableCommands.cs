@@ -1,6 +1,7 @@
 /* Stand-in for the engine's pivot table dialog commands: each makes its dialog's view model for the active
    pivot table (the top 10 AutoFilter's for the active table) and has the control show the dialog; the
    control's show methods for the pivot table and filter dialogs. */
+using System;
 using DevExpress.SyvoRia.Forms;
 using DevExpress.SyvoRia.Model;
 using DevExpress.Utils.Commands;
@@ -26,7 +27,7 @@ namespace DevExpress.SyvoRia {
 }
 namespace DevExpress.SyvoRia.Commands {
 	// A pivot table dialog is open to the pivot table that holds the active cell. Its active field is the
-	// one whose name the active cell shows, else the first.
+	// one of the active cell's column within the table's range, else the last.
 	public abstract class PivotTableDialogCommandBase : SpreadsheetCommand {
 		protected PivotTableDialogCommandBase(ISpreadsheetControl control, SpreadsheetCommandId id)
 			: base(control, id) {
@@ -35,11 +36,8 @@ namespace DevExpress.SyvoRia.Commands {
 		protected PivotTable PivotTable { get { return ActiveSheet.TryGetActiveTableBase() as PivotTable; } }
 		protected int ActiveFieldIndex {
 			get {
-				ICell cell = ActiveSheet.TryGetCell(ActiveSheet.Selection.ActiveCell.Column, ActiveSheet.Selection.ActiveCell.Row);
-				for (int i = 0; cell != null && i < PivotTable.Cache.CacheFields.Count; i++)
-					if (PivotTable.Cache.CacheFields[i].Name == cell.Text)
-						return i;
-				return 0;
+				int column = ActiveSheet.Selection.ActiveCell.Column - PivotTable.Range.TopLeft.Column;
+				return Math.Min(column, PivotTable.Cache.CacheFields.Count - 1);
 			}
 		}
 		protected virtual bool NeedsFields { get { return false; } }
@@ -128,7 +126,7 @@ namespace DevExpress.SyvoRia.Commands {
 		public PivotTableDataFieldSettingsCommand(ISpreadsheetControl control)
 			: base(control, SpreadsheetCommandId.PivotTableDataFieldSettings) {
 		}
-		int DataFieldIndex {
+		internal int DataFieldIndex {
 			get {
 				int fieldIndex = ActiveFieldIndex;
 				for (int i = 0; i < PivotTable.DataFields.Count; i++)
@@ -143,6 +141,20 @@ namespace DevExpress.SyvoRia.Commands {
 		}
 		protected override void ExecuteCore(ICommandUIState state) {
 			Control.ShowDataFieldSettingsPivotTableForm(new DataFieldSettingsPivotTableViewModel(Control, PivotTable, DataFieldIndex));
+		}
+	}
+	// The ribbon's Field Settings: Value Field Settings for a data field, else Field Settings.
+	public class SelectFieldTypePivotTableCommand : PivotTableDialogCommandBase {
+		public SelectFieldTypePivotTableCommand(ISpreadsheetControl control)
+			: base(control, SpreadsheetCommandId.SelectFieldTypePivotTable) {
+		}
+		protected override bool NeedsFields { get { return true; } }
+		protected override void ExecuteCore(ICommandUIState state) {
+			PivotTableDataFieldSettingsCommand dataFieldCommand = new PivotTableDataFieldSettingsCommand(Control);
+			if (dataFieldCommand.DataFieldIndex >= 0)
+				dataFieldCommand.ForceExecute(state);
+			else
+				new PivotTableFieldSettingsCommand(Control).ForceExecute(state);
 		}
 	}
 	public class PivotTableSortOptionsCommand : PivotTableDialogCommandBase {

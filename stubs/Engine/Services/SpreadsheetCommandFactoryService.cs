@@ -55,6 +55,10 @@ namespace DevExpress.SyvoRia.Services.Implementation {
 			AddCommandConstructor(table, SpreadsheetCommandId.ChartSelectData, typeof(ChartSelectDataCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.MoveChart, typeof(MoveChartCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.FormatPicture, typeof(FormatPictureCommand));
+			// inserting charts and pictures, chart layout and style, the pivot table's field settings
+			AddCommandConstructor(table, SpreadsheetCommandId.ModifyChartLayout, typeof(ModifyChartLayoutCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.ModifyChartStyle, typeof(ModifyChartStyleCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.SelectFieldTypePivotTable, typeof(SelectFieldTypePivotTableCommand));
 			// data validation list editor
 			AddCommandConstructor(table, SpreadsheetCommandId.DataValidationInplaceEndEdit, typeof(DataValidationInplaceEndEditCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.DataValidationCloseEditor, typeof(DataValidationCloseEditorCommand));
