@@ -217,7 +217,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms
         }
         void OnCalculatedItemBtnAddClick(object sender, EventArgs e)
         {
-            PivotAddCalculatedItemCommand command = new PivotAddCalculatedItemCommand(viewModelItem.PivotTable, viewModelItem.SelectedFieldIndex, viewModelItem.Formula, viewModelItem.ErrorHandler);
+            PivotAddCalculatedItemCommand command = new PivotAddCalculatedItemCommand(viewModelItem.PivotTable, viewModelItem.SelectedFieldIndex, viewModelItem.NewCalculatedItemName, viewModelItem.Formula, viewModelItem.ErrorHandler);
             bool executed = command.Execute();
             if (executed)
             {

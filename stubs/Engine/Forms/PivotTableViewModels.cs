@@ -361,7 +361,7 @@ namespace DevExpress.SyvoRia.Forms {
 			SelectedFieldIndex = selectedFieldIndex;
 			fieldTable = GetCacheFieldTable(false);
 			CalculatedItemsTable = PopulateCalculatedItemsTable(selectedFieldIndex);
-			// The name that the model gives the item it adds.
+			// The name the new item gets unless another is typed.
 			NewCalculatedItemName = "Formula" + (pivotTable.Cache.CalculatedItems.Count + 1);
 			CalculatedItem = NewCalculatedItemName;
 			IsNewCalculatedItemNeedsToAdd = true;
@@ -417,7 +417,7 @@ namespace DevExpress.SyvoRia.Forms {
 		}
 		public override void ApplyChanges() {
 			if (IsNewCalculatedItemNeedsToAdd)
-				new PivotAddCalculatedItemCommand(PivotTable, SelectedFieldIndex, Formula, ErrorHandler).Execute();
+				new PivotAddCalculatedItemCommand(PivotTable, SelectedFieldIndex, NewCalculatedItemName, Formula, ErrorHandler).Execute();
 			else if (IsCalculatedItemNeedsToBeUpdated && CalculatedItemsTable.ContainsKey(CalculatedItem))
 				new PivotUpdateCalculatedItemCommand(PivotTable, CalculatedItemsTable[CalculatedItem], Formula, ErrorHandler).Execute();
 		}
@@ -502,8 +502,10 @@ namespace DevExpress.SyvoRia.Forms {
 			DefaultMaxValue = values.Count > 0 ? values.Max() : 0;
 			startValue = DefaultMinValue;
 			endValue = DefaultMaxValue;
-			StartDateValue = DateTime.FromOADate(DefaultMinValue);
-			EndDateValue = DateTime.FromOADate(DefaultMaxValue);
+			if (IsGroupByDate) {
+				StartDateValue = DateTime.FromOADate(DefaultMinValue);
+				EndDateValue = DateTime.FromOADate(DefaultMaxValue);
+			}
 			IntervalValue = 1;
 			NumberOfDays = 1;
 			GroupBy = PivotCacheGroupValuesBy.Months;
@@ -601,8 +603,9 @@ namespace DevExpress.SyvoRia.Forms {
 		public PivotTableMoreSortOptionsViewModel(PivotTableSortOptionsViewModel owner)
 			: base(owner.Control) {
 			SortOptionsForm = owner.SortOptionsForm;
-			HasSortingByDataField = owner.HasSortingByDataField;
-			SortingDataFieldIndex = owner.SortingDataFieldIndex;
+			// The data field chosen in the sort options form's combo box of the current direction.
+			SortingDataFieldIndex = owner.SortingFieldValues.IndexOf(owner.SortTypeAscending ? owner.SortingFieldIndexAscending : owner.SortingFieldIndexDescending) - 1;
+			HasSortingByDataField = SortingDataFieldIndex >= 0;
 			SortAutomatically = owner.SortAutomatically;
 			SortByGrandTotal = owner.SortByGrandTotal;
 			Reference = owner.Reference;
@@ -616,15 +619,9 @@ namespace DevExpress.SyvoRia.Forms {
 		public bool SortAutomatically { get; set; }
 		public bool SortByGrandTotal { get; set; }
 		public string Reference { get; set; }
-		// Sorting by the values of a selected column needs a valid selection.
 		public CellRange Selection {
 			get { return selection; }
-			set {
-				selection = value;
-				HasSortingByDataField = value != null;
-				if (HasSortingByDataField && SortingDataFieldIndex < 0)
-					SortingDataFieldIndex = 0;
-			}
+			set { selection = value; }
 		}
 		public IList<int> ItemReferences { get; set; }
 		public int Axis { get; set; }

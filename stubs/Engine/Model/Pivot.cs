@@ -4,6 +4,7 @@
    Number page of Format Cells and keeps the index chosen there on OK. */
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace DevExpress.SyvoRia.Model {
 	public interface IErrorHandler {
@@ -47,7 +48,7 @@ namespace DevExpress.SyvoRia.Model {
 			Name = name;
 			Formula = formula;
 		}
-		public int FieldIndex { get; private set; }
+		public int FieldIndex { get; internal set; }
 		public string Name { get; private set; }
 		public string Formula { get; set; }
 	}
@@ -59,8 +60,10 @@ namespace DevExpress.SyvoRia.Model {
 		internal readonly List<PivotTable> Tables = new List<PivotTable>();
 		public CellRange SourceRange { get; private set; }
 		// A field for each column of the source, named by its header cell, with the column's distinct
-		// values as its items; the calculated fields follow them.
-		public void SetSource(CellRange range) {
+		// values as its items; the calculated fields follow them. It returns each former field's new index, -1
+		// where no field of its name is left; the calculated items follow their fields.
+		public int[] SetSource(CellRange range) {
+			List<IPivotCacheField> oldFields = new List<IPivotCacheField>(cacheFields);
 			List<IPivotCacheField> calculated = cacheFields.FindAll(field => !string.IsNullOrEmpty(field.Formula));
 			SourceRange = range;
 			cacheFields.Clear();
@@ -76,6 +79,11 @@ namespace DevExpress.SyvoRia.Model {
 				cacheFields.Add(field);
 			}
 			cacheFields.AddRange(calculated);
+			int[] newIndexes = oldFields.ConvertAll(oldField => cacheFields.FindIndex(field => field.Name == oldField.Name)).ToArray();
+			calculatedItems.RemoveAll(item => newIndexes[item.FieldIndex] < 0);
+			foreach (PivotCalculatedItem item in calculatedItems)
+				item.FieldIndex = newIndexes[item.FieldIndex];
+			return newIndexes;
 		}
 	}
 	public enum PivotFieldSortType {
@@ -96,7 +104,7 @@ namespace DevExpress.SyvoRia.Model {
 			SortType = PivotFieldSortType.Ascending;
 			SortByDataFieldIndex = -1;
 		}
-		public int CacheIndex { get; private set; }
+		public int CacheIndex { get; internal set; }
 		public string Name { get; set; }
 		public int NumberFormatIndex { get; set; }
 		public PivotCacheGroupValuesBy GroupBy { get; set; }
@@ -138,12 +146,28 @@ namespace DevExpress.SyvoRia.Model {
 		public string StyleName { get; set; }
 		public bool PageOverThenDown { get; set; }
 		public int MissingItemsLimit { get; set; }
+		// The fields whose source columns are still there, by name, keep their settings, and so do the data
+		// fields on them.
 		public void SetDataSource(CellRange range) {
-			cache.SetSource(range);
+			int[] newIndexes = cache.SetSource(range);
+			PivotField[] keptFields = new PivotField[cache.CacheFields.Count];
+			for (int i = 0; i < fields.Count && i < newIndexes.Length; i++)
+				if (newIndexes[i] >= 0) {
+					keptFields[newIndexes[i]] = fields[i];
+					fields[i].CacheIndex = newIndexes[i];
+				}
+			List<PivotDataField> oldDataFields = new List<PivotDataField>(dataFields);
 			fields.Clear();
-			for (int i = 0; i < cache.CacheFields.Count; i++)
-				fields.Add(new PivotField(i));
-			dataFields.RemoveAll(dataField => dataField.FieldIndex >= fields.Count);
+			for (int i = 0; i < keptFields.Length; i++)
+				fields.Add(keptFields[i] ?? new PivotField(i));
+			dataFields.RemoveAll(dataField => dataField.FieldIndex >= newIndexes.Length || newIndexes[dataField.FieldIndex] < 0);
+			foreach (PivotDataField dataField in dataFields) {
+				dataField.FieldIndex = newIndexes[dataField.FieldIndex];
+				dataField.BaseField = dataField.BaseField >= 0 && dataField.BaseField < newIndexes.Length ? newIndexes[dataField.BaseField] : -1;
+			}
+			foreach (PivotField field in fields)
+				if (field.SortByDataFieldIndex >= 0)
+					field.SortByDataFieldIndex = dataFields.IndexOf(oldDataFields[field.SortByDataFieldIndex]);
 		}
 		internal void RemoveField(int index) {
 			fields.RemoveAt(index);
@@ -301,19 +325,32 @@ namespace DevExpress.SyvoRia.Model {
 	public class PivotAddCalculatedItemCommand : PivotModelCommand {
 		readonly PivotTable pivotTable;
 		readonly int fieldIndex;
+		readonly string name;
 		readonly string formula;
-		public PivotAddCalculatedItemCommand(PivotTable pivotTable, int fieldIndex, string formula, IErrorHandler errorHandler)
+		public PivotAddCalculatedItemCommand(PivotTable pivotTable, int fieldIndex, string name, string formula, IErrorHandler errorHandler)
 			: base(errorHandler) {
 			this.pivotTable = pivotTable;
 			this.fieldIndex = fieldIndex;
+			this.name = name;
 			this.formula = formula;
 		}
+		// The name is new among the field's items and calculated items.
 		protected override string Validate() {
-			return ValidateIndex(fieldIndex, pivotTable.Cache.CacheFields.Count) ?? ValidateFormula(formula);
+			string error = ValidateIndex(fieldIndex, pivotTable.Cache.CacheFields.Count);
+			if (error != null)
+				return error;
+			if (string.IsNullOrWhiteSpace(name))
+				return "The item name is empty.";
+			foreach (string item in pivotTable.Cache.CacheFields[fieldIndex].SharedItems.Items)
+				if (string.Equals(item, name, StringComparison.OrdinalIgnoreCase))
+					return "An item with this name already exists.";
+			foreach (PivotCalculatedItem item in pivotTable.Cache.CalculatedItems)
+				if (item.FieldIndex == fieldIndex && string.Equals(item.Name, name, StringComparison.OrdinalIgnoreCase))
+					return "An item with this name already exists.";
+			return ValidateFormula(formula);
 		}
 		protected override void ExecuteCore() {
-			IList<PivotCalculatedItem> items = pivotTable.Cache.CalculatedItems;
-			items.Add(new PivotCalculatedItem(fieldIndex, "Formula" + (items.Count + 1), formula));
+			pivotTable.Cache.CalculatedItems.Add(new PivotCalculatedItem(fieldIndex, name, formula));
 		}
 	}
 	public class PivotUpdateCalculatedItemCommand : PivotModelCommand {
