@@ -153,14 +153,20 @@ namespace DevExpress.SyvoRia.Forms {
 	}
 	#endregion
 	#region Field settings
+	// The number format index is an index into the workbook's number format codes; applying adds the chosen
+	// code to them where it is new.
 	public class PivotTableNumberFormatViewModel : PivotChartViewModelBase {
 		public PivotTableNumberFormatViewModel(ISpreadsheetControl control, int numberFormatIndex)
 			: base(control) {
-			NumberFormatViewModel = new NumberFormatViewModel() { NumberFormatIndex = numberFormatIndex };
+			List<string> codes = DocumentModel.StyleSheet.NumberFormatCodes;
+			NumberFormatViewModel = new NumberFormatViewModel() { NumberFormat = codes[numberFormatIndex >= 0 && numberFormatIndex < codes.Count ? numberFormatIndex : 0] };
 		}
 		public NumberFormatViewModel NumberFormatViewModel { get; private set; }
-		public int NumberFormatIndex { get { return NumberFormatViewModel.NumberFormatIndex; } }
+		public int NumberFormatIndex { get { return DocumentModel.StyleSheet.NumberFormatCodes.IndexOf(NumberFormatViewModel.NumberFormat); } }
 		public override void ApplyChanges() {
+			List<string> codes = DocumentModel.StyleSheet.NumberFormatCodes;
+			if (!codes.Contains(NumberFormatViewModel.NumberFormat))
+				codes.Add(NumberFormatViewModel.NumberFormat);
 		}
 	}
 	public class FieldSettingsPivotTableViewModel : PivotTableViewModelBase {

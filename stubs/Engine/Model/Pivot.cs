@@ -1,7 +1,7 @@
 /* Stand-in for the engine's pivot tables: the cache with its source, fields and calculated items, the table's
    fields and data fields with their settings, transactions that a dialog commits or rolls back, and the model
    commands that add, change, move and remove calculated fields and items; the number format command shows the
-   Number page of Format Cells and keeps the index chosen there on OK. */
+   Number page of Format Cells and keeps the index of the format code chosen there on OK. */
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -416,8 +416,10 @@ namespace DevExpress.SyvoRia.Commands {
 		public int NumberFormatIndex { get; set; }
 		protected override void ExecuteCore(ICommandUIState state) {
 			PivotTableNumberFormatViewModel viewModel = new PivotTableNumberFormatViewModel(Control, NumberFormatIndex);
-			if (Control.ShowPivotTableNumberFormatForm(viewModel))
+			if (Control.ShowPivotTableNumberFormatForm(viewModel)) {
+				viewModel.ApplyChanges();
 				NumberFormatIndex = viewModel.NumberFormatIndex;
+			}
 		}
 	}
 }

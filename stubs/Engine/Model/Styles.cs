@@ -195,12 +195,15 @@ namespace DevExpress.SyvoRia.Model {
 		readonly Palette palette = new Palette();
 		readonly TableStyleCollection tableStyles = new TableStyleCollection();
 		readonly CellStyleCollection cellStyles;
+		readonly List<string> numberFormatCodes = new List<string>() { NumberFormatting.NumberFormat.GeneralFormatCode };
 		public StyleSheet(DocumentModel documentModel) {
 			cellStyles = new CellStyleCollection(documentModel.OfficeTheme.Colors);
 		}
 		public Palette Palette { get { return palette; } }
 		public TableStyleCollection TableStyles { get { return tableStyles; } }
 		public CellStyleCollection CellStyles { get { return cellStyles; } }
+		// The number format codes that pivot fields and data fields refer to by index.
+		public List<string> NumberFormatCodes { get { return numberFormatCodes; } }
 	}
 	public class DocumentCache {
 		readonly ColorModelInfoCache colorModelInfoCache = new ColorModelInfoCache();
