@@ -1,7 +1,7 @@
 /*
  * The pivot table, chart and picture dialogs that the engine's commands and view models open: each view
- * goes into its host dialog, and when the dialog ends with OK its view model checks and applies its
- * values. The calculated field and item dialog and the solve order dialog work inside a transaction of
+ * goes into its host dialog, and when the dialog ends with OK its view model checks its values (an
+ * invalid value keeps the dialog open) and applies them. The calculated field and item dialog and the solve order dialog work inside a transaction of
  * the pivot table; the first commits it on OK and rolls it back otherwise, the second, whose only way
  * out is Close, keeps what its buttons did.
  */
@@ -12,14 +12,6 @@ using DevExpress.SyvoRia.Forms;
 
 namespace DevExpress.Garsator.Spreadsheet {
 	public partial class SpreadsheetControl {
-		void ShowForm(FrameworkElement view, string title, PivotChartViewModelBase viewModel) {
-			if (ShowModalForm(view, title) && viewModel.Validate())
-				viewModel.ApplyChanges();
-		}
-		void ShowForm(CustomDXDialog dialog, FrameworkElement view, PivotChartViewModelBase viewModel) {
-			if (ShowModalForm(dialog, view) && viewModel.Validate())
-				viewModel.ApplyChanges();
-		}
 		#region Pivot table
 		public void ShowInsertPivotTableForm(InsertPivotTableViewModel viewModel) {
 			ShowForm(new InsertPivotTableControl(viewModel), "Create PivotTable", viewModel);
@@ -58,27 +50,35 @@ namespace DevExpress.Garsator.Spreadsheet {
 		}
 		public void ShowPivotTableGroupFieldForm(PivotTableGroupFieldViewModel viewModel) {
 			PivotTableGroupFieldControl view = new PivotTableGroupFieldControl(viewModel);
-			if (!ShowModalForm(new PivotGroupFieldDXDialog("Grouping", viewModel), view))
-				return;
-			if (viewModel.IsGroupByDate)
-				viewModel.SetGroupBy(view.GetSelectedTimeTypesList());
-			if (viewModel.Validate())
-				viewModel.ApplyChanges();
+			PivotGroupFieldDXDialog dialog = new PivotGroupFieldDXDialog("Grouping", viewModel);
+			dialog.Closing += (sender, e) => {
+				if (dialog.DialogResult == true && viewModel.IsGroupByDate)
+					viewModel.SetGroupBy(view.GetSelectedTimeTypesList());
+			};
+			ShowForm(dialog, view, viewModel);
 		}
 		public void ShowPivotTableSortOptionsForm(PivotTableSortOptionsViewModel viewModel) {
 			PivotTableSortOptionsDXDialog dialog = new PivotTableSortOptionsDXDialog("Sort", viewModel);
 			// The dialog hides while its more options form is open and shows itself again from there,
-			// so its values are applied when it finally closes with OK.
+			// so its values are checked while it closes with OK and applied when it has closed.
+			dialog.Closing += (sender, e) => {
+				if (dialog.DialogResult == true && !viewModel.Validate())
+					e.Cancel = true;
+			};
 			dialog.Closed += (sender, e) => {
-				if (dialog.DialogResult == true && viewModel.Validate())
+				if (dialog.DialogResult == true)
 					viewModel.ApplyChanges();
 			};
 			ShowModalForm(dialog, new PivotTableSortOptionsControl(viewModel));
 		}
 		public void ShowPivotTableMoreSortOptionsForm(PivotTableMoreSortOptionsViewModel viewModel) {
 			PivotTableMoreSortOptionsDXDialog dialog = new PivotTableMoreSortOptionsDXDialog("More Sort Options", viewModel);
+			dialog.Closing += (sender, e) => {
+				if (dialog.DialogResult == true && !viewModel.Validate())
+					e.Cancel = true;
+			};
 			ShowModelessForm(dialog, new PivotTableMoreSortOptionsControl(viewModel), (sender, e) => {
-				if (dialog.DialogResult == true && viewModel.Validate())
+				if (dialog.DialogResult == true)
 					viewModel.ApplyChanges();
 			});
 		}
