@@ -22,6 +22,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			InitializeGalleryControl();
 			InitializeListBoxControl();
 			SubscribeEvents();
+			CheckChartType();
 		}
 
 		#region Initialization
@@ -191,6 +192,15 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			return group;
 		}
 
+		// The first item of the chart's current type is checked.
+		void CheckChartType() {
+			foreach (GalleryItemGroup group in gallery.Groups)
+				foreach (GalleryItem item in group.Items)
+					if (viewModel.IsChartType(((SpreadsheetUICommand)item.Command).CommandId)) {
+						item.IsChecked = true;
+						return;
+					}
+		}
 		void UpdateGallery() {
 			for (int i = gallery.Groups.Count, j = 0; j < i; j++) {
 				CommandGalleryItemGroup galleryItemGroup = gallery.Groups[j] as CommandGalleryItemGroup;

@@ -22,9 +22,14 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
                 SetBindingsInDateMode();
                 SubscribeEventsInDateMode();
                 InitializeTimeType();
+                edtByNumber.Visibility = Visibility.Collapsed;
             }
-            else
+            else {
                 SetBindingsInNumericMode();
+                lbTimeType.Visibility = Visibility.Collapsed;
+                lblNumberOfDays.Visibility = Visibility.Collapsed;
+                edtNumberOfDays.Visibility = Visibility.Collapsed;
+            }
             SubscribeEvents();
         }
 

@@ -1,5 +1,6 @@
 /* Stand-in for the framework's dialog window and message box (DevExpress.Garsator.Core): a plain
- * Window that shows its Content above a footer of Yes, No, OK, Cancel and Apply buttons. */
+ * Window that shows its Content above a footer of the Yes, No, OK and Cancel buttons it asks for; OK is
+ * the default button and Cancel the cancel button. */
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
@@ -17,7 +18,6 @@ namespace DevExpress.Garsator.Core {
 		DialogButtons buttons;
 		MessageBoxResult result;
 		bool closingByButton;
-		Button applyButton;
 		public DXDialog(string title) : this(title, DialogButtons.OkCancel) {
 		}
 		public DXDialog(string title, DialogButtons buttons) {
@@ -56,11 +56,10 @@ namespace DevExpress.Garsator.Core {
 			NoButton = AddButton("No", false, MessageBoxResult.No);
 			OkButton = AddButton("OK", true, MessageBoxResult.OK);
 			CancelButton = AddButton("Cancel", false, MessageBoxResult.Cancel);
-			applyButton = AddButton("Apply", null, MessageBoxResult.None);
 			ApplyDialogButtonProperty();
 		}
 		Button AddButton(string caption, bool? dialogResult, MessageBoxResult messageBoxResult) {
-			Button button = new Button { Content = caption, MinWidth = 75, Margin = new Thickness(6, 0, 0, 0), IsDefault = dialogResult == true, IsCancel = dialogResult == false };
+			Button button = new Button { Content = caption, MinWidth = 75, Margin = new Thickness(6, 0, 0, 0), IsDefault = messageBoxResult == MessageBoxResult.OK, IsCancel = messageBoxResult == MessageBoxResult.Cancel };
 			button.Click += (sender, e) => {
 				closingByButton = true;
 				try {
@@ -77,12 +76,12 @@ namespace DevExpress.Garsator.Core {
 			bool yesNo = buttons == DialogButtons.YesNo || buttons == DialogButtons.YesNoCancel;
 			SetButtonVisibilities(!yesNo, buttons != DialogButtons.Ok && buttons != DialogButtons.YesNo, yesNo, yesNo, false);
 		}
+		// No dialog buttons value holds an Apply button, so none is shown.
 		protected void SetButtonVisibilities(bool ok, bool cancel, bool yes, bool no, bool apply) {
 			OkButton.Visibility = ok ? Visibility.Visible : Visibility.Collapsed;
 			CancelButton.Visibility = cancel ? Visibility.Visible : Visibility.Collapsed;
 			YesButton.Visibility = yes ? Visibility.Visible : Visibility.Collapsed;
 			NoButton.Visibility = no ? Visibility.Visible : Visibility.Collapsed;
-			applyButton.Visibility = apply ? Visibility.Visible : Visibility.Collapsed;
 		}
 		protected virtual void OnButtonClick(bool? result, MessageBoxResult messageBoxResult) {
 			this.result = messageBoxResult;

@@ -35,6 +35,9 @@ namespace DevExpress.SyvoRia.Forms {
 			}
 			return result;
 		}
+		public bool IsChartType(SpreadsheetCommandId commandId) {
+			return chart.Views.Count > 0 && GetViewType(commandId) == chart.Views[0].ViewType;
+		}
 		public override bool Validate() {
 			if (GetViewType(CommandId) != null)
 				return true;
