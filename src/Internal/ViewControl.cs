@@ -221,7 +221,16 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			Worksheet sheet = ActiveWorksheet;
 			CellPosition position;
 			int drawingIndex;
-			if (sheet == null || worksheetControl.HitTest(e.GetPosition(worksheetControl), out position, out drawingIndex) != SpreadsheetMenuType.Cell)
+			if (sheet == null)
+				return;
+			SpreadsheetMenuType hit = worksheetControl.HitTest(e.GetPosition(worksheetControl), out position, out drawingIndex);
+			// A click on a drawing object selects it.
+			if (hit == SpreadsheetMenuType.Picture || hit == SpreadsheetMenuType.Chart) {
+				sheet.Selection.SetSelectedDrawingIndexes(new int[] { drawingIndex });
+				e.Handled = true;
+				return;
+			}
+			if (hit != SpreadsheetMenuType.Cell)
 				return;
 			if (e.ClickCount == 2)
 				BeginEdit(CellEditorMode.Edit, null);

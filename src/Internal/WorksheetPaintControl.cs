@@ -1,8 +1,8 @@
 /*
  * Draws the sheets of its layout: for each page that shows a worksheet, the column and row headings,
- * the gridlines, each existing cell's fill, text (in its font and alignment) and borders, and the
- * selected range, from the first column and row on, at the control's scale. It also tells which
- * element of the page lies under a point and where a cell is drawn.
+ * the gridlines, each existing cell's fill, text (in its font and alignment) and borders, the
+ * selected range and the drawing objects, from the first column and row on, at the control's scale.
+ * It also tells which element of the page lies under a point and where a cell is drawn.
  */
 using System;
 using System.Collections.Generic;
@@ -12,6 +12,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using DevExpress.Export.Xl;
+using DevExpress.Garsator.Core.Native;
 using DevExpress.Garsator.Spreadsheet.Extensions.Internal;
 using DevExpress.Garsator.Spreadsheet.Internal;
 using DevExpress.SyvoRia.Layout;
@@ -33,6 +34,7 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 		const int MaxRowCount = 1048576;
 		static readonly Pen GridlinePen = CreatePen(Brushes.LightGray, 1);
 		static readonly Pen SelectionPen = CreatePen(Brushes.DarkGreen, 2);
+		static readonly Pen DrawingFramePen = CreatePen(Brushes.Gray, 1);
 		DocumentLayout layoutInfo;
 		double scaleFactor = 1;
 		public DocumentLayout LayoutInfo {
@@ -104,19 +106,27 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 				return column != null ? SpreadsheetMenuType.ColumnHeading : SpreadsheetMenuType.None;
 			if (p.X < HeaderWidth)
 				return row != null ? SpreadsheetMenuType.RowHeading : SpreadsheetMenuType.None;
-			// Drawing objects lie over the cells, positioned from the top left corner of the first cell.
-			for (int i = sheet.DrawingObjects.Count - 1; i >= 0; i--) {
-				Rect drawingBounds = sheet.DrawingObjects[i].Bounds.ToRect();
-				drawingBounds.Offset(HeaderWidth, HeaderHeight);
-				if (drawingBounds.Contains(p)) {
-					drawingIndex = i;
-					return sheet.DrawingObjects[i] is Chart ? SpreadsheetMenuType.Chart : SpreadsheetMenuType.Picture;
-				}
-			}
+			drawingIndex = HitTestDrawing(sheet, p);
+			if (drawingIndex >= 0)
+				return sheet.DrawingObjects[drawingIndex] is Chart ? SpreadsheetMenuType.Chart : SpreadsheetMenuType.Picture;
 			if (column == null || row == null)
 				return SpreadsheetMenuType.None;
 			position = new CellPosition(column.Index, row.Index);
 			return SpreadsheetMenuType.Cell;
+		}
+		// Drawing objects lie over the cells; their bounds are layout units from the top left corner of the
+		// first cell.
+		static Rect GetDrawingRect(DrawingObject drawing) {
+			Rect rect = drawing.DocumentModel.LayoutUnitConverter.LayoutUnitsToPixels(drawing.Bounds, DocumentModel.DpiX, DocumentModel.DpiY).ToRect();
+			rect.Offset(HeaderWidth, HeaderHeight);
+			return rect;
+		}
+		// The index of the topmost drawing object under the point, else -1.
+		static int HitTestDrawing(Worksheet sheet, Point p) {
+			for (int i = sheet.DrawingObjects.Count - 1; i >= 0; i--)
+				if (GetDrawingRect(sheet.DrawingObjects[i]).Contains(p))
+					return i;
+			return -1;
 		}
 		#endregion
 		#region Drawing
@@ -151,6 +161,7 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 					DrawBorders(dc, cell.FormatInfo.Borders, rect);
 			}
 			DrawSelection(dc, sheet.Selection.ActiveRange, columns, rows);
+			DrawDrawingObjects(dc, sheet);
 			dc.Pop();
 			dc.Pop();
 		}
@@ -166,6 +177,23 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 			dc.DrawRectangle(null, GridlinePen, rect);
 			DrawText(dc, new TextSettings() { Text = text, FontFamily = FontFamily, FontSize = FontSize, FontStyle = FontStyles.Normal, FontWeight = FontWeights.Normal,
 				TextAlignment = TextAlignment.Center, VerticalAlignment = VerticalAlignment.Center, TextWrapping = TextWrapping.NoWrap, Foreground = Colors.Black, TextBounds = rect });
+		}
+		// In the order of the sheet's list: a picture's image, else a blank area, with its frame (the
+		// selection's where it is selected) and its name.
+		void DrawDrawingObjects(DrawingContext dc, Worksheet sheet) {
+			for (int i = 0; i < sheet.DrawingObjects.Count; i++) {
+				DrawingObject drawing = sheet.DrawingObjects[i];
+				Rect rect = GetDrawingRect(drawing);
+				Picture picture = drawing as Picture;
+				if (picture != null && picture.Image != null)
+					dc.DrawImage(ImageHelper.CreatePlatformImage(picture.Image.NativeImage).Source, rect);
+				else
+					dc.DrawRectangle(Brushes.White, null, rect);
+				dc.DrawRectangle(null, sheet.Selection.SelectedDrawingIndexes.Contains(i) ? SelectionPen : DrawingFramePen, rect);
+				if (!string.IsNullOrEmpty(drawing.Name))
+					DrawText(dc, new TextSettings() { Text = drawing.Name, FontFamily = FontFamily, FontSize = FontSize, FontStyle = FontStyles.Normal, FontWeight = FontWeights.Normal,
+						TextAlignment = TextAlignment.Left, VerticalAlignment = VerticalAlignment.Top, TextWrapping = TextWrapping.NoWrap, Foreground = Colors.Black, TextBounds = rect });
+			}
 		}
 		static void DrawGridlines(DrawingContext dc, List<CellLayout> columns, List<CellLayout> rows, Size size) {
 			foreach (CellLayout column in columns)

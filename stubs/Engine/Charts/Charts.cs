@@ -13,6 +13,8 @@ namespace DevExpress.SyvoRia.Model {
 		}
 		public Worksheet Worksheet { get { return worksheet; } internal set { worksheet = value; } }
 		public DocumentModel DocumentModel { get { return worksheet.Workbook; } }
+		public string Name { get; set; }
+		// In layout units, from the top left corner of the first cell.
 		public Rectangle Bounds { get; set; }
 	}
 	public class OfficeImage {

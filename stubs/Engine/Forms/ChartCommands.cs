@@ -1,6 +1,12 @@
 /* Stand-in for the engine's chart dialog commands: each makes its dialog's view model for the selected chart
    (Format Picture's for the selected picture) and has the control show the dialog; the control's show methods for the chart and picture dialogs;
-   the commands that apply the chart layout and style galleries' choice to the selected chart. */
+   the commands that apply the chart layout and style galleries' choice to the selected chart, and the commands
+   that insert a chart or a picture. */
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.Office.Layout;
 using DevExpress.SyvoRia.Commands.Internal;
 using DevExpress.SyvoRia.Forms;
 using DevExpress.SyvoRia.Model;
@@ -47,6 +53,58 @@ namespace DevExpress.SyvoRia.Commands {
 		}
 		protected override void ExecuteCore(ICommandUIState state) {
 			Control.ShowMoveChartForm(new MoveChartViewModel(Control, Chart));
+		}
+	}
+	// Puts a new drawing object at a cell of the active sheet, named by its kind and number, and selects it.
+	// Positions and sizes come in pixels; the model keeps layout units.
+	public abstract class InsertDrawingObjectCommandBase : SpreadsheetCommand {
+		protected InsertDrawingObjectCommandBase(ISpreadsheetControl control, SpreadsheetCommandId id)
+			: base(control, id) {
+		}
+		protected Worksheet ActiveSheet { get { return Control.InnerControl.DocumentModel.ActiveSheet; } }
+		protected void AddDrawingObject(DrawingObject drawing, string kind, CellPosition position, double width, double height) {
+			Worksheet sheet = ActiveSheet;
+			double x = 0;
+			double y = 0;
+			for (int i = 0; i < position.Column; i++)
+				x += sheet.GetColumnWidth(i);
+			for (int i = 0; i < position.Row; i++)
+				y += sheet.GetRowHeight(i);
+			drawing.Name = kind + " " + (sheet.DrawingObjects.Count + 1);
+			drawing.Bounds = new Rectangle(ToLayoutUnits(x, DocumentModel.DpiX), ToLayoutUnits(y, DocumentModel.DpiY), ToLayoutUnits(width, DocumentModel.DpiX), ToLayoutUnits(height, DocumentModel.DpiY));
+			sheet.DrawingObjects.Add(drawing);
+			sheet.Selection.SetSelectedDrawingIndexes(new int[] { sheet.DrawingObjects.Count - 1 });
+		}
+		static int ToLayoutUnits(double pixels, float dpi) {
+			return (int)Math.Round(pixels * DocumentLayoutUnitConverter.LayoutUnitsPerInch / dpi);
+		}
+	}
+	// A chart of the type its id names, on the data of the selected range, beside that range.
+	public class InsertChartCommand : InsertDrawingObjectCommandBase {
+		const double ChartWidth = 480;
+		const double ChartHeight = 288;
+		public InsertChartCommand(ISpreadsheetControl control, SpreadsheetCommandId id)
+			: base(control, id) {
+		}
+		protected override void ExecuteCore(ICommandUIState state) {
+			CellRange range = ActiveSheet.Selection.ActiveRange;
+			Chart chart = new Chart(ActiveSheet) { DataRange = range };
+			chart.Views.Add(new ChartView(chart, ChangeChartTypeViewModel.GetViewType(Id).Value));
+			AddDrawingObject(chart, "Chart", new CellPosition(range.BottomRight.Column + 1, range.TopLeft.Row), ChartWidth, ChartHeight);
+		}
+	}
+	// The picture of an image file chosen in an open file dialog, at the active cell in the image's size.
+	public class InsertPictureCommand : InsertDrawingObjectCommandBase {
+		public InsertPictureCommand(ISpreadsheetControl control)
+			: base(control, SpreadsheetCommandId.InsertPicture) {
+		}
+		protected override void ExecuteCore(ICommandUIState state) {
+			using (OpenFileDialog dialog = new OpenFileDialog() { Filter = "Images|*.bmp;*.gif;*.jpg;*.jpeg;*.png;*.tif;*.tiff" }) {
+				if (dialog.ShowDialog() != DialogResult.OK)
+					return;
+				Image image = Image.FromStream(new MemoryStream(File.ReadAllBytes(dialog.FileName)));
+				AddDrawingObject(new Picture(ActiveSheet, new OfficeImage(image)), "Picture", ActiveSheet.Selection.ActiveCell, image.Width, image.Height);
+			}
 		}
 	}
 	// The chart layout and style galleries hand their choice over as the state's EditValue: a layout

@@ -1,5 +1,6 @@
 /* Stand-in for the engine's command factory: a table from command id to the constructor of the command
-   class that handles it; ids without a class get the plain command. */
+   class that handles it (made with the control, and the id where the class serves several); ids without a
+   class get the plain command. */
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -26,7 +27,7 @@ namespace DevExpress.SyvoRia.Services.Implementation {
 			}
 			ConstructorInfo constructor;
 			if (constructorTable.TryGetValue(id, out constructor))
-				return (SpreadsheetCommand)constructor.Invoke(new object[] { control });
+				return (SpreadsheetCommand)constructor.Invoke(constructor.GetParameters().Length == 1 ? new object[] { control } : new object[] { control, id });
 			return new SpreadsheetCommand(control, id);
 		}
 		protected internal virtual void PopulateConstructorTable(SpreadsheetCommandConstructorTable table) {
@@ -56,6 +57,10 @@ namespace DevExpress.SyvoRia.Services.Implementation {
 			AddCommandConstructor(table, SpreadsheetCommandId.MoveChart, typeof(MoveChartCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.FormatPicture, typeof(FormatPictureCommand));
 			// inserting charts and pictures, chart layout and style, the pivot table's field settings
+			foreach (FieldInfo field in typeof(SpreadsheetCommandId).GetFields(BindingFlags.Public | BindingFlags.Static))
+				if (field.Name.StartsWith("InsertChart", StringComparison.Ordinal) && !field.Name.EndsWith("CommandGroup", StringComparison.Ordinal))
+					AddCommandConstructor(table, (SpreadsheetCommandId)field.GetValue(null), typeof(InsertChartCommand));
+			AddCommandConstructor(table, SpreadsheetCommandId.InsertPicture, typeof(InsertPictureCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.ModifyChartLayout, typeof(ModifyChartLayoutCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.ModifyChartStyle, typeof(ModifyChartStyleCommand));
 			AddCommandConstructor(table, SpreadsheetCommandId.SelectFieldTypePivotTable, typeof(SelectFieldTypePivotTableCommand));
@@ -128,7 +133,7 @@ namespace DevExpress.SyvoRia.Services.Implementation {
 				table.Add(id, constructor);
 		}
 		protected internal virtual ConstructorInfo GetConstructorInfo(Type commandType) {
-			return commandType.GetConstructor(new Type[] { typeof(ISpreadsheetControl) });
+			return commandType.GetConstructor(new Type[] { typeof(ISpreadsheetControl) }) ?? commandType.GetConstructor(new Type[] { typeof(ISpreadsheetControl), typeof(SpreadsheetCommandId) });
 		}
 	}
 }
