@@ -97,7 +97,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			worksheetControl.Visibility = chartsheet ? Visibility.Collapsed : Visibility.Visible;
 			chartsheetControl.Visibility = chartsheet ? Visibility.Visible : Visibility.Collapsed;
 			updatingTabs = true;
-			List<string> names = model.Sheets.Where(x => !x.Hidden).Select(x => x.Name).ToList();
+			List<string> names = model.Sheets.Where(x => !x.Hidden).Select(x => x.Name).Concat(model.Chartsheets.Select(x => x.Name)).ToList();
 			if (!names.SequenceEqual(sheetTabs.Items.OfType<string>()))
 				sheetTabs.ItemsSource = names;
 			sheetTabs.SelectedIndex = sheet != null ? names.IndexOf(sheet.Name) : -1;
@@ -277,7 +277,12 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			if (updatingTabs || sheetTabs.SelectedIndex < 0 || control == null)
 				return;
 			EndEdit(true);
-			control.DocumentModel.ActiveSheetIndex = control.DocumentModel.Sheets.IndexOf(control.DocumentModel.Sheets[(string)sheetTabs.SelectedItem]);
+			// The chart sheets' tabs follow the worksheets'.
+			Chartsheet chartsheet = control.DocumentModel.Chartsheets.Find(x => x.Name == (string)sheetTabs.SelectedItem);
+			if (chartsheet != null)
+				control.DocumentModel.ActiveChartsheet = chartsheet;
+			else
+				control.DocumentModel.ActiveSheetIndex = control.DocumentModel.Sheets.IndexOf(control.DocumentModel.Sheets[(string)sheetTabs.SelectedItem]);
 			Focus();
 		}
 		void OnSheetTabsMouseRightButtonUp(object sender, MouseButtonEventArgs e) {

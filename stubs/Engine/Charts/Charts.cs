@@ -6,12 +6,13 @@ using System.Drawing;
 using DevExpress.Charts.Model;
 
 namespace DevExpress.SyvoRia.Model {
+	// Its sheet is a worksheet, or the chart sheet that holds a chart.
 	public abstract class DrawingObject {
-		Worksheet worksheet;
-		protected DrawingObject(Worksheet worksheet) {
+		InternalSheetBase worksheet;
+		protected DrawingObject(InternalSheetBase worksheet) {
 			this.worksheet = worksheet;
 		}
-		public Worksheet Worksheet { get { return worksheet; } internal set { worksheet = value; } }
+		public InternalSheetBase Worksheet { get { return worksheet; } internal set { worksheet = value; } }
 		public DocumentModel DocumentModel { get { return worksheet.Workbook; } }
 		public string Name { get; set; }
 		// In layout units, from the top left corner of the first cell.
@@ -24,7 +25,7 @@ namespace DevExpress.SyvoRia.Model {
 		public Image NativeImage { get; private set; }
 	}
 	public class Picture : DrawingObject {
-		public Picture(Worksheet worksheet, OfficeImage image)
+		public Picture(InternalSheetBase worksheet, OfficeImage image)
 			: base(worksheet) {
 			Image = image;
 		}
@@ -91,7 +92,7 @@ namespace DevExpress.SyvoRia.Model {
 		int style = 2;
 		int updateCount;
 		bool viewsChanged;
-		public Chart(Worksheet worksheet)
+		public Chart(InternalSheetBase worksheet)
 			: base(worksheet) {
 			views = new ChartViewCollection(this);
 		}

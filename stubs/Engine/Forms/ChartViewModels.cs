@@ -70,7 +70,7 @@ namespace DevExpress.SyvoRia.Forms {
 			chart.PlotVisibleOnly = !ShowDataInHiddenRowsAndColumns;
 		}
 	}
-	// Moves the chart onto a new sheet of the given name, or onto another existing sheet.
+	// Moves the chart onto a new chart sheet of the given name, or onto another existing worksheet.
 	public class MoveChartViewModel : PivotChartViewModelBase {
 		readonly Chart chart;
 		public MoveChartViewModel(ISpreadsheetControl control, Chart chart)
@@ -89,22 +89,26 @@ namespace DevExpress.SyvoRia.Forms {
 		public List<string> SheetNames { get; private set; }
 		public string SheetName { get; set; }
 		public override bool Validate() {
-			if (!IsNewSheet || (!string.IsNullOrEmpty(NewSheetName) && DocumentModel.Sheets[NewSheetName] == null))
+			if (!IsNewSheet || (!string.IsNullOrEmpty(NewSheetName) && DocumentModel.Sheets[NewSheetName] == null && !DocumentModel.Chartsheets.Exists(sheet => string.Equals(sheet.Name, NewSheetName, StringComparison.OrdinalIgnoreCase))))
 				return true;
 			HandleError("The sheet name is empty or already used.");
 			return false;
 		}
 		public override void ApplyChanges() {
-			Worksheet target = IsNewSheet ? new Worksheet(DocumentModel, NewSheetName) : DocumentModel.Sheets[SheetName];
+			Chartsheet chartsheet = IsNewSheet ? new Chartsheet(DocumentModel, NewSheetName) : null;
+			InternalSheetBase target = chartsheet ?? (InternalSheetBase)DocumentModel.Sheets[SheetName];
 			if (target == null || target == chart.Worksheet)
 				return;
-			if (IsNewSheet)
-				DocumentModel.Sheets.Add(target);
+			if (chartsheet != null)
+				DocumentModel.Chartsheets.Add(chartsheet);
 			chart.Worksheet.Selection.SetSelectedDrawingIndexes(new int[0]);
 			chart.Worksheet.DrawingObjects.Remove(chart);
 			target.DrawingObjects.Add(chart);
 			chart.Worksheet = target;
-			DocumentModel.ActiveSheetIndex = DocumentModel.Sheets.IndexOf(target);
+			if (chartsheet != null)
+				DocumentModel.ActiveChartsheet = chartsheet;
+			else
+				DocumentModel.ActiveSheetIndex = DocumentModel.Sheets.IndexOf((Worksheet)target);
 		}
 	}
 	// Sizes and crops are in inches; the picture's bounds are in layout units.

@@ -1,5 +1,5 @@
-/* Stand-in for the engine's document model: the workbook (its worksheets, the active sheet, styles, theme,
-   defined names) and the events that report its changes to the control. */
+/* Stand-in for the engine's document model: the workbook (its worksheets and chart sheets, the active sheet,
+   styles, theme, defined names) and the events that report its changes to the control. */
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -25,6 +25,7 @@ namespace DevExpress.SyvoRia.Model {
 	}
 	public partial class DocumentModel : DocumentModelBase<DocumentFormat>, IDocumentModel {
 		readonly WorksheetCollection sheets = new WorksheetCollection();
+		readonly List<Chartsheet> chartsheets = new List<Chartsheet>();
 		readonly List<DefinedName> definedNames = new List<DefinedName>();
 		readonly DocumentCache cache = new DocumentCache();
 		readonly DocumentHistory history = new DocumentHistory();
@@ -34,6 +35,7 @@ namespace DevExpress.SyvoRia.Model {
 		readonly StyleSheet styleSheet;
 		OfficeTheme officeTheme = new OfficeTheme();
 		int activeSheetIndex;
+		Chartsheet activeChartsheet;
 		int updateCount;
 		bool selectionChangedInUpdate;
 		public DocumentModel() {
@@ -45,6 +47,7 @@ namespace DevExpress.SyvoRia.Model {
 			sheets.Add(CreateWorksheet());
 		}
 		public WorksheetCollection Sheets { get { return sheets; } }
+		public List<Chartsheet> Chartsheets { get { return chartsheets; } }
 		public List<DefinedName> DefinedNames { get { return definedNames; } }
 		public StyleSheet StyleSheet { get { return styleSheet; } }
 		public DocumentCache Cache { get { return cache; } }
@@ -72,9 +75,10 @@ namespace DevExpress.SyvoRia.Model {
 			set {
 				if (value < 0 || value >= sheets.Count)
 					throw new ArgumentOutOfRangeException("value");
-				if (activeSheetIndex == value)
+				if (activeSheetIndex == value && activeChartsheet == null)
 					return;
-				string oldName = sheets[activeSheetIndex].Name;
+				string oldName = GetActiveSheetCore().Name;
+				activeChartsheet = null;
 				activeSheetIndex = value;
 				ActiveSheetChangedEventHandler handler = ActiveSheetChanged;
 				if (handler != null)
@@ -82,9 +86,19 @@ namespace DevExpress.SyvoRia.Model {
 			}
 		}
 		public Worksheet ActiveSheet { get { return activeSheetIndex < sheets.Count ? sheets[activeSheetIndex] : null; } }
-		public Chartsheet ActiveChartsheet { get { return GetActiveSheetCore() as Chartsheet; } }
+		// A chart sheet shown instead of the active worksheet until a worksheet is activated.
+		public Chartsheet ActiveChartsheet {
+			get { return activeChartsheet; }
+			set {
+				string oldName = GetActiveSheetCore().Name;
+				activeChartsheet = value;
+				ActiveSheetChangedEventHandler handler = ActiveSheetChanged;
+				if (handler != null)
+					handler(this, new ActiveSheetChangedEventArgs(oldName, GetActiveSheetCore().Name));
+			}
+		}
 		public InternalSheetBase GetActiveSheetCore() {
-			return ActiveSheet;
+			return (InternalSheetBase)activeChartsheet ?? ActiveSheet;
 		}
 		#endregion
 		#region Events
@@ -130,8 +144,10 @@ namespace DevExpress.SyvoRia.Model {
 		public void BeginSetContent() {
 			IsSetContentMode = true;
 			sheets.Clear();
+			chartsheets.Clear();
 			definedNames.Clear();
 			activeSheetIndex = 0;
+			activeChartsheet = null;
 			EventHandler handler = DocumentCleared;
 			if (handler != null)
 				handler(this, EventArgs.Empty);
