@@ -1,9 +1,9 @@
 /*
  * The worksheet view in the control's template: it lays the active sheet out as one page for its
  * paint controls (the worksheet renderer, or the chart sheet background), shows a tab for each sheet
- * that is not hidden and activates the clicked one, selects cells with the mouse and the arrow keys,
- * and shows the control's context menu for what was right-clicked (a cell of a pivot table has its
- * own; beside the tabs, the list of sheets to activate). It edits the active cell in place: with the
+ * that is not hidden and activates the clicked one, selects cells with the mouse and the arrow keys
+ * and a drawing object with a click, and shows the control's context menu for what was right-clicked
+ * (a cell of a pivot table has its own; beside the tabs, the list of sheets to activate). It edits the active cell in place: with the
  * text editor, or with the custom editor the engine asks for (its settings come from the control's
  * CustomCellEdit event), or with the data validation list; what is typed is written to the cell.
  */
