@@ -1,9 +1,9 @@
 /*
  * The pivot table, chart and picture dialogs that the engine's commands and view models open: each view
  * goes into its host dialog, and when the dialog ends with OK its view model checks its values (an
- * invalid value keeps the dialog open) and applies them. The calculated field and item dialog and the solve order dialog work inside a transaction of
- * the pivot table; the first commits it on OK and rolls it back otherwise, the second, whose only way
- * out is Close, keeps what its buttons did.
+ * invalid value keeps the dialog open) and applies them. The calculated field and item dialog and the
+ * solve order dialog work inside a transaction of the pivot table; the first commits it on OK and
+ * rolls it back otherwise, the second, whose only way out is Close, keeps what its buttons did.
  */
 using System.Windows;
 using DevExpress.Garsator.Spreadsheet.Forms;
@@ -36,7 +36,12 @@ namespace DevExpress.Garsator.Spreadsheet {
 		public void ShowPivotTableCalculatedFieldItemForm(PivotTableCalculatedFieldItemViewModel viewModel) {
 			string title = viewModel is PivotTableCalculatedFieldViewModel ? "Insert Calculated Field" : "Insert Calculated Item";
 			PivotTableCalculatedFieldAndItemControl view = new PivotTableCalculatedFieldAndItemControl(viewModel);
-			if (ShowModalForm(new PivotCalculatedFieldAndItemDXDialog(title), view)) {
+			PivotCalculatedFieldAndItemDXDialog dialog = new PivotCalculatedFieldAndItemDXDialog(title);
+			dialog.Closing += (sender, e) => {
+				if (dialog.DialogResult == true && !viewModel.Validate())
+					e.Cancel = true;
+			};
+			if (ShowModalForm(dialog, view)) {
 				viewModel.ApplyChanges();
 				viewModel.PivotTable.CommitTransaction();
 			}

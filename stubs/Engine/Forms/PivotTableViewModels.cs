@@ -282,8 +282,8 @@ namespace DevExpress.SyvoRia.Forms {
 	}
 	#endregion
 	#region Calculated fields and items
-	// The dialog's buttons run the model commands at once inside the table's transaction; OK adds or
-	// updates the field or item that is still pending, then the control commits the transaction.
+	// The dialog's buttons run the model commands at once inside the table's transaction; OK checks and adds
+	// or updates the field or item that is still pending, then the control commits the transaction.
 	public abstract class PivotTableCalculatedFieldItemViewModel : PivotTableViewModelBase {
 		string fieldName;
 		string formula = "= 0";
@@ -348,6 +348,11 @@ namespace DevExpress.SyvoRia.Forms {
 		public int FindFieldIndex(string name) {
 			int index;
 			return name != null && FieldTable.TryGetValue(name, out index) ? index : -1;
+		}
+		public override bool Validate() {
+			if (IsNewCalculatedFieldNeedsToAdd)
+				return new PivotAddCalculatedFieldCommand(PivotTable, NewFieldName, Formula, ErrorHandler).CanExecute();
+			return !IsCalculatedFieldNeedsToBeUpdated || new PivotUpdateCalculatedFieldExpressionCommand(PivotTable, FindFieldIndex(CalculatedField), Formula, ErrorHandler).CanExecute();
 		}
 		public override void ApplyChanges() {
 			if (IsNewCalculatedFieldNeedsToAdd) {
@@ -420,6 +425,9 @@ namespace DevExpress.SyvoRia.Forms {
 				if (item.FieldIndex == field)
 					result.Add(item.Name);
 			return result;
+		}
+		public override bool Validate() {
+			return !IsNewCalculatedItemNeedsToAdd || new PivotAddCalculatedItemCommand(PivotTable, SelectedFieldIndex, NewCalculatedItemName, Formula, ErrorHandler).CanExecute();
 		}
 		public override void ApplyChanges() {
 			if (IsNewCalculatedItemNeedsToAdd)

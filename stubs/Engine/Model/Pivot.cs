@@ -247,14 +247,17 @@ namespace DevExpress.SyvoRia.Model {
 			this.errorHandler = errorHandler;
 		}
 		public bool Execute() {
-			string error = Validate();
-			if (error != null) {
-				if (errorHandler != null)
-					errorHandler.HandleError(error);
+			if (!CanExecute())
 				return false;
-			}
 			ExecuteCore();
 			return true;
+		}
+		// Whether its values are valid; the error handler is told what is wrong.
+		public bool CanExecute() {
+			string error = Validate();
+			if (error != null && errorHandler != null)
+				errorHandler.HandleError(error);
+			return error == null;
 		}
 		protected abstract string Validate();
 		protected abstract void ExecuteCore();
