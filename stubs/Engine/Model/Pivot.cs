@@ -166,7 +166,7 @@ namespace DevExpress.SyvoRia.Model {
 				dataField.BaseField = dataField.BaseField >= 0 && dataField.BaseField < newIndexes.Length ? newIndexes[dataField.BaseField] : -1;
 			}
 			foreach (PivotField field in fields)
-				if (field.SortByDataFieldIndex >= 0)
+				if (field.SortByDataFieldIndex >= 0 && field.SortByDataFieldIndex < oldDataFields.Count)
 					field.SortByDataFieldIndex = dataFields.IndexOf(oldDataFields[field.SortByDataFieldIndex]);
 		}
 		internal void RemoveField(int index) {
