@@ -1,9 +1,9 @@
 /*
  * The worksheet view in the control's template: it lays the active sheet out as one page for its
  * paint controls (the worksheet renderer, or the chart sheet background), shows a tab for each sheet
- * that is not hidden and activates the clicked one, selects cells with the mouse and the arrow keys,
- * and shows the control's context menu for what was right-clicked (a cell of a pivot table has its
- * own; beside the tabs, the list of sheets to activate). It edits the active cell in place: with the
+ * that is not hidden and activates the clicked one, selects cells with the mouse and the arrow keys
+ * and a drawing object with a click, and shows the control's context menu for what was right-clicked
+ * (a cell of a pivot table has its own; beside the tabs, the list of sheets to activate). It edits the active cell in place: with the
  * text editor, or with the custom editor the engine asks for (its settings come from the control's
  * CustomCellEdit event), or with the data validation list; what is typed is written to the cell.
  */
@@ -100,7 +100,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			worksheetControl.Visibility = chartsheet ? Visibility.Collapsed : Visibility.Visible;
 			chartsheetControl.Visibility = chartsheet ? Visibility.Visible : Visibility.Collapsed;
 			updatingTabs = true;
-			List<string> names = model.Sheets.Where(x => !x.Hidden).Select(x => x.Name).ToList();
+			List<string> names = model.Sheets.Where(x => !x.Hidden).Select(x => x.Name).Concat(model.Chartsheets.Select(x => x.Name)).ToList();
 			if (!names.SequenceEqual(sheetTabs.Items.OfType<string>()))
 				sheetTabs.ItemsSource = names;
 			sheetTabs.SelectedIndex = sheet != null ? names.IndexOf(sheet.Name) : -1;
@@ -238,7 +238,16 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			Worksheet sheet = ActiveWorksheet;
 			CellPosition position;
 			int drawingIndex;
-			if (sheet == null || worksheetControl.HitTest(e.GetPosition(worksheetControl), out position, out drawingIndex) != SpreadsheetMenuType.Cell)
+			if (sheet == null)
+				return;
+			SpreadsheetMenuType hit = worksheetControl.HitTest(e.GetPosition(worksheetControl), out position, out drawingIndex);
+			// A click on a drawing object selects it.
+			if (hit == SpreadsheetMenuType.Picture || hit == SpreadsheetMenuType.Chart) {
+				sheet.Selection.SetSelectedDrawingIndexes(new int[] { drawingIndex });
+				e.Handled = true;
+				return;
+			}
+			if (hit != SpreadsheetMenuType.Cell)
 				return;
 			if (e.ClickCount == 2)
 				BeginEdit(CellEditorMode.Edit, null);
@@ -285,7 +294,12 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			if (updatingTabs || sheetTabs.SelectedIndex < 0 || control == null)
 				return;
 			EndEdit(true);
-			control.DocumentModel.ActiveSheetIndex = control.DocumentModel.Sheets.IndexOf(control.DocumentModel.Sheets[(string)sheetTabs.SelectedItem]);
+			// The chart sheets' tabs follow the worksheets'.
+			Chartsheet chartsheet = control.DocumentModel.Chartsheets.Find(x => x.Name == (string)sheetTabs.SelectedItem);
+			if (chartsheet != null)
+				control.DocumentModel.ActiveChartsheet = chartsheet;
+			else
+				control.DocumentModel.ActiveSheetIndex = control.DocumentModel.Sheets.IndexOf(control.DocumentModel.Sheets[(string)sheetTabs.SelectedItem]);
 			Focus();
 		}
 		void OnSheetTabsMouseRightButtonUp(object sender, MouseButtonEventArgs e) {

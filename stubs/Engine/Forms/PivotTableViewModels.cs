@@ -153,14 +153,20 @@ namespace DevExpress.SyvoRia.Forms {
 	}
 	#endregion
 	#region Field settings
+	// The number format index is an index into the workbook's number format codes; applying adds the chosen
+	// code to them where it is new.
 	public class PivotTableNumberFormatViewModel : PivotChartViewModelBase {
 		public PivotTableNumberFormatViewModel(ISpreadsheetControl control, int numberFormatIndex)
 			: base(control) {
-			NumberFormatViewModel = new NumberFormatViewModel() { NumberFormatIndex = numberFormatIndex };
+			List<string> codes = DocumentModel.StyleSheet.NumberFormatCodes;
+			NumberFormatViewModel = new NumberFormatViewModel() { NumberFormat = codes[numberFormatIndex >= 0 && numberFormatIndex < codes.Count ? numberFormatIndex : 0] };
 		}
 		public NumberFormatViewModel NumberFormatViewModel { get; private set; }
-		public int NumberFormatIndex { get { return NumberFormatViewModel.NumberFormatIndex; } }
+		public int NumberFormatIndex { get { return DocumentModel.StyleSheet.NumberFormatCodes.IndexOf(NumberFormatViewModel.NumberFormat); } }
 		public override void ApplyChanges() {
+			List<string> codes = DocumentModel.StyleSheet.NumberFormatCodes;
+			if (!codes.Contains(NumberFormatViewModel.NumberFormat))
+				codes.Add(NumberFormatViewModel.NumberFormat);
 		}
 	}
 	public class FieldSettingsPivotTableViewModel : PivotTableViewModelBase {
@@ -276,8 +282,8 @@ namespace DevExpress.SyvoRia.Forms {
 	}
 	#endregion
 	#region Calculated fields and items
-	// The dialog's buttons run the model commands at once inside the table's transaction; OK adds or
-	// updates the field or item that is still pending, then the control commits the transaction.
+	// The dialog's buttons run the model commands at once inside the table's transaction; OK checks and adds
+	// or updates the field or item that is still pending, then the control commits the transaction.
 	public abstract class PivotTableCalculatedFieldItemViewModel : PivotTableViewModelBase {
 		string fieldName;
 		string formula = "= 0";
@@ -343,6 +349,11 @@ namespace DevExpress.SyvoRia.Forms {
 			int index;
 			return name != null && FieldTable.TryGetValue(name, out index) ? index : -1;
 		}
+		public override bool Validate() {
+			if (IsNewCalculatedFieldNeedsToAdd)
+				return new PivotAddCalculatedFieldCommand(PivotTable, NewFieldName, Formula, ErrorHandler).CanExecute();
+			return !IsCalculatedFieldNeedsToBeUpdated || new PivotUpdateCalculatedFieldExpressionCommand(PivotTable, FindFieldIndex(CalculatedField), Formula, ErrorHandler).CanExecute();
+		}
 		public override void ApplyChanges() {
 			if (IsNewCalculatedFieldNeedsToAdd) {
 				if (new PivotAddCalculatedFieldCommand(PivotTable, NewFieldName, Formula, ErrorHandler).Execute())
@@ -361,7 +372,7 @@ namespace DevExpress.SyvoRia.Forms {
 			SelectedFieldIndex = selectedFieldIndex;
 			fieldTable = GetCacheFieldTable(false);
 			CalculatedItemsTable = PopulateCalculatedItemsTable(selectedFieldIndex);
-			// The name that the model gives the item it adds.
+			// The name the new item gets unless another is typed.
 			NewCalculatedItemName = "Formula" + (pivotTable.Cache.CalculatedItems.Count + 1);
 			CalculatedItem = NewCalculatedItemName;
 			IsNewCalculatedItemNeedsToAdd = true;
@@ -415,9 +426,12 @@ namespace DevExpress.SyvoRia.Forms {
 					result.Add(item.Name);
 			return result;
 		}
+		public override bool Validate() {
+			return !IsNewCalculatedItemNeedsToAdd || new PivotAddCalculatedItemCommand(PivotTable, SelectedFieldIndex, NewCalculatedItemName, Formula, ErrorHandler).CanExecute();
+		}
 		public override void ApplyChanges() {
 			if (IsNewCalculatedItemNeedsToAdd)
-				new PivotAddCalculatedItemCommand(PivotTable, SelectedFieldIndex, Formula, ErrorHandler).Execute();
+				new PivotAddCalculatedItemCommand(PivotTable, SelectedFieldIndex, NewCalculatedItemName, Formula, ErrorHandler).Execute();
 			else if (IsCalculatedItemNeedsToBeUpdated && CalculatedItemsTable.ContainsKey(CalculatedItem))
 				new PivotUpdateCalculatedItemCommand(PivotTable, CalculatedItemsTable[CalculatedItem], Formula, ErrorHandler).Execute();
 		}
@@ -502,8 +516,10 @@ namespace DevExpress.SyvoRia.Forms {
 			DefaultMaxValue = values.Count > 0 ? values.Max() : 0;
 			startValue = DefaultMinValue;
 			endValue = DefaultMaxValue;
-			StartDateValue = DateTime.FromOADate(DefaultMinValue);
-			EndDateValue = DateTime.FromOADate(DefaultMaxValue);
+			if (IsGroupByDate) {
+				StartDateValue = DateTime.FromOADate(DefaultMinValue);
+				EndDateValue = DateTime.FromOADate(DefaultMaxValue);
+			}
 			IntervalValue = 1;
 			NumberOfDays = 1;
 			GroupBy = PivotCacheGroupValuesBy.Months;
@@ -601,8 +617,9 @@ namespace DevExpress.SyvoRia.Forms {
 		public PivotTableMoreSortOptionsViewModel(PivotTableSortOptionsViewModel owner)
 			: base(owner.Control) {
 			SortOptionsForm = owner.SortOptionsForm;
-			HasSortingByDataField = owner.HasSortingByDataField;
-			SortingDataFieldIndex = owner.SortingDataFieldIndex;
+			// The data field chosen in the sort options form's combo box of the current direction.
+			SortingDataFieldIndex = owner.SortingFieldValues.IndexOf(owner.SortTypeAscending ? owner.SortingFieldIndexAscending : owner.SortingFieldIndexDescending) - 1;
+			HasSortingByDataField = SortingDataFieldIndex >= 0;
 			SortAutomatically = owner.SortAutomatically;
 			SortByGrandTotal = owner.SortByGrandTotal;
 			Reference = owner.Reference;
@@ -616,15 +633,9 @@ namespace DevExpress.SyvoRia.Forms {
 		public bool SortAutomatically { get; set; }
 		public bool SortByGrandTotal { get; set; }
 		public string Reference { get; set; }
-		// Sorting by the values of a selected column needs a valid selection.
 		public CellRange Selection {
 			get { return selection; }
-			set {
-				selection = value;
-				HasSortingByDataField = value != null;
-				if (HasSortingByDataField && SortingDataFieldIndex < 0)
-					SortingDataFieldIndex = 0;
-			}
+			set { selection = value; }
 		}
 		public IList<int> ItemReferences { get; set; }
 		public int Axis { get; set; }
