@@ -1,7 +1,8 @@
 /*
  * The worksheet view in the control's template: it lays the active sheet out as one page for its
  * paint controls (the worksheet renderer, or the chart sheet background), shows a tab for each sheet
- * that is not hidden and activates the clicked one, selects cells with the mouse and the arrow keys,
+ * that is not hidden and activates the clicked one, scrolls with its scroll bars and the mouse wheel
+ * (Shift scrolls columns), selects cells with the mouse and the arrow keys, keeping the active cell in view,
  * and shows the control's context menu for what was right-clicked (a cell of a pivot table has its
  * own; beside the tabs, the list of sheets to activate). It edits the active cell in place: with the
  * text editor, or with the custom editor the engine asks for (its settings come from the control's
@@ -33,6 +34,9 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 		FrameworkElement sheetArea;
 		Canvas editorCanvas;
 		ListBox sheetTabs;
+		ScrollBar horizontalScrollBar;
+		ScrollBar verticalScrollBar;
+		InternalSheetBase shownSheet;
 		GarsatorCellInplaceEditor cellEditor;
 		GarsatorCustomCellInplaceEditor customEditor;
 		GarsatorDataValidationInplaceEditor dataValidationEditor;
@@ -58,6 +62,10 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			sheetArea = (FrameworkElement)GetTemplateChild("PART_Sheet");
 			editorCanvas = (Canvas)GetTemplateChild("PART_Editors");
 			sheetTabs = (ListBox)GetTemplateChild("PART_SheetTabs");
+			horizontalScrollBar = (ScrollBar)GetTemplateChild("PART_HorizontalScrollBar");
+			verticalScrollBar = (ScrollBar)GetTemplateChild("PART_VerticalScrollBar");
+			horizontalScrollBar.Scroll += (sender, e) => ScrollTo((int)e.NewValue, worksheetControl.FirstVisibleRow);
+			verticalScrollBar.Scroll += (sender, e) => ScrollTo(worksheetControl.FirstVisibleColumn, (int)e.NewValue);
 			cellEditor = (GarsatorCellInplaceEditor)GetTemplateChild("PART_CellEditor");
 			customEditor = (GarsatorCustomCellInplaceEditor)GetTemplateChild("PART_CustomCellEditor");
 			dataValidationEditor = (GarsatorDataValidationInplaceEditor)GetTemplateChild("PART_DataValidationEditor");
@@ -74,6 +82,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			sheetArea.MouseMove += OnSheetMouseMove;
 			sheetArea.MouseLeftButtonUp += (sender, e) => sheetArea.ReleaseMouseCapture();
 			sheetArea.MouseRightButtonUp += OnSheetMouseRightButtonUp;
+			sheetArea.MouseWheel += OnSheetMouseWheel;
 			sheetTabs.SelectionChanged += OnSheetTabsSelectionChanged;
 			sheetTabs.MouseRightButtonUp += OnSheetTabsMouseRightButtonUp;
 			control = TemplatedParent as SpreadsheetControl;
@@ -94,6 +103,14 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			bool chartsheet = model.ActiveChartsheet != null;
 			worksheetControl.LayoutInfo = layout;
 			chartsheetControl.LayoutInfo = layout;
+			// Another sheet is shown from its first cell on, with its active cell in view.
+			if (sheet != shownSheet) {
+				shownSheet = sheet;
+				worksheetControl.FirstVisibleColumn = worksheetControl.FirstVisibleRow = 0;
+				if (sheet is Worksheet)
+					worksheetControl.MakeCellVisible(((Worksheet)sheet).Selection.ActiveCell);
+			}
+			UpdateScrollBars();
 			worksheetControl.Visibility = chartsheet ? Visibility.Collapsed : Visibility.Visible;
 			chartsheetControl.Visibility = chartsheet ? Visibility.Visible : Visibility.Collapsed;
 			updatingTabs = true;
@@ -103,12 +120,53 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			sheetTabs.SelectedIndex = sheet != null ? names.IndexOf(sheet.Name) : -1;
 			updatingTabs = false;
 		}
+		#region Scrolling
+		void UpdateScrollBars() {
+			Worksheet sheet = ActiveWorksheet;
+			horizontalScrollBar.Visibility = verticalScrollBar.Visibility = sheet != null ? Visibility.Visible : Visibility.Collapsed;
+			if (sheet == null)
+				return;
+			// The bars reach a screen past the last used cell, the active cell and the first visible one.
+			int lastColumn = Math.Max(sheet.Selection.ActiveCell.Column, worksheetControl.FirstVisibleColumn);
+			int lastRow = Math.Max(sheet.Selection.ActiveCell.Row, worksheetControl.FirstVisibleRow);
+			foreach (Cell cell in sheet.GetExistingCells()) {
+				lastColumn = Math.Max(lastColumn, cell.Position.Column);
+				lastRow = Math.Max(lastRow, cell.Position.Row);
+			}
+			UpdateScrollBar(horizontalScrollBar, worksheetControl.FirstVisibleColumn, lastColumn, worksheetControl.GetVisibleCount(true), WorksheetPaintControl.MaxColumnCount);
+			UpdateScrollBar(verticalScrollBar, worksheetControl.FirstVisibleRow, lastRow, worksheetControl.GetVisibleCount(false), WorksheetPaintControl.MaxRowCount);
+		}
+		static void UpdateScrollBar(ScrollBar scrollBar, int first, int last, int visibleCount, int maxCount) {
+			scrollBar.Maximum = Math.Min(maxCount - 1, last + visibleCount);
+			scrollBar.ViewportSize = visibleCount;
+			scrollBar.LargeChange = Math.Max(1, visibleCount - 1);
+			scrollBar.Value = first;
+		}
+		void ScrollTo(int column, int row) {
+			EndEdit(true);
+			worksheetControl.FirstVisibleColumn = Math.Max(0, Math.Min(column, WorksheetPaintControl.MaxColumnCount - 1));
+			worksheetControl.FirstVisibleRow = Math.Max(0, Math.Min(row, WorksheetPaintControl.MaxRowCount - 1));
+			UpdateScrollBars();
+		}
+		void OnSheetMouseWheel(object sender, MouseWheelEventArgs e) {
+			if (ActiveWorksheet == null)
+				return;
+			int lines = -e.Delta * SystemParameters.WheelScrollLines / Mouse.MouseWheelDeltaForOneLine;
+			if ((Keyboard.Modifiers & ModifierKeys.Shift) != 0)
+				ScrollTo(worksheetControl.FirstVisibleColumn + lines, worksheetControl.FirstVisibleRow);
+			else
+				ScrollTo(worksheetControl.FirstVisibleColumn, worksheetControl.FirstVisibleRow + lines);
+			e.Handled = true;
+		}
+		#endregion
 		#region Editing
 		void BeginEdit(CellEditorMode mode, string text) {
 			Worksheet sheet = ActiveWorksheet;
 			if (sheet == null || IsEditing || !cellEditor.CurrentEditable)
 				return;
 			CellPosition position = sheet.Selection.ActiveCell;
+			worksheetControl.MakeCellVisible(position);
+			UpdateScrollBars();
 			Rect bounds = worksheetControl.GetCellBounds(position);
 			if (bounds.IsEmpty)
 				return;
@@ -181,7 +239,10 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			if (sheet == null)
 				return;
 			CellPosition position = sheet.Selection.ActiveCell;
-			sheet.Selection.SetSelection(new CellPosition(Math.Max(0, position.Column + columnOffset), Math.Max(0, position.Row + rowOffset)));
+			position = new CellPosition(Math.Max(0, position.Column + columnOffset), Math.Max(0, position.Row + rowOffset));
+			// Scrolled first, so that the selection's change updates the scroll bars.
+			worksheetControl.MakeCellVisible(position);
+			sheet.Selection.SetSelection(position);
 		}
 		protected override void OnKeyDown(KeyEventArgs e) {
 			base.OnKeyDown(e);

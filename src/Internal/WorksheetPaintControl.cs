@@ -1,8 +1,8 @@
 /*
  * Draws the sheets of its layout: for each page that shows a worksheet, the column and row headings,
  * the gridlines, each existing cell's fill, text (in its font and alignment) and borders, and the
- * selected range, from the first column and row on, at the control's scale. It also tells which
- * element of the page lies under a point and where a cell is drawn.
+ * selected range, from the first visible column and row on, at the control's scale. It also tells which
+ * element of the page lies under a point and where a cell is drawn, and scrolls a cell into view.
  */
 using System;
 using System.Collections.Generic;
@@ -29,12 +29,14 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 		const double HeaderWidth = 40;
 		const double HeaderHeight = 20;
 		const double TextPadding = 2;
-		const int MaxColumnCount = 16384;
-		const int MaxRowCount = 1048576;
+		internal const int MaxColumnCount = 16384;
+		internal const int MaxRowCount = 1048576;
 		static readonly Pen GridlinePen = CreatePen(Brushes.LightGray, 1);
 		static readonly Pen SelectionPen = CreatePen(Brushes.DarkGreen, 2);
 		DocumentLayout layoutInfo;
 		double scaleFactor = 1;
+		int firstVisibleColumn;
+		int firstVisibleRow;
 		public DocumentLayout LayoutInfo {
 			get { return layoutInfo; }
 			set {
@@ -49,6 +51,20 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 				InvalidateVisual();
 			}
 		}
+		public int FirstVisibleColumn {
+			get { return firstVisibleColumn; }
+			set {
+				firstVisibleColumn = value;
+				InvalidateVisual();
+			}
+		}
+		public int FirstVisibleRow {
+			get { return firstVisibleRow; }
+			set {
+				firstVisibleRow = value;
+				InvalidateVisual();
+			}
+		}
 		static Pen CreatePen(Brush brush, double thickness) {
 			Pen pen = new Pen(brush, thickness);
 			pen.Freeze();
@@ -56,27 +72,63 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 		}
 		#region Layout and hit test
 		Page WorksheetPage { get { return LayoutInfo != null && LayoutInfo.Pages.Count > 0 && LayoutInfo.Pages[0].Sheet is Worksheet ? LayoutInfo.Pages[0] : null; } }
-		static List<CellLayout> CalculateLayouts(Func<int, double> getSize, double start, double end, int maxCount, bool columns) {
+		static List<CellLayout> CalculateLayouts(Func<int, double> getSize, int first, double start, double end, int maxCount, bool columns) {
 			List<CellLayout> result = new List<CellLayout>();
-			for (double position = start; position < end && result.Count < maxCount; ) {
-				double size = getSize(result.Count);
-				result.Add(new CellLayout(result.Count, columns ? new Rect(position, 0, size, HeaderHeight) : new Rect(0, position, HeaderWidth, size)));
+			for (double position = start; position < end && first + result.Count < maxCount; ) {
+				double size = getSize(first + result.Count);
+				result.Add(new CellLayout(first + result.Count, columns ? new Rect(position, 0, size, HeaderHeight) : new Rect(0, position, HeaderWidth, size)));
 				position += size;
 			}
 			return result;
 		}
 		List<CellLayout> CalculateColumns(Worksheet sheet, Rect bounds) {
-			return CalculateLayouts(sheet.GetColumnWidth, HeaderWidth, bounds.Width / ScaleFactor, MaxColumnCount, true);
+			return CalculateLayouts(sheet.GetColumnWidth, FirstVisibleColumn, HeaderWidth, bounds.Width / ScaleFactor, MaxColumnCount, true);
 		}
 		List<CellLayout> CalculateRows(Worksheet sheet, Rect bounds) {
-			return CalculateLayouts(sheet.GetRowHeight, HeaderHeight, bounds.Height / ScaleFactor, MaxRowCount, false);
+			return CalculateLayouts(sheet.GetRowHeight, FirstVisibleRow, HeaderHeight, bounds.Height / ScaleFactor, MaxRowCount, false);
+		}
+		// The offset of the first visible cell's top left corner from cell A1's, at scale 1.
+		internal Vector GetFirstVisibleCellOffset(Worksheet sheet) {
+			Vector offset = new Vector();
+			for (int column = 0; column < FirstVisibleColumn; column++)
+				offset.X += sheet.GetColumnWidth(column);
+			for (int row = 0; row < FirstVisibleRow; row++)
+				offset.Y += sheet.GetRowHeight(row);
+			return offset;
 		}
 		static Rect GetCellRect(List<CellLayout> columns, List<CellLayout> rows, CellPosition position) {
-			if (position.Column >= columns.Count || position.Row >= rows.Count)
+			int columnIndex = columns.Count > 0 ? position.Column - columns[0].Index : -1;
+			int rowIndex = rows.Count > 0 ? position.Row - rows[0].Index : -1;
+			if (columnIndex < 0 || rowIndex < 0 || columnIndex >= columns.Count || rowIndex >= rows.Count)
 				return Rect.Empty;
-			Rect column = columns[position.Column].ArrangeRect;
-			Rect row = rows[position.Row].ArrangeRect;
+			Rect column = columns[columnIndex].ArrangeRect;
+			Rect row = rows[rowIndex].ArrangeRect;
 			return new Rect(column.X, row.Y, column.Width, row.Height);
+		}
+		internal int GetVisibleCount(bool columns) {
+			Page page = WorksheetPage;
+			if (page == null)
+				return 0;
+			Worksheet sheet = (Worksheet)page.Sheet;
+			return (columns ? CalculateColumns(sheet, page.Bounds.ToRect()) : CalculateRows(sheet, page.Bounds.ToRect())).Count;
+		}
+		// Scrolls no further than needed to show the whole cell.
+		internal void MakeCellVisible(CellPosition position) {
+			Page page = WorksheetPage;
+			if (page == null)
+				return;
+			Worksheet sheet = (Worksheet)page.Sheet;
+			Rect bounds = page.Bounds.ToRect();
+			FirstVisibleColumn = GetFirstVisible(sheet.GetColumnWidth, FirstVisibleColumn, position.Column, bounds.Width / ScaleFactor - HeaderWidth);
+			FirstVisibleRow = GetFirstVisible(sheet.GetRowHeight, FirstVisibleRow, position.Row, bounds.Height / ScaleFactor - HeaderHeight);
+		}
+		static int GetFirstVisible(Func<int, double> getSize, int first, int index, double extent) {
+			if (index <= first)
+				return index;
+			int result = index;
+			for (double size = getSize(index); result > first && size + getSize(result - 1) <= extent; result--)
+				size += getSize(result - 1);
+			return result;
 		}
 		internal Rect GetCellBounds(CellPosition position) {
 			Page page = WorksheetPage;
@@ -104,10 +156,10 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 				return column != null ? SpreadsheetMenuType.ColumnHeading : SpreadsheetMenuType.None;
 			if (p.X < HeaderWidth)
 				return row != null ? SpreadsheetMenuType.RowHeading : SpreadsheetMenuType.None;
-			// Drawing objects lie over the cells, positioned from the top left corner of the first cell.
+			// Drawing objects lie over the cells, positioned from the top left corner of cell A1.
 			for (int i = sheet.DrawingObjects.Count - 1; i >= 0; i--) {
 				Rect drawingBounds = sheet.DrawingObjects[i].Bounds.ToRect();
-				drawingBounds.Offset(HeaderWidth, HeaderHeight);
+				drawingBounds.Offset(new Vector(HeaderWidth, HeaderHeight) - GetFirstVisibleCellOffset(sheet));
 				if (drawingBounds.Contains(p)) {
 					drawingIndex = i;
 					return sheet.DrawingObjects[i] is Chart ? SpreadsheetMenuType.Chart : SpreadsheetMenuType.Picture;
@@ -266,10 +318,13 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 			}
 		}
 		static void DrawSelection(DrawingContext dc, CellRange range, List<CellLayout> columns, List<CellLayout> rows) {
-			Rect rect = GetCellRect(columns, rows, range.TopLeft);
-			if (rect.IsEmpty)
+			if (columns.Count == 0 || rows.Count == 0)
 				return;
-			rect.Union(GetCellRect(columns, rows, new CellPosition(Math.Min(range.BottomRight.Column, columns.Count - 1), Math.Min(range.BottomRight.Row, rows.Count - 1))));
+			// Only the visible part of the range is outlined.
+			Rect rect = GetCellRect(columns, rows, new CellPosition(Math.Max(range.TopLeft.Column, columns[0].Index), Math.Max(range.TopLeft.Row, rows[0].Index)));
+			if (rect.IsEmpty || range.BottomRight.Column < columns[0].Index || range.BottomRight.Row < rows[0].Index)
+				return;
+			rect.Union(GetCellRect(columns, rows, new CellPosition(Math.Min(range.BottomRight.Column, columns[columns.Count - 1].Index), Math.Min(range.BottomRight.Row, rows[rows.Count - 1].Index))));
 			dc.DrawRectangle(null, SelectionPen, rect);
 		}
 		#endregion
