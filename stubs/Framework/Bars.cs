@@ -405,6 +405,7 @@ namespace DevExpress.Garsator.Bars {
 				};
 			}
 			popup.PlacementTarget = placementTarget;
+			popup.Placement = PlacementMode.MousePoint;
 			popup.Child = CreatePopupContent();
 			popup.IsOpen = true;
 		}
