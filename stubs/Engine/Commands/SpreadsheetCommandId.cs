@@ -1,5 +1,7 @@
-/* Stand-in for the engine's command identifiers: each named id is a static member with its own number. */
+/* Stand-in for the engine's command identifiers: each named id is a static member with its own number;
+   XAML gives an id by its name or number. */
 namespace DevExpress.SyvoRia.Commands {
+	[System.ComponentModel.TypeConverter(typeof(SpreadsheetCommandIdConverter))]
 	public struct SpreadsheetCommandId : System.IEquatable<SpreadsheetCommandId> {
 		readonly int value;
 		public SpreadsheetCommandId(int value) {
@@ -586,6 +588,23 @@ namespace DevExpress.SyvoRia.Commands {
 		public static readonly SpreadsheetCommandId PivotTableTop10Filter = new SpreadsheetCommandId(561);
 		public static readonly SpreadsheetCommandId DataFilterTop10 = new SpreadsheetCommandId(562);
 		public static readonly SpreadsheetCommandId FormatPicture = new SpreadsheetCommandId(563);
+	}
+	public class SpreadsheetCommandIdConverter : System.ComponentModel.TypeConverter {
+		public override bool CanConvertFrom(System.ComponentModel.ITypeDescriptorContext context, System.Type sourceType) {
+			return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
+		}
+		public override object ConvertFrom(System.ComponentModel.ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value) {
+			string text = value as string;
+			if (text == null)
+				return base.ConvertFrom(context, culture, value);
+			int number;
+			if (int.TryParse(text, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out number))
+				return new SpreadsheetCommandId(number);
+			System.Reflection.FieldInfo field = typeof(SpreadsheetCommandId).GetField(text.Trim(), System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+			if (field == null)
+				throw new System.FormatException("Unknown command id: " + text);
+			return field.GetValue(null);
+		}
 	}
 	static class SpreadsheetCommandIdNames {
 		static System.Collections.Generic.Dictionary<SpreadsheetCommandId, string> names;
