@@ -83,10 +83,10 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			control = LayoutHelper.FindParentObject<SpreadsheetControl>(this);
 		}
 		protected override void RaisePopupClosed(PopupCloseMode mode, object value) {
-			// Only a normal close while the editor is still visible ends the edit. Deactivate
-			// collapses the editor before closing the popup, so that close runs no command.
-			if(mode == PopupCloseMode.Normal && Visibility == System.Windows.Visibility.Visible) {
-				Command cmd = control.CreateCommand(SpreadsheetCommandId.DataValidationInplaceEndEdit);
+			// While the editor is still visible, a normal close ends the edit and a cancel closes
+			// the editor. Deactivate collapses the editor before closing the popup, so that close runs no command.
+			if(Visibility == System.Windows.Visibility.Visible) {
+				Command cmd = control.CreateCommand(mode == PopupCloseMode.Normal ? SpreadsheetCommandId.DataValidationInplaceEndEdit : SpreadsheetCommandId.DataValidationCloseEditor);
 				cmd.Execute();
 			}
 			base.RaisePopupClosed(mode, value);
