@@ -2,7 +2,8 @@
  * The worksheet view in the control's template: it lays the active sheet out as one page for its
  * paint controls (the worksheet renderer, or the chart sheet background), shows a tab for each sheet
  * that is not hidden and activates the clicked one, scrolls with its scroll bars and the mouse wheel
- * (Shift scrolls columns), selects cells with the mouse and the arrow keys, keeping the active cell in view,
+ * (Shift scrolls columns), selects cells with the mouse and the arrow keys (Shift extends the selection;
+ * Shift with Tab or Enter moves back), within the sheet's last row and column and keeping them in view,
  * and shows the control's context menu for what was right-clicked (a cell of a pivot table has its
  * own; beside the tabs, the list of sheets to activate). It edits the active cell in place: with the
  * text editor, or with the custom editor the engine asks for (its settings come from the control's
@@ -216,7 +217,8 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 		void OnEditorKeyDown(object sender, KeyEventArgs e) {
 			if (e.Key == Key.Enter || e.Key == Key.Tab) {
 				EndEdit(true);
-				MoveActiveCell(e.Key == Key.Tab ? 1 : 0, e.Key == Key.Enter ? 1 : 0);
+				int step = (Keyboard.Modifiers & ModifierKeys.Shift) != 0 ? -1 : 1;
+				MoveActiveCell(e.Key == Key.Tab ? step : 0, e.Key == Key.Enter ? step : 0);
 			}
 			else if (e.Key == Key.Escape)
 				EndEdit(false);
@@ -234,20 +236,28 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 		}
 		#endregion
 		#region Selection
-		void MoveActiveCell(int columnOffset, int rowOffset) {
+		void MoveActiveCell(int columnOffset, int rowOffset, bool extend = false) {
 			Worksheet sheet = ActiveWorksheet;
 			if (sheet == null)
 				return;
 			CellPosition position = sheet.Selection.ActiveCell;
-			position = new CellPosition(Math.Max(0, position.Column + columnOffset), Math.Max(0, position.Row + rowOffset));
+			// Extending moves the selection's corner across from the active cell.
+			CellRange range = sheet.Selection.ActiveRange;
+			if (extend)
+				position = new CellPosition(range.TopLeft.Column == position.Column ? range.BottomRight.Column : range.TopLeft.Column, range.TopLeft.Row == position.Row ? range.BottomRight.Row : range.TopLeft.Row);
+			position = new CellPosition(Math.Max(0, Math.Min(position.Column + columnOffset, WorksheetPaintControl.MaxColumnCount - 1)), Math.Max(0, Math.Min(position.Row + rowOffset, WorksheetPaintControl.MaxRowCount - 1)));
 			// Scrolled first, so that the selection's change updates the scroll bars.
 			worksheetControl.MakeCellVisible(position);
-			sheet.Selection.SetSelection(position);
+			if (extend)
+				sheet.Selection.SetSelection(new CellRange(sheet, sheet.Selection.ActiveCell, position), sheet.Selection.ActiveCell);
+			else
+				sheet.Selection.SetSelection(position);
 		}
 		protected override void OnKeyDown(KeyEventArgs e) {
 			base.OnKeyDown(e);
 			if (e.Handled || IsEditing || control == null)
 				return;
+			bool shift = (Keyboard.Modifiers & ModifierKeys.Shift) != 0;
 			switch (e.Key == Key.System ? e.SystemKey : e.Key) {
 				case Key.F2:
 					BeginEdit(CellEditorMode.Edit, null);
@@ -256,20 +266,22 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 					if (e.Key == Key.System)
 						BeginEdit(CellEditorMode.Edit, null);
 					else
-						MoveActiveCell(0, 1);
+						MoveActiveCell(0, 1, shift);
 					break;
 				case Key.Enter:
-					MoveActiveCell(0, 1);
+					MoveActiveCell(0, shift ? -1 : 1);
 					break;
 				case Key.Up:
-					MoveActiveCell(0, -1);
+					MoveActiveCell(0, -1, shift);
 					break;
 				case Key.Left:
-					MoveActiveCell(-1, 0);
+					MoveActiveCell(-1, 0, shift);
 					break;
 				case Key.Right:
+					MoveActiveCell(1, 0, shift);
+					break;
 				case Key.Tab:
-					MoveActiveCell(1, 0);
+					MoveActiveCell(shift ? -1 : 1, 0);
 					break;
 				default:
 					return;
