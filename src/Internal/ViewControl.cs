@@ -2,7 +2,8 @@
  * The worksheet view in the control's template: it lays the active sheet out as one page for its
  * paint controls (the worksheet renderer, or the chart sheet background), shows a tab for each sheet
  * that is not hidden and activates the clicked one, scrolls with its scroll bars and the mouse wheel
- * (Shift scrolls columns), selects cells with the mouse and the arrow keys (Shift extends the selection;
+ * (Shift scrolls columns), selects cells, whole columns or rows (by their headings) or the whole sheet (by
+ * the select-all corner) with the mouse, and cells with the arrow keys (Shift extends the selection;
  * Shift with Tab or Enter moves back), within the sheet's last row and column and keeping them in view,
  * and shows the control's context menu for what was right-clicked (a cell of a pivot table has its
  * own; beside the tabs, the list of sheets to activate). It edits the active cell in place: with the
@@ -42,6 +43,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 		GarsatorCustomCellInplaceEditor customEditor;
 		GarsatorDataValidationInplaceEditor dataValidationEditor;
 		ICellInplaceEditor activeEditor;
+		SpreadsheetMenuType selectingType;
 		bool updatingTabs;
 		static ViewControl() {
 			DefaultStyleKeyProperty.OverrideMetadata(typeof(ViewControl), new FrameworkPropertyMetadata(typeof(ViewControl)));
@@ -294,15 +296,18 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			Worksheet sheet = ActiveWorksheet;
 			CellPosition position;
 			int drawingIndex;
-			if (sheet == null || worksheetControl.HitTest(e.GetPosition(worksheetControl), out position, out drawingIndex) != SpreadsheetMenuType.Cell)
+			if (sheet == null)
 				return;
-			if (e.ClickCount == 2)
+			SpreadsheetMenuType menuType = worksheetControl.HitTest(e.GetPosition(worksheetControl), out position, out drawingIndex);
+			if (!IsSelectable(menuType))
+				return;
+			if (e.ClickCount == 2 && menuType == SpreadsheetMenuType.Cell)
 				BeginEdit(CellEditorMode.Edit, null);
 			else {
-				if ((Keyboard.Modifiers & ModifierKeys.Shift) != 0)
-					sheet.Selection.SetSelection(new CellRange(sheet, sheet.Selection.ActiveCell, position), sheet.Selection.ActiveCell);
-				else
-					sheet.Selection.SetSelection(position);
+				// Shift extends from the active cell, which the select-all corner keeps too.
+				CellPosition activeCell = (Keyboard.Modifiers & ModifierKeys.Shift) != 0 || menuType == SpreadsheetMenuType.SelectAllButton ? sheet.Selection.ActiveCell : position;
+				sheet.Selection.SetSelection(GetSelectionRange(sheet, menuType, activeCell, position), activeCell);
+				selectingType = menuType;
 				sheetArea.CaptureMouse();
 			}
 			e.Handled = true;
@@ -311,9 +316,9 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			Worksheet sheet = ActiveWorksheet;
 			CellPosition position;
 			int drawingIndex;
-			if (sheet == null || !sheetArea.IsMouseCaptured || worksheetControl.HitTest(e.GetPosition(worksheetControl), out position, out drawingIndex) != SpreadsheetMenuType.Cell)
+			if (sheet == null || !sheetArea.IsMouseCaptured || !IsSelectable(worksheetControl.HitTest(e.GetPosition(worksheetControl), out position, out drawingIndex)))
 				return;
-			CellRange range = new CellRange(sheet, sheet.Selection.ActiveCell, position);
+			CellRange range = GetSelectionRange(sheet, selectingType, sheet.Selection.ActiveCell, position);
 			if (!range.TopLeft.Equals(sheet.Selection.ActiveRange.TopLeft) || !range.BottomRight.Equals(sheet.Selection.ActiveRange.BottomRight))
 				sheet.Selection.SetSelection(range, sheet.Selection.ActiveCell);
 		}
@@ -328,12 +333,32 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			SpreadsheetMenuType menuType = worksheetControl.HitTest(e.GetPosition(worksheetControl), out position, out drawingIndex);
 			if (menuType == SpreadsheetMenuType.Picture || menuType == SpreadsheetMenuType.Chart)
 				sheet.Selection.SetSelectedDrawingIndexes(new int[] { drawingIndex });
-			else if (menuType == SpreadsheetMenuType.Cell && !sheet.Selection.ActiveRange.ContainsCell(position))
-				sheet.Selection.SetSelection(position);
+			else if (IsSelectable(menuType)) {
+				// What lies outside the selection is selected first.
+				CellRange range = GetSelectionRange(sheet, menuType, position, position);
+				if (!sheet.Selection.ActiveRange.ContainsCell(range.TopLeft) || !sheet.Selection.ActiveRange.ContainsCell(range.BottomRight))
+					sheet.Selection.SetSelection(range, position);
+			}
 			// The active cell of a pivot table, which its commands work on, gets the pivot table's menu.
 			if (menuType == SpreadsheetMenuType.Cell && sheet.TryGetActiveTableBase() is PivotTable)
 				menuType = SpreadsheetMenuType.PivotTable;
 			e.Handled = control.ShowContextMenu(menuType);
+		}
+		static bool IsSelectable(SpreadsheetMenuType menuType) {
+			return menuType == SpreadsheetMenuType.Cell || menuType == SpreadsheetMenuType.ColumnHeading || menuType == SpreadsheetMenuType.RowHeading || menuType == SpreadsheetMenuType.SelectAllButton;
+		}
+		// A column or row heading selects whole columns or rows, the select-all corner the whole sheet.
+		static CellRange GetSelectionRange(Worksheet sheet, SpreadsheetMenuType menuType, CellPosition activeCell, CellPosition position) {
+			CellRange range = new CellRange(sheet, activeCell, position);
+			int lastColumn = WorksheetPaintControl.MaxColumnCount - 1;
+			int lastRow = WorksheetPaintControl.MaxRowCount - 1;
+			if (menuType == SpreadsheetMenuType.ColumnHeading)
+				return new CellRange(sheet, new CellPosition(range.TopLeft.Column, 0), new CellPosition(range.BottomRight.Column, lastRow));
+			if (menuType == SpreadsheetMenuType.RowHeading)
+				return new CellRange(sheet, new CellPosition(0, range.TopLeft.Row), new CellPosition(lastColumn, range.BottomRight.Row));
+			if (menuType == SpreadsheetMenuType.SelectAllButton)
+				return new CellRange(sheet, new CellPosition(), new CellPosition(lastColumn, lastRow));
+			return range;
 		}
 		#endregion
 		#region Sheet tabs

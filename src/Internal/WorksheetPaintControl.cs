@@ -148,14 +148,22 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 			Rect bounds = page.Bounds.ToRect();
 			Worksheet sheet = (Worksheet)page.Sheet;
 			Point p = new Point((point.X - bounds.X) / ScaleFactor, (point.Y - bounds.Y) / ScaleFactor);
+			// A heading gives its column or row with the first visible row or column.
+			position = new CellPosition(FirstVisibleColumn, FirstVisibleRow);
 			if (p.X < HeaderWidth && p.Y < HeaderHeight)
 				return SpreadsheetMenuType.SelectAllButton;
 			CellLayout column = CalculateColumns(sheet, bounds).Find(x => x.ArrangeRect.Left <= p.X && p.X < x.ArrangeRect.Right);
 			CellLayout row = CalculateRows(sheet, bounds).Find(x => x.ArrangeRect.Top <= p.Y && p.Y < x.ArrangeRect.Bottom);
-			if (p.Y < HeaderHeight)
+			if (p.Y < HeaderHeight) {
+				if (column != null)
+					position = new CellPosition(column.Index, FirstVisibleRow);
 				return column != null ? SpreadsheetMenuType.ColumnHeading : SpreadsheetMenuType.None;
-			if (p.X < HeaderWidth)
+			}
+			if (p.X < HeaderWidth) {
+				if (row != null)
+					position = new CellPosition(FirstVisibleColumn, row.Index);
 				return row != null ? SpreadsheetMenuType.RowHeading : SpreadsheetMenuType.None;
+			}
 			// Drawing objects lie over the cells, positioned from the top left corner of cell A1.
 			for (int i = sheet.DrawingObjects.Count - 1; i >= 0; i--) {
 				Rect drawingBounds = sheet.DrawingObjects[i].Bounds.ToRect();
