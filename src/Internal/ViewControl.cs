@@ -6,9 +6,10 @@
  * the select-all corner) with the mouse, and cells with the arrow keys (Shift extends the selection;
  * Shift with Tab or Enter moves back), within the sheet's last row and column and keeping them in view,
  * and shows the control's context menu for what was right-clicked (a cell of a pivot table has its
- * own; beside the tabs, the list of sheets to activate). It edits the active cell in place: with the
- * text editor, or with the custom editor the engine asks for (its settings come from the control's
- * CustomCellEdit event), or with the data validation list; what is typed is written to the cell.
+ * own, a picture or chart the drawing objects' menu; beside the tabs, the list of sheets to activate).
+ * It edits the active cell in place: with the text editor, or with the custom editor the engine asks
+ * for (its settings come from the control's CustomCellEdit event), or with the data validation list;
+ * what is typed is written to the cell.
  */
 using System;
 using System.Collections.Generic;
@@ -331,8 +332,11 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			CellPosition position;
 			int drawingIndex;
 			SpreadsheetMenuType menuType = worksheetControl.HitTest(e.GetPosition(worksheetControl), out position, out drawingIndex);
-			if (menuType == SpreadsheetMenuType.Picture || menuType == SpreadsheetMenuType.Chart)
+			// A drawing object, once selected, gets the drawing objects' menu.
+			if (menuType == SpreadsheetMenuType.Picture || menuType == SpreadsheetMenuType.Chart) {
 				sheet.Selection.SetSelectedDrawingIndexes(new int[] { drawingIndex });
+				menuType = SpreadsheetMenuType.DrawingObjects;
+			}
 			else if (IsSelectable(menuType)) {
 				// What lies outside the selection is selected first.
 				CellRange range = GetSelectionRange(sheet, menuType, position, position);

@@ -1,7 +1,7 @@
 /*
  * The control's context menu: a popup menu with an item for each engine command of the element it
  * is shown for (a cell, a column or row heading, the select-all corner, a sheet tab, a picture, a
- * chart or a cell of a pivot table), captioned by the command and running it on the control.
+ * chart, the selected drawing objects (those of the picture or chart) or a cell of a pivot table), captioned by the command and running it on the control.
  */
 using System.Collections.Generic;
 using DevExpress.Garsator.Bars;
@@ -29,6 +29,9 @@ namespace DevExpress.Garsator.Spreadsheet.Menu {
 		};
 		public SpreadsheetPopupMenu(SpreadsheetControl control, SpreadsheetMenuType menuType) {
 			SpreadsheetCommandId[] menuCommands;
+			// The drawing objects' menu has the commands of the selected chart, or else of the picture.
+			if (menuType == SpreadsheetMenuType.DrawingObjects)
+				menuType = control.DocumentModel.ActiveSheet.Selection.SelectedChart != null ? SpreadsheetMenuType.Chart : SpreadsheetMenuType.Picture;
 			if (!commands.TryGetValue(menuType, out menuCommands))
 				return;
 			// Every menu but the sheet tab's starts with the clipboard commands.
