@@ -1,7 +1,7 @@
 /*
  * The formula bar a window places beside a spreadsheet control and binds to it (SpreadsheetControl):
  * the active cell's reference, a cancel, an OK and an insert function button, and a cell editor that
- * shows the active cell's text, or the text being typed into the cell, and writes what is typed into
+ * shows the active cell's value (its edit text), or the text being typed into the cell, and writes what is typed into
  * it to the active cell on Enter or OK. It registers itself with its control as the engine's formula
  * bar service; the function arguments dialog takes over its buttons and editor keys while it is open.
  */
@@ -72,7 +72,7 @@ namespace DevExpress.Garsator.Spreadsheet {
 			// While the cell's text editor is open, the bar shows what is being typed into it.
 			GarsatorCellInplaceEditor cellEditor = control.ViewControl != null ? control.ViewControl.GetEditor() : null;
 			ICell cell = sheet.TryGetCell(position.Column, position.Row);
-			editor.Text = cellEditor != null && cellEditor.Visibility == Visibility.Visible ? cellEditor.Text : cell != null ? cell.Text : string.Empty;
+			editor.Text = cellEditor != null && cellEditor.Visibility == Visibility.Visible ? cellEditor.Text : CellEditText.Get(cell, control.DocumentModel.Culture);
 		}
 		void EndEdit(bool commit) {
 			SpreadsheetControl control = SpreadsheetControl;

@@ -177,7 +177,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			double scale = worksheetControl.ScaleFactor;
 			editorCanvas.LayoutTransform = new ScaleTransform(scale, scale);
 			ICell cell = sheet.TryGetCell(position.Column, position.Row);
-			string cellText = cell != null ? cell.Text : string.Empty;
+			string cellText = CellEditText.Get(cell, control.DocumentModel.Culture);
 			DataValidationList list = sheet.DataValidationLists.FindLast(x => x.Range.ContainsCell(position));
 			if (mode == CellEditorMode.Edit && list != null) {
 				dataValidationEditor.SetAllowedValues(list.Values, cellText);
