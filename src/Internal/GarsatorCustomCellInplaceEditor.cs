@@ -153,16 +153,20 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 				return edit.EditValue == null ? string.Empty : edit.EditValue.ToString();
 		}
 		/// <summary>
-		/// For date editors, text that does not parse in the control's culture leaves the date
-		/// unchanged and raises no error; other editors take the string directly as their edit
-		/// value.
+		/// For date editors, text that does not parse in the control's culture as a date or as a
+		/// date's number leaves the date unchanged and raises no error; other editors take the
+		/// string directly as their edit value.
 		/// </summary>
 		void SetText(string text) {
 			IDateTimeProvider dateEdit = edit as IDateTimeProvider;
 			if (dateEdit != null) {
 				DateTime dt;
+				double number;
 				if (DateTime.TryParse(text, control.Options.Culture, System.Globalization.DateTimeStyles.None, out dt)) {
 					dateEdit.DateTime = dt;
+				}
+				else if (double.TryParse(text, System.Globalization.NumberStyles.Float, control.Options.Culture, out number) && number >= 0 && number < 2958466) {
+					dateEdit.DateTime = DateTime.FromOADate(number);
 				}
 			}
 			else {

@@ -349,7 +349,9 @@ namespace DevExpress.Garsator.Editors {
 		}
 		protected override void OnEditValueChanged(object oldValue, object newValue) {
 			base.OnEditValueChanged(oldValue, newValue);
-			SetCurrentValue(IsCheckedProperty, newValue as bool?);
+			// A text value ("TRUE", "False") is read as the boolean it names.
+			bool value;
+			SetCurrentValue(IsCheckedProperty, newValue is string && bool.TryParse((string)newValue, out value) ? value : newValue as bool?);
 		}
 	}
 	public class PasswordBoxEdit : BaseEdit {
