@@ -1,10 +1,12 @@
 /*
  * What the control shows and edits: its worksheet view (the ViewControl of its template), which it
- * keeps in step with the document, the formula bar registered with it, the text typed into a cell,
+ * keeps in step with the document, the formula bar registered with it, the text typed into a cell
+ * (refused for a locked cell of a protected sheet, and asking for a protected range's password once),
  * the custom cell editors a CustomCellEdit handler sets up, and the context menus shown through its
  * context menu service, with PopupMenuShowing raised and the matching MenuCustomizations applied.
  */
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
 using DevExpress.Garsator.Editors.Settings;
@@ -18,6 +20,7 @@ using DevExpress.SyvoRia.Model;
 namespace DevExpress.Garsator.Spreadsheet {
 	public partial class SpreadsheetControl {
 		readonly ObservableCollection<SpreadsheetMenuCustomization> menuCustomizations = new ObservableCollection<SpreadsheetMenuCustomization>();
+		readonly List<ProtectedRange> unlockedRanges = new List<ProtectedRange>();
 		DocumentModel subscribedModel;
 		SpreadsheetMenuType contextMenuType = SpreadsheetMenuType.None;
 		#region Properties
@@ -70,8 +73,25 @@ namespace DevExpress.Garsator.Spreadsheet {
 		}
 		internal void SetActiveCellText(string text) {
 			Worksheet sheet = DocumentModel.ActiveSheet;
-			if (sheet != null)
+			if (sheet != null && CanEditActiveCell())
 				sheet.GetCell(sheet.Selection.ActiveCell.Column, sheet.Selection.ActiveCell.Row).SetValueFromText(text);
+		}
+		internal bool CanEditActiveCell() {
+			Worksheet sheet = DocumentModel.ActiveSheet;
+			if (sheet == null || !sheet.Protection.IsProtected)
+				return true;
+			CellPosition position = sheet.Selection.ActiveCell;
+			ProtectedRange range = sheet.ProtectedRanges.Find(x => x.Range.ContainsCell(position));
+			if (range == null) {
+				ICell cell = sheet.TryGetCell(position.Column, position.Row);
+				return cell != null && !cell.FormatInfo.Locked;
+			}
+			if (string.IsNullOrEmpty(range.Password) || unlockedRanges.Contains(range))
+				return true;
+			if (!ShowUnprotectRangeForm(new UnprotectRangeViewModel(this, range)))
+				return false;
+			unlockedRanges.Add(range);
+			return true;
 		}
 		internal bool ShowContextMenu(SpreadsheetMenuType menuType) {
 			ISpreadsheetContextMenuService service = GetService(typeof(ISpreadsheetContextMenuService)) as ISpreadsheetContextMenuService;

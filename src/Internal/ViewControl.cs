@@ -166,7 +166,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 		#region Editing
 		void BeginEdit(CellEditorMode mode, string text) {
 			Worksheet sheet = ActiveWorksheet;
-			if (sheet == null || IsEditing || !cellEditor.CurrentEditable)
+			if (sheet == null || IsEditing || !cellEditor.CurrentEditable || !control.CanEditActiveCell())
 				return;
 			CellPosition position = sheet.Selection.ActiveCell;
 			worksheetControl.MakeCellVisible(position);
