@@ -115,7 +115,7 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 		// Scrolls no further than needed to show the whole cell.
 		internal void MakeCellVisible(CellPosition position) {
 			Page page = WorksheetPage;
-			if (page == null)
+			if (page == null || page.Bounds.IsEmpty)
 				return;
 			Worksheet sheet = (Worksheet)page.Sheet;
 			Rect bounds = page.Bounds.ToRect();
@@ -165,9 +165,10 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 				return row != null ? SpreadsheetMenuType.RowHeading : SpreadsheetMenuType.None;
 			}
 			// Drawing objects lie over the cells, positioned from the top left corner of cell A1.
+			Vector drawingOffset = new Vector(HeaderWidth, HeaderHeight) - GetFirstVisibleCellOffset(sheet);
 			for (int i = sheet.DrawingObjects.Count - 1; i >= 0; i--) {
 				Rect drawingBounds = sheet.DrawingObjects[i].Bounds.ToRect();
-				drawingBounds.Offset(new Vector(HeaderWidth, HeaderHeight) - GetFirstVisibleCellOffset(sheet));
+				drawingBounds.Offset(drawingOffset);
 				if (drawingBounds.Contains(p)) {
 					drawingIndex = i;
 					return sheet.DrawingObjects[i] is Chart ? SpreadsheetMenuType.Chart : SpreadsheetMenuType.Picture;
