@@ -1,11 +1,16 @@
 /*
  * The worksheet view in the control's template: it lays the active sheet out as one page for its
  * paint controls (the worksheet renderer, or the chart sheet background), shows a tab for each sheet
- * that is not hidden and activates the clicked one, selects cells with the mouse and the arrow keys
- * and a drawing object with a click, and shows the control's context menu for what was right-clicked
- * (a cell of a pivot table has its own; beside the tabs, the list of sheets to activate). It edits the active cell in place: with the
- * text editor, or with the custom editor the engine asks for (its settings come from the control's
- * CustomCellEdit event), or with the data validation list; what is typed is written to the cell.
+ * that is not hidden and activates the clicked one, scrolls with its scroll bars and the mouse wheel
+ * (Shift scrolls columns), selects cells, whole columns or rows (by their headings) or the whole sheet (by
+ * the select-all corner) with the mouse, and cells with the arrow keys (Shift extends the selection;
+ * Shift with Tab or Enter moves back), within the sheet's last row and column and keeping them in view,
+ * selects a drawing object with a click, and shows the control's context menu for what was right-clicked
+ * (a cell of a pivot table has its own, a picture or chart the drawing objects' menu; beside the tabs,
+ * the list of sheets to activate).
+ * It edits the active cell in place: with the text editor, or with the custom editor the engine asks
+ * for (its settings come from the control's CustomCellEdit event), or with the data validation list;
+ * what is typed is written to the cell.
  */
 using System;
 using System.Collections.Generic;
@@ -34,10 +39,14 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 		FrameworkElement sheetArea;
 		Canvas editorCanvas;
 		ListBox sheetTabs;
+		ScrollBar horizontalScrollBar;
+		ScrollBar verticalScrollBar;
+		InternalSheetBase shownSheet;
 		GarsatorCellInplaceEditor cellEditor;
 		GarsatorCustomCellInplaceEditor customEditor;
 		GarsatorDataValidationInplaceEditor dataValidationEditor;
 		ICellInplaceEditor activeEditor;
+		SpreadsheetMenuType selectingType;
 		bool updatingTabs;
 		static ViewControl() {
 			DefaultStyleKeyProperty.OverrideMetadata(typeof(ViewControl), new FrameworkPropertyMetadata(typeof(ViewControl)));
@@ -59,6 +68,10 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			sheetArea = (FrameworkElement)GetTemplateChild("PART_Sheet");
 			editorCanvas = (Canvas)GetTemplateChild("PART_Editors");
 			sheetTabs = (ListBox)GetTemplateChild("PART_SheetTabs");
+			horizontalScrollBar = (ScrollBar)GetTemplateChild("PART_HorizontalScrollBar");
+			verticalScrollBar = (ScrollBar)GetTemplateChild("PART_VerticalScrollBar");
+			horizontalScrollBar.Scroll += (sender, e) => ScrollTo((int)e.NewValue, worksheetControl.FirstVisibleRow);
+			verticalScrollBar.Scroll += (sender, e) => ScrollTo(worksheetControl.FirstVisibleColumn, (int)e.NewValue);
 			cellEditor = (GarsatorCellInplaceEditor)GetTemplateChild("PART_CellEditor");
 			customEditor = (GarsatorCustomCellInplaceEditor)GetTemplateChild("PART_CustomCellEditor");
 			dataValidationEditor = (GarsatorDataValidationInplaceEditor)GetTemplateChild("PART_DataValidationEditor");
@@ -75,6 +88,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			sheetArea.MouseMove += OnSheetMouseMove;
 			sheetArea.MouseLeftButtonUp += (sender, e) => sheetArea.ReleaseMouseCapture();
 			sheetArea.MouseRightButtonUp += OnSheetMouseRightButtonUp;
+			sheetArea.MouseWheel += OnSheetMouseWheel;
 			sheetTabs.SelectionChanged += OnSheetTabsSelectionChanged;
 			sheetTabs.MouseRightButtonUp += OnSheetTabsMouseRightButtonUp;
 			control = TemplatedParent as SpreadsheetControl;
@@ -97,6 +111,14 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			chartsheetControl.LayoutInfo = layout;
 			if (sheet is Worksheet)
 				worksheetControl.ScaleFactor = ((Worksheet)sheet).ZoomScale / 100d;
+			// Another sheet is shown from its first cell on, with its active cell in view.
+			if (sheet != shownSheet) {
+				shownSheet = sheet;
+				worksheetControl.FirstVisibleColumn = worksheetControl.FirstVisibleRow = 0;
+				if (sheet is Worksheet)
+					worksheetControl.MakeCellVisible(((Worksheet)sheet).Selection.ActiveCell);
+			}
+			UpdateScrollBars();
 			worksheetControl.Visibility = chartsheet ? Visibility.Collapsed : Visibility.Visible;
 			chartsheetControl.Visibility = chartsheet ? Visibility.Visible : Visibility.Collapsed;
 			updatingTabs = true;
@@ -112,19 +134,60 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			}
 			updatingTabs = false;
 		}
+		#region Scrolling
+		void UpdateScrollBars() {
+			Worksheet sheet = ActiveWorksheet;
+			horizontalScrollBar.Visibility = verticalScrollBar.Visibility = sheet != null ? Visibility.Visible : Visibility.Collapsed;
+			if (sheet == null)
+				return;
+			// The bars reach a screen past the last used cell, the active cell and the first visible one.
+			int lastColumn = Math.Max(sheet.Selection.ActiveCell.Column, worksheetControl.FirstVisibleColumn);
+			int lastRow = Math.Max(sheet.Selection.ActiveCell.Row, worksheetControl.FirstVisibleRow);
+			foreach (Cell cell in sheet.GetExistingCells()) {
+				lastColumn = Math.Max(lastColumn, cell.Position.Column);
+				lastRow = Math.Max(lastRow, cell.Position.Row);
+			}
+			UpdateScrollBar(horizontalScrollBar, worksheetControl.FirstVisibleColumn, lastColumn, worksheetControl.GetVisibleCount(true), WorksheetPaintControl.MaxColumnCount);
+			UpdateScrollBar(verticalScrollBar, worksheetControl.FirstVisibleRow, lastRow, worksheetControl.GetVisibleCount(false), WorksheetPaintControl.MaxRowCount);
+		}
+		static void UpdateScrollBar(ScrollBar scrollBar, int first, int last, int visibleCount, int maxCount) {
+			scrollBar.Maximum = Math.Min(maxCount - 1, last + visibleCount);
+			scrollBar.ViewportSize = visibleCount;
+			scrollBar.LargeChange = Math.Max(1, visibleCount - 1);
+			scrollBar.Value = first;
+		}
+		void ScrollTo(int column, int row) {
+			EndEdit(true);
+			worksheetControl.FirstVisibleColumn = Math.Max(0, Math.Min(column, WorksheetPaintControl.MaxColumnCount - 1));
+			worksheetControl.FirstVisibleRow = Math.Max(0, Math.Min(row, WorksheetPaintControl.MaxRowCount - 1));
+			UpdateScrollBars();
+		}
+		void OnSheetMouseWheel(object sender, MouseWheelEventArgs e) {
+			if (ActiveWorksheet == null)
+				return;
+			int lines = -e.Delta * SystemParameters.WheelScrollLines / Mouse.MouseWheelDeltaForOneLine;
+			if ((Keyboard.Modifiers & ModifierKeys.Shift) != 0)
+				ScrollTo(worksheetControl.FirstVisibleColumn + lines, worksheetControl.FirstVisibleRow);
+			else
+				ScrollTo(worksheetControl.FirstVisibleColumn, worksheetControl.FirstVisibleRow + lines);
+			e.Handled = true;
+		}
+		#endregion
 		#region Editing
 		void BeginEdit(CellEditorMode mode, string text) {
 			Worksheet sheet = ActiveWorksheet;
-			if (sheet == null || IsEditing || !cellEditor.CurrentEditable)
+			if (sheet == null || IsEditing || !cellEditor.CurrentEditable || !control.CanEditActiveCell())
 				return;
 			CellPosition position = sheet.Selection.ActiveCell;
+			worksheetControl.MakeCellVisible(position);
+			UpdateScrollBars();
 			Rect bounds = worksheetControl.GetCellBounds(position);
 			if (bounds.IsEmpty)
 				return;
 			double scale = worksheetControl.ScaleFactor;
 			editorCanvas.LayoutTransform = new ScaleTransform(scale, scale);
 			ICell cell = sheet.TryGetCell(position.Column, position.Row);
-			string cellText = cell != null ? cell.Text : string.Empty;
+			string cellText = CellEditText.Get(cell, control.DocumentModel.Culture);
 			DataValidationList list = sheet.DataValidationLists.FindLast(x => x.Range.ContainsCell(position));
 			if (mode == CellEditorMode.Edit && list != null) {
 				dataValidationEditor.SetAllowedValues(list.Values, cellText);
@@ -167,10 +230,11 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 		void OnEditorKeyDown(object sender, KeyEventArgs e) {
 			if (e.Key == Key.Enter || e.Key == Key.Tab) {
 				EndEdit(true);
+				bool back = (Keyboard.Modifiers & ModifierKeys.Shift) != 0;
 				if (e.Key == Key.Tab)
-					MoveActiveCell(1, 0);
+					MoveActiveCell(back ? -1 : 1, 0);
 				else
-					MoveActiveCellOnEnter();
+					MoveActiveCellOnEnter(back);
 			}
 			else if (e.Key == Key.Escape)
 				EndEdit(false);
@@ -188,22 +252,34 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 		}
 		#endregion
 		#region Selection
-		void MoveActiveCell(int columnOffset, int rowOffset) {
+		void MoveActiveCell(int columnOffset, int rowOffset, bool extend = false) {
 			Worksheet sheet = ActiveWorksheet;
 			if (sheet == null)
 				return;
 			CellPosition position = sheet.Selection.ActiveCell;
-			sheet.Selection.SetSelection(new CellPosition(Math.Max(0, position.Column + columnOffset), Math.Max(0, position.Row + rowOffset)));
+			// Extending moves the selection's corner across from the active cell.
+			CellRange range = sheet.Selection.ActiveRange;
+			if (extend)
+				position = new CellPosition(range.TopLeft.Column == position.Column ? range.BottomRight.Column : range.TopLeft.Column, range.TopLeft.Row == position.Row ? range.BottomRight.Row : range.TopLeft.Row);
+			position = new CellPosition(Math.Max(0, Math.Min(position.Column + columnOffset, WorksheetPaintControl.MaxColumnCount - 1)), Math.Max(0, Math.Min(position.Row + rowOffset, WorksheetPaintControl.MaxRowCount - 1)));
+			// Scrolled first, so that the selection's change updates the scroll bars.
+			worksheetControl.MakeCellVisible(position);
+			if (extend)
+				sheet.Selection.SetSelection(new CellRange(sheet, sheet.Selection.ActiveCell, position), sheet.Selection.ActiveCell);
+			else
+				sheet.Selection.SetSelection(position);
 		}
-		// Enter moves the active cell the way the selection behaviour says (None leaves it in place).
-		void MoveActiveCellOnEnter() {
+		// Enter moves the active cell the way the selection behaviour says (None leaves it in place), Shift+Enter back.
+		void MoveActiveCellOnEnter(bool back) {
 			MoveActiveCellModeOnEnterPress mode = control.InnerControl.Options.Behavior.Selection.MoveActiveCellMode;
-			MoveActiveCell(mode == MoveActiveCellModeOnEnterPress.Right ? 1 : mode == MoveActiveCellModeOnEnterPress.Left ? -1 : 0, mode == MoveActiveCellModeOnEnterPress.Down ? 1 : mode == MoveActiveCellModeOnEnterPress.Up ? -1 : 0);
+			int step = back ? -1 : 1;
+			MoveActiveCell(step * (mode == MoveActiveCellModeOnEnterPress.Right ? 1 : mode == MoveActiveCellModeOnEnterPress.Left ? -1 : 0), step * (mode == MoveActiveCellModeOnEnterPress.Down ? 1 : mode == MoveActiveCellModeOnEnterPress.Up ? -1 : 0));
 		}
 		protected override void OnKeyDown(KeyEventArgs e) {
 			base.OnKeyDown(e);
 			if (e.Handled || IsEditing || control == null)
 				return;
+			bool shift = (Keyboard.Modifiers & ModifierKeys.Shift) != 0;
 			switch (e.Key == Key.System ? e.SystemKey : e.Key) {
 				case Key.F2:
 					BeginEdit(CellEditorMode.Edit, null);
@@ -212,20 +288,22 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 					if (e.Key == Key.System)
 						BeginEdit(CellEditorMode.Edit, null);
 					else
-						MoveActiveCell(0, 1);
+						MoveActiveCell(0, 1, shift);
 					break;
 				case Key.Enter:
-					MoveActiveCellOnEnter();
+					MoveActiveCellOnEnter(shift);
 					break;
 				case Key.Up:
-					MoveActiveCell(0, -1);
+					MoveActiveCell(0, -1, shift);
 					break;
 				case Key.Left:
-					MoveActiveCell(-1, 0);
+					MoveActiveCell(-1, 0, shift);
 					break;
 				case Key.Right:
+					MoveActiveCell(1, 0, shift);
+					break;
 				case Key.Tab:
-					MoveActiveCell(1, 0);
+					MoveActiveCell(shift ? -1 : 1, 0);
 					break;
 				default:
 					return;
@@ -240,22 +318,22 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			int drawingIndex;
 			if (sheet == null)
 				return;
-			SpreadsheetMenuType hit = worksheetControl.HitTest(e.GetPosition(worksheetControl), out position, out drawingIndex);
+			SpreadsheetMenuType menuType = worksheetControl.HitTest(e.GetPosition(worksheetControl), out position, out drawingIndex);
 			// A click on a drawing object selects it.
-			if (hit == SpreadsheetMenuType.Picture || hit == SpreadsheetMenuType.Chart) {
+			if (menuType == SpreadsheetMenuType.Picture || menuType == SpreadsheetMenuType.Chart) {
 				sheet.Selection.SetSelectedDrawingIndexes(new int[] { drawingIndex });
 				e.Handled = true;
 				return;
 			}
-			if (hit != SpreadsheetMenuType.Cell)
+			if (!IsSelectable(menuType))
 				return;
-			if (e.ClickCount == 2)
+			if (e.ClickCount == 2 && menuType == SpreadsheetMenuType.Cell)
 				BeginEdit(CellEditorMode.Edit, null);
 			else {
-				if ((Keyboard.Modifiers & ModifierKeys.Shift) != 0)
-					sheet.Selection.SetSelection(new CellRange(sheet, sheet.Selection.ActiveCell, position), sheet.Selection.ActiveCell);
-				else
-					sheet.Selection.SetSelection(position);
+				// Shift extends from the active cell, which the select-all corner keeps too.
+				CellPosition activeCell = (Keyboard.Modifiers & ModifierKeys.Shift) != 0 || menuType == SpreadsheetMenuType.SelectAllButton ? sheet.Selection.ActiveCell : position;
+				sheet.Selection.SetSelection(GetSelectionRange(sheet, menuType, activeCell, position), activeCell);
+				selectingType = menuType;
 				sheetArea.CaptureMouse();
 			}
 			e.Handled = true;
@@ -264,9 +342,9 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			Worksheet sheet = ActiveWorksheet;
 			CellPosition position;
 			int drawingIndex;
-			if (sheet == null || !sheetArea.IsMouseCaptured || worksheetControl.HitTest(e.GetPosition(worksheetControl), out position, out drawingIndex) != SpreadsheetMenuType.Cell)
+			if (sheet == null || !sheetArea.IsMouseCaptured || !IsSelectable(worksheetControl.HitTest(e.GetPosition(worksheetControl), out position, out drawingIndex)))
 				return;
-			CellRange range = new CellRange(sheet, sheet.Selection.ActiveCell, position);
+			CellRange range = GetSelectionRange(sheet, selectingType, sheet.Selection.ActiveCell, position);
 			if (!range.TopLeft.Equals(sheet.Selection.ActiveRange.TopLeft) || !range.BottomRight.Equals(sheet.Selection.ActiveRange.BottomRight))
 				sheet.Selection.SetSelection(range, sheet.Selection.ActiveCell);
 		}
@@ -279,14 +357,37 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			CellPosition position;
 			int drawingIndex;
 			SpreadsheetMenuType menuType = worksheetControl.HitTest(e.GetPosition(worksheetControl), out position, out drawingIndex);
-			if (menuType == SpreadsheetMenuType.Picture || menuType == SpreadsheetMenuType.Chart)
+			// A drawing object, once selected, gets the drawing objects' menu.
+			if (menuType == SpreadsheetMenuType.Picture || menuType == SpreadsheetMenuType.Chart) {
 				sheet.Selection.SetSelectedDrawingIndexes(new int[] { drawingIndex });
-			else if (menuType == SpreadsheetMenuType.Cell && !sheet.Selection.ActiveRange.ContainsCell(position))
-				sheet.Selection.SetSelection(position);
+				menuType = SpreadsheetMenuType.DrawingObjects;
+			}
+			else if (IsSelectable(menuType)) {
+				// What lies outside the selection is selected first.
+				CellRange range = GetSelectionRange(sheet, menuType, position, position);
+				if (!sheet.Selection.ActiveRange.ContainsCell(range.TopLeft) || !sheet.Selection.ActiveRange.ContainsCell(range.BottomRight))
+					sheet.Selection.SetSelection(range, position);
+			}
 			// The active cell of a pivot table, which its commands work on, gets the pivot table's menu.
 			if (menuType == SpreadsheetMenuType.Cell && sheet.TryGetActiveTableBase() is PivotTable)
 				menuType = SpreadsheetMenuType.PivotTable;
 			e.Handled = control.ShowContextMenu(menuType);
+		}
+		static bool IsSelectable(SpreadsheetMenuType menuType) {
+			return menuType == SpreadsheetMenuType.Cell || menuType == SpreadsheetMenuType.ColumnHeading || menuType == SpreadsheetMenuType.RowHeading || menuType == SpreadsheetMenuType.SelectAllButton;
+		}
+		// A column or row heading selects whole columns or rows, the select-all corner the whole sheet.
+		static CellRange GetSelectionRange(Worksheet sheet, SpreadsheetMenuType menuType, CellPosition activeCell, CellPosition position) {
+			CellRange range = new CellRange(sheet, activeCell, position);
+			int lastColumn = WorksheetPaintControl.MaxColumnCount - 1;
+			int lastRow = WorksheetPaintControl.MaxRowCount - 1;
+			if (menuType == SpreadsheetMenuType.ColumnHeading)
+				return new CellRange(sheet, new CellPosition(range.TopLeft.Column, 0), new CellPosition(range.BottomRight.Column, lastRow));
+			if (menuType == SpreadsheetMenuType.RowHeading)
+				return new CellRange(sheet, new CellPosition(0, range.TopLeft.Row), new CellPosition(lastColumn, range.BottomRight.Row));
+			if (menuType == SpreadsheetMenuType.SelectAllButton)
+				return new CellRange(sheet, new CellPosition(), new CellPosition(lastColumn, lastRow));
+			return range;
 		}
 		#endregion
 		#region Sheet tabs

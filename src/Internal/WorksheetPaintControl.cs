@@ -1,8 +1,9 @@
 /*
  * Draws the sheets of its layout: for each page that shows a worksheet, the column and row headings,
  * the gridlines, each existing cell's fill, text (in its font and alignment) and borders, the
- * selected range and the drawing objects, from the first column and row on, at the control's scale.
- * It also tells which element of the page lies under a point and where a cell is drawn.
+ * selected range and the drawing objects, from the first visible column and row on, at the control's
+ * scale. It also tells which element of the page lies under a point and where a cell is drawn, and
+ * scrolls a cell into view.
  */
 using System;
 using System.Collections.Generic;
@@ -30,13 +31,15 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 		const double HeaderWidth = 40;
 		const double HeaderHeight = 20;
 		const double TextPadding = 2;
-		const int MaxColumnCount = 16384;
-		const int MaxRowCount = 1048576;
+		internal const int MaxColumnCount = 16384;
+		internal const int MaxRowCount = 1048576;
 		static readonly Pen GridlinePen = CreatePen(Brushes.LightGray, 1);
 		static readonly Pen SelectionPen = CreatePen(Brushes.DarkGreen, 2);
 		static readonly Pen DrawingFramePen = CreatePen(Brushes.Gray, 1);
 		DocumentLayout layoutInfo;
 		double scaleFactor = 1;
+		int firstVisibleColumn;
+		int firstVisibleRow;
 		public DocumentLayout LayoutInfo {
 			get { return layoutInfo; }
 			set {
@@ -51,6 +54,20 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 				InvalidateVisual();
 			}
 		}
+		public int FirstVisibleColumn {
+			get { return firstVisibleColumn; }
+			set {
+				firstVisibleColumn = value;
+				InvalidateVisual();
+			}
+		}
+		public int FirstVisibleRow {
+			get { return firstVisibleRow; }
+			set {
+				firstVisibleRow = value;
+				InvalidateVisual();
+			}
+		}
 		static Pen CreatePen(Brush brush, double thickness) {
 			Pen pen = new Pen(brush, thickness);
 			pen.Freeze();
@@ -58,27 +75,63 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 		}
 		#region Layout and hit test
 		Page WorksheetPage { get { return LayoutInfo != null && LayoutInfo.Pages.Count > 0 && LayoutInfo.Pages[0].Sheet is Worksheet ? LayoutInfo.Pages[0] : null; } }
-		static List<CellLayout> CalculateLayouts(Func<int, double> getSize, double start, double end, int maxCount, bool columns) {
+		static List<CellLayout> CalculateLayouts(Func<int, double> getSize, int first, double start, double end, int maxCount, bool columns) {
 			List<CellLayout> result = new List<CellLayout>();
-			for (double position = start; position < end && result.Count < maxCount; ) {
-				double size = getSize(result.Count);
-				result.Add(new CellLayout(result.Count, columns ? new Rect(position, 0, size, HeaderHeight) : new Rect(0, position, HeaderWidth, size)));
+			for (double position = start; position < end && first + result.Count < maxCount; ) {
+				double size = getSize(first + result.Count);
+				result.Add(new CellLayout(first + result.Count, columns ? new Rect(position, 0, size, HeaderHeight) : new Rect(0, position, HeaderWidth, size)));
 				position += size;
 			}
 			return result;
 		}
 		List<CellLayout> CalculateColumns(Worksheet sheet, Rect bounds) {
-			return CalculateLayouts(sheet.GetColumnWidth, HeaderWidth, bounds.Width / ScaleFactor, MaxColumnCount, true);
+			return CalculateLayouts(sheet.GetColumnWidth, FirstVisibleColumn, HeaderWidth, bounds.Width / ScaleFactor, MaxColumnCount, true);
 		}
 		List<CellLayout> CalculateRows(Worksheet sheet, Rect bounds) {
-			return CalculateLayouts(sheet.GetRowHeight, HeaderHeight, bounds.Height / ScaleFactor, MaxRowCount, false);
+			return CalculateLayouts(sheet.GetRowHeight, FirstVisibleRow, HeaderHeight, bounds.Height / ScaleFactor, MaxRowCount, false);
+		}
+		// The offset of the first visible cell's top left corner from cell A1's, at scale 1.
+		internal Vector GetFirstVisibleCellOffset(Worksheet sheet) {
+			Vector offset = new Vector();
+			for (int column = 0; column < FirstVisibleColumn; column++)
+				offset.X += sheet.GetColumnWidth(column);
+			for (int row = 0; row < FirstVisibleRow; row++)
+				offset.Y += sheet.GetRowHeight(row);
+			return offset;
 		}
 		static Rect GetCellRect(List<CellLayout> columns, List<CellLayout> rows, CellPosition position) {
-			if (position.Column >= columns.Count || position.Row >= rows.Count)
+			int columnIndex = columns.Count > 0 ? position.Column - columns[0].Index : -1;
+			int rowIndex = rows.Count > 0 ? position.Row - rows[0].Index : -1;
+			if (columnIndex < 0 || rowIndex < 0 || columnIndex >= columns.Count || rowIndex >= rows.Count)
 				return Rect.Empty;
-			Rect column = columns[position.Column].ArrangeRect;
-			Rect row = rows[position.Row].ArrangeRect;
+			Rect column = columns[columnIndex].ArrangeRect;
+			Rect row = rows[rowIndex].ArrangeRect;
 			return new Rect(column.X, row.Y, column.Width, row.Height);
+		}
+		internal int GetVisibleCount(bool columns) {
+			Page page = WorksheetPage;
+			if (page == null)
+				return 0;
+			Worksheet sheet = (Worksheet)page.Sheet;
+			return (columns ? CalculateColumns(sheet, page.Bounds.ToRect()) : CalculateRows(sheet, page.Bounds.ToRect())).Count;
+		}
+		// Scrolls no further than needed to show the whole cell.
+		internal void MakeCellVisible(CellPosition position) {
+			Page page = WorksheetPage;
+			if (page == null || page.Bounds.IsEmpty)
+				return;
+			Worksheet sheet = (Worksheet)page.Sheet;
+			Rect bounds = page.Bounds.ToRect();
+			FirstVisibleColumn = GetFirstVisible(sheet.GetColumnWidth, FirstVisibleColumn, position.Column, bounds.Width / ScaleFactor - HeaderWidth);
+			FirstVisibleRow = GetFirstVisible(sheet.GetRowHeight, FirstVisibleRow, position.Row, bounds.Height / ScaleFactor - HeaderHeight);
+		}
+		static int GetFirstVisible(Func<int, double> getSize, int first, int index, double extent) {
+			if (index <= first)
+				return index;
+			int result = index;
+			for (double size = getSize(index); result > first && size + getSize(result - 1) <= extent; result--)
+				size += getSize(result - 1);
+			return result;
 		}
 		internal Rect GetCellBounds(CellPosition position) {
 			Page page = WorksheetPage;
@@ -98,14 +151,22 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 			Rect bounds = page.Bounds.ToRect();
 			Worksheet sheet = (Worksheet)page.Sheet;
 			Point p = new Point((point.X - bounds.X) / ScaleFactor, (point.Y - bounds.Y) / ScaleFactor);
+			// A heading gives its column or row with the first visible row or column.
+			position = new CellPosition(FirstVisibleColumn, FirstVisibleRow);
 			if (p.X < HeaderWidth && p.Y < HeaderHeight)
 				return SpreadsheetMenuType.SelectAllButton;
 			CellLayout column = CalculateColumns(sheet, bounds).Find(x => x.ArrangeRect.Left <= p.X && p.X < x.ArrangeRect.Right);
 			CellLayout row = CalculateRows(sheet, bounds).Find(x => x.ArrangeRect.Top <= p.Y && p.Y < x.ArrangeRect.Bottom);
-			if (p.Y < HeaderHeight)
+			if (p.Y < HeaderHeight) {
+				if (column != null)
+					position = new CellPosition(column.Index, FirstVisibleRow);
 				return column != null ? SpreadsheetMenuType.ColumnHeading : SpreadsheetMenuType.None;
-			if (p.X < HeaderWidth)
+			}
+			if (p.X < HeaderWidth) {
+				if (row != null)
+					position = new CellPosition(FirstVisibleColumn, row.Index);
 				return row != null ? SpreadsheetMenuType.RowHeading : SpreadsheetMenuType.None;
+			}
 			drawingIndex = HitTestDrawing(sheet, p);
 			if (drawingIndex >= 0)
 				return sheet.DrawingObjects[drawingIndex] is Chart ? SpreadsheetMenuType.Chart : SpreadsheetMenuType.Picture;
@@ -115,16 +176,16 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 			return SpreadsheetMenuType.Cell;
 		}
 		// Drawing objects lie over the cells; their bounds are layout units from the top left corner of the
-		// first cell.
-		static Rect GetDrawingRect(DrawingObject drawing) {
+		// first cell, drawn from the first visible cell on.
+		Rect GetDrawingRect(Worksheet sheet, DrawingObject drawing) {
 			Rect rect = drawing.DocumentModel.LayoutUnitConverter.LayoutUnitsToPixels(drawing.Bounds, DocumentModel.DpiX, DocumentModel.DpiY).ToRect();
-			rect.Offset(HeaderWidth, HeaderHeight);
+			rect.Offset(new Vector(HeaderWidth, HeaderHeight) - GetFirstVisibleCellOffset(sheet));
 			return rect;
 		}
 		// The index of the topmost drawing object under the point, else -1.
-		static int HitTestDrawing(Worksheet sheet, Point p) {
+		int HitTestDrawing(Worksheet sheet, Point p) {
 			for (int i = sheet.DrawingObjects.Count - 1; i >= 0; i--)
-				if (GetDrawingRect(sheet.DrawingObjects[i]).Contains(p))
+				if (GetDrawingRect(sheet, sheet.DrawingObjects[i]).Contains(p))
 					return i;
 			return -1;
 		}
@@ -188,7 +249,7 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 		void DrawDrawingObjects(DrawingContext dc, Worksheet sheet) {
 			for (int i = 0; i < sheet.DrawingObjects.Count; i++) {
 				DrawingObject drawing = sheet.DrawingObjects[i];
-				Rect rect = GetDrawingRect(drawing);
+				Rect rect = GetDrawingRect(sheet, drawing);
 				Picture picture = drawing as Picture;
 				if (picture != null && picture.Image != null)
 					dc.DrawImage(ImageHelper.CreatePlatformImage(picture.Image.NativeImage).Source, rect);
@@ -300,10 +361,13 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 			}
 		}
 		static void DrawSelection(DrawingContext dc, CellRange range, List<CellLayout> columns, List<CellLayout> rows) {
-			Rect rect = GetCellRect(columns, rows, range.TopLeft);
-			if (rect.IsEmpty)
+			if (columns.Count == 0 || rows.Count == 0)
 				return;
-			rect.Union(GetCellRect(columns, rows, new CellPosition(Math.Min(range.BottomRight.Column, columns.Count - 1), Math.Min(range.BottomRight.Row, rows.Count - 1))));
+			// Only the visible part of the range is outlined.
+			Rect rect = GetCellRect(columns, rows, new CellPosition(Math.Max(range.TopLeft.Column, columns[0].Index), Math.Max(range.TopLeft.Row, rows[0].Index)));
+			if (rect.IsEmpty || range.BottomRight.Column < columns[0].Index || range.BottomRight.Row < rows[0].Index)
+				return;
+			rect.Union(GetCellRect(columns, rows, new CellPosition(Math.Min(range.BottomRight.Column, columns[columns.Count - 1].Index), Math.Min(range.BottomRight.Row, rows[rows.Count - 1].Index))));
 			dc.DrawRectangle(null, SelectionPen, rect);
 		}
 		#endregion

@@ -420,6 +420,7 @@ namespace DevExpress.Garsator.Bars {
 				};
 			}
 			popup.PlacementTarget = placementTarget;
+			popup.Placement = PlacementMode.MousePoint;
 			popup.Child = CreatePopupContent();
 			popup.IsOpen = true;
 		}
