@@ -236,7 +236,7 @@ namespace DevExpress.SyvoRia.Commands {
 		}
 		#region Cells
 		void ForEachPosition(Action<CellPosition> action) {
-			CellRange range = Range;
+			CellRange range = Sheet.GetUsedPart(Range);
 			for (int row = range.TopLeft.Row; row <= range.BottomRight.Row; row++)
 				for (int column = range.TopLeft.Column; column <= range.BottomRight.Column; column++)
 					action(new CellPosition(column, row));
@@ -331,6 +331,7 @@ namespace DevExpress.SyvoRia.Commands {
 		}
 		List<double> Numbers(CellRange range) {
 			List<double> numbers = new List<double>();
+			range = Sheet.GetUsedPart(range);
 			for (int row = range.TopLeft.Row; row <= range.BottomRight.Row; row++)
 				for (int column = range.TopLeft.Column; column <= range.BottomRight.Column; column++)
 					if (Number(column, row) != null)

@@ -137,7 +137,7 @@ namespace DevExpress.SyvoRia.Forms {
 			return cell != null ? cell.FormatInfo : new CellFormat();
 		}
 		public virtual void ApplyChanges() {
-			CellRange range = Sheet.Selection.ActiveRange;
+			CellRange range = Sheet.GetUsedPart(Sheet.Selection.ActiveRange);
 			for (int row = range.TopLeft.Row; row <= range.BottomRight.Row; row++)
 				for (int column = range.TopLeft.Column; column <= range.BottomRight.Column; column++) {
 					Cell cell = Sheet.GetCell(column, row);

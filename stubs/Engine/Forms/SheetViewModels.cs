@@ -287,7 +287,7 @@ namespace DevExpress.SyvoRia.Forms {
 		// for all except borders, number formats for formulas with number formats; column widths for widths.
 		// The plain model has no comments to paste.
 		public override void ApplyChanges() {
-			CellRange source = DocumentModel.CopiedRange;
+			CellRange source = DocumentModel.CopiedRange.Worksheet.GetUsedPart(DocumentModel.CopiedRange);
 			int option = itemChecked.IndexOf(true);
 			CellPosition start = ActiveSheet.Selection.ActiveCell;
 			bool values = option == 0 || option == 1 || option == 2 || option == 6 || option == 8;

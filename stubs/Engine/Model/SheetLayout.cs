@@ -11,6 +11,7 @@ using DevExpress.Spreadsheet;
 
 namespace DevExpress.SyvoRia.Model {
 	public partial class Worksheet {
+		public const int MaxColumnCount = 16384, MaxRowCount = 1048576;
 		readonly List<CellRange> mergedCells = new List<CellRange>();
 		readonly Dictionary<int, bool> hiddenRows = new Dictionary<int, bool>();
 		readonly Dictionary<int, bool> hiddenColumns = new Dictionary<int, bool>();
@@ -23,6 +24,16 @@ namespace DevExpress.SyvoRia.Model {
 		public Color TabColor { get; set; }
 		public CellRange FindMergedCell(CellPosition position) {
 			return mergedCells.Find(x => x.ContainsCell(position));
+		}
+		// A range of whole columns or rows stands for its cells in use: the plain model keeps no column or row
+		// formats, so such a range is cut at the sheet's last used row or column.
+		public CellRange GetUsedPart(CellRange range) {
+			int lastColumn = range.BottomRight.Column, lastRow = range.BottomRight.Row;
+			if (lastRow >= MaxRowCount - 1)
+				lastRow = Math.Max(range.TopLeft.Row, cells.Values.Select(x => x.Position.Row).DefaultIfEmpty(0).Max());
+			if (lastColumn >= MaxColumnCount - 1)
+				lastColumn = Math.Max(range.TopLeft.Column, cells.Values.Select(x => x.Position.Column).DefaultIfEmpty(0).Max());
+			return new CellRange(this, range.TopLeft, new CellPosition(lastColumn, lastRow));
 		}
 		public void RemoveCell(CellPosition position) {
 			cells.Remove(position);
