@@ -95,7 +95,6 @@ namespace DevExpress.SyvoRia.Import {
 			return result;
 		}
 		public void Import(DocumentModel documentModel) {
-			documentModel.EncryptionPassword = null;
 			Worksheet worksheet = existingSheet ?? new Worksheet(documentModel, sheetName);
 			documentModel.Sheets.Add(worksheet);
 			CellPosition start = GetStartCell();

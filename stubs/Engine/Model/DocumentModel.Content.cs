@@ -124,7 +124,8 @@ namespace DevExpress.SyvoRia.Model {
 		}
 		internal void RaiseCellChanged(Cell cell) {
 			EventHandler<CellChangedEventArgs> handler = CellChanged;
-			if (handler != null)
+			// while a document is set, its cells are reported once by DocumentLoaded
+			if (handler != null && !IsSetContentMode)
 				handler(this, new CellChangedEventArgs(cell));
 		}
 		internal void RaiseInnerChartTypeChanged(Chart chart) {
@@ -150,6 +151,10 @@ namespace DevExpress.SyvoRia.Model {
 			sheets.Clear();
 			chartsheets.Clear();
 			definedNames.Clear();
+			// a new or loaded document keeps no workbook protection, properties or password of the previous one
+			protection = new SheetProtection();
+			documentProperties = new DocumentProperties();
+			EncryptionPassword = null;
 			activeSheetIndex = 0;
 			activeChartsheet = null;
 			EventHandler handler = DocumentCleared;

@@ -157,8 +157,8 @@ namespace DevExpress.SyvoRia.Model {
 		public List<CustomDocumentProperty> Custom { get { return custom; } }
 	}
 	public partial class DocumentModel {
-		readonly SheetProtection protection = new SheetProtection();
-		readonly DocumentProperties documentProperties = new DocumentProperties();
+		SheetProtection protection = new SheetProtection();
+		DocumentProperties documentProperties = new DocumentProperties();
 		public SheetProtection Protection { get { return protection; } }
 		public DocumentProperties DocumentProperties { get { return documentProperties; } }
 		public string EncryptionPassword { get; set; }
