@@ -367,7 +367,14 @@ namespace DevExpress.Garsator.Editors {
 			if (DisplayTextConverter != null)
 				return Convert.ToString(DisplayTextConverter.Convert(value, typeof(string), null, CultureInfo.CurrentCulture), CultureInfo.CurrentCulture);
 			object item = logic.FindItem(value);
-			return base.GetDisplayText(item != null ? logic.GetItemDisplay(item) : value);
+			object display = item != null ? logic.GetItemDisplay(item) : value;
+			// an image member shows in the box as the image, as the list shows it, not as its type's name
+			TextBox box = VisualTreeEnumerator.Enumerate(EditCore).OfType<TextBox>().FirstOrDefault();
+			if (box != null && display is ImageSource)
+				box.Background = new ImageBrush((ImageSource)display) { Stretch = Stretch.None, AlignmentX = AlignmentX.Left };
+			else if (box != null)
+				box.ClearValue(BackgroundProperty);
+			return display is ImageSource ? string.Empty : base.GetDisplayText(display);
 		}
 		protected override FrameworkElement CreatePopupContent() {
 			return logic.List;

@@ -208,8 +208,7 @@ namespace DevExpress.SyvoRia.Forms {
 		}
 	}
 	// The Number page: a category with its decimal places or its type makes the format code; a code that no
-	// category makes shows in Custom, where any code can be typed; none selects no category. The category's
-	// index is the number format index of a pivot field.
+	// category makes shows in Custom, where any code can be typed; none selects no category.
 	public class NumberFormatViewModel : FormViewModelBase {
 		static readonly string[] categories = { "General", "Number", "Currency", "Percentage", "Scientific", "Date", "Time", "Custom" };
 		static readonly string[] formatCodes = { "General", "0{0}", "$#,##0{0}", "0{0}%", "0{0}E+00" };
