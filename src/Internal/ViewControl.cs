@@ -4,7 +4,8 @@
  * that is not hidden and activates the clicked one, scrolls with its scroll bars and the mouse wheel
  * (Shift scrolls columns), selects cells, whole columns or rows (by their headings) or the whole sheet (by
  * the select-all corner) with the mouse, and cells with the arrow keys (Shift extends the selection;
- * Shift with Tab or Enter moves back), within the sheet's last row and column and keeping them in view,
+ * Shift with Tab or Enter moves back), within the sheet's last row and column and keeping them in view
+ * (past hidden rows and columns; a merged range's top left cell stands for the range),
  * selects a drawing object with a click, and shows the control's context menu for what was right-clicked
  * (a cell of a pivot table has its own, a picture or chart the drawing objects' menu; beside the tabs,
  * the list of sheets to activate).
@@ -261,7 +262,18 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			CellRange range = sheet.Selection.ActiveRange;
 			if (extend)
 				position = new CellPosition(range.TopLeft.Column == position.Column ? range.BottomRight.Column : range.TopLeft.Column, range.TopLeft.Row == position.Row ? range.BottomRight.Row : range.TopLeft.Row);
-			position = new CellPosition(Math.Max(0, Math.Min(position.Column + columnOffset, WorksheetPaintControl.MaxColumnCount - 1)), Math.Max(0, Math.Min(position.Row + rowOffset, WorksheetPaintControl.MaxRowCount - 1)));
+			// A move leaves a merged range from its far side, steps over hidden rows and columns, and lands
+			// on a merged range's top left cell.
+			CellRange merged = extend ? null : sheet.FindMergedCell(position);
+			if (merged != null)
+				position = new CellPosition(columnOffset > 0 ? merged.BottomRight.Column : position.Column, rowOffset > 0 ? merged.BottomRight.Row : position.Row);
+			do
+				position = new CellPosition(Math.Max(0, Math.Min(position.Column + columnOffset, WorksheetPaintControl.MaxColumnCount - 1)), Math.Max(0, Math.Min(position.Row + rowOffset, WorksheetPaintControl.MaxRowCount - 1)));
+			while (columnOffset != 0 && sheet.GetColumnWidth(position.Column) == 0 && position.Column + columnOffset >= 0 && position.Column + columnOffset < WorksheetPaintControl.MaxColumnCount
+				|| rowOffset != 0 && sheet.GetRowHeight(position.Row) == 0 && position.Row + rowOffset >= 0 && position.Row + rowOffset < WorksheetPaintControl.MaxRowCount);
+			merged = extend ? null : sheet.FindMergedCell(position);
+			if (merged != null)
+				position = merged.TopLeft;
 			// Scrolled first, so that the selection's change updates the scroll bars.
 			worksheetControl.MakeCellVisible(position);
 			if (extend)

@@ -1,9 +1,9 @@
 /*
  * Draws the sheets of its layout: for each page that shows a worksheet, the column and row headings,
- * the gridlines, each existing cell's fill, text (in its font and alignment) and borders, the
- * selected range and the drawing objects, from the first visible column and row on, at the control's
- * scale. It also tells which element of the page lies under a point and where a cell is drawn, and
- * scrolls a cell into view.
+ * the gridlines, each existing cell's fill, text (in its font and alignment; a merged range's top left
+ * cell over the whole range) and borders, the selected range and the drawing objects, from the first
+ * visible column and row on, at the control's scale. It also tells which element of the page lies
+ * under a point and where a cell is drawn, and scrolls a cell into view.
  */
 using System;
 using System.Collections.Generic;
@@ -108,6 +108,14 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 			Rect row = rows[rowIndex].ArrangeRect;
 			return new Rect(column.X, row.Y, column.Width, row.Height);
 		}
+		// A merged range's top left cell takes the visible part of the whole range.
+		static Rect GetMergedCellRect(Worksheet sheet, List<CellLayout> columns, List<CellLayout> rows, CellPosition position) {
+			Rect rect = GetCellRect(columns, rows, position);
+			CellRange merged = sheet.FindMergedCell(position);
+			if (!rect.IsEmpty && merged != null && merged.TopLeft.Equals(position))
+				rect.Union(GetCellRect(columns, rows, new CellPosition(Math.Min(merged.BottomRight.Column, columns[columns.Count - 1].Index), Math.Min(merged.BottomRight.Row, rows[rows.Count - 1].Index))));
+			return rect;
+		}
 		internal int GetVisibleCount(bool columns) {
 			Page page = WorksheetPage;
 			if (page == null)
@@ -139,7 +147,7 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 				return Rect.Empty;
 			Rect bounds = page.Bounds.ToRect();
 			Worksheet sheet = (Worksheet)page.Sheet;
-			Rect rect = GetCellRect(CalculateColumns(sheet, bounds), CalculateRows(sheet, bounds), position);
+			Rect rect = GetMergedCellRect(sheet, CalculateColumns(sheet, bounds), CalculateRows(sheet, bounds), position);
 			return rect.IsEmpty ? rect : new Rect(bounds.X + rect.X * ScaleFactor, bounds.Y + rect.Y * ScaleFactor, rect.Width * ScaleFactor, rect.Height * ScaleFactor);
 		}
 		internal SpreadsheetMenuType HitTest(Point point, out CellPosition position, out int drawingIndex) {
@@ -151,6 +159,9 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 			Rect bounds = page.Bounds.ToRect();
 			Worksheet sheet = (Worksheet)page.Sheet;
 			Point p = new Point((point.X - bounds.X) / ScaleFactor, (point.Y - bounds.Y) / ScaleFactor);
+			// Hidden headings leave their place blank.
+			if (!sheet.ShowHeadings && (p.X < HeaderWidth || p.Y < HeaderHeight))
+				return SpreadsheetMenuType.None;
 			// A heading gives its column or row with the first visible row or column.
 			position = new CellPosition(FirstVisibleColumn, FirstVisibleRow);
 			if (p.X < HeaderWidth && p.Y < HeaderHeight)
@@ -172,7 +183,11 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 				return sheet.DrawingObjects[drawingIndex] is Chart ? SpreadsheetMenuType.Chart : SpreadsheetMenuType.Picture;
 			if (column == null || row == null)
 				return SpreadsheetMenuType.None;
+			// A cell of a merged range gives the range's top left cell, which holds and shows its value.
 			position = new CellPosition(column.Index, row.Index);
+			CellRange merged = sheet.FindMergedCell(position);
+			if (merged != null)
+				position = merged.TopLeft;
 			return SpreadsheetMenuType.Cell;
 		}
 		// Drawing objects lie over the cells; their bounds are layout units from the top left corner of the
@@ -212,12 +227,10 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 			if (sheet.ShowGridlines)
 				DrawGridlines(dc, columns, rows, size);
 			// Borders come after every cell's fill and text, so that no neighbour paints over them.
-			// A merged cell is drawn over its whole range.
+			// A merged cell is drawn over its whole range, the range's other cells not at all.
 			foreach (Cell cell in sheet.GetExistingCells()) {
-				Rect rect = GetCellRect(columns, rows, cell.Position);
 				CellRange merged = sheet.FindMergedCell(cell.Position);
-				if (!rect.IsEmpty && merged != null && merged.TopLeft.Equals(cell.Position))
-					rect.Union(GetCellRect(columns, rows, new CellPosition(Math.Min(merged.BottomRight.Column, columns.Count - 1), Math.Min(merged.BottomRight.Row, rows.Count - 1))));
+				Rect rect = merged == null || merged.TopLeft.Equals(cell.Position) ? GetMergedCellRect(sheet, columns, rows, cell.Position) : Rect.Empty;
 				if (!rect.IsEmpty)
 					DrawCell(dc, cell, rect);
 			}
@@ -226,8 +239,11 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 				if (!rect.IsEmpty)
 					DrawBorders(dc, cell.FormatInfo.Borders, rect);
 			}
-			DrawSelection(dc, sheet.Selection.ActiveRange, columns, rows);
+			DrawSelection(dc, sheet, sheet.Selection.ActiveRange, columns, rows);
+			// Drawing objects scrolled past the first visible cell stay off the headings.
+			dc.PushClip(new RectangleGeometry(new Rect(HeaderWidth, HeaderHeight, Math.Max(0, size.Width - HeaderWidth), Math.Max(0, size.Height - HeaderHeight))));
 			DrawDrawingObjects(dc, sheet);
+			dc.Pop();
 			dc.Pop();
 			dc.Pop();
 		}
@@ -360,14 +376,14 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 					return 1;
 			}
 		}
-		static void DrawSelection(DrawingContext dc, CellRange range, List<CellLayout> columns, List<CellLayout> rows) {
+		static void DrawSelection(DrawingContext dc, Worksheet sheet, CellRange range, List<CellLayout> columns, List<CellLayout> rows) {
 			if (columns.Count == 0 || rows.Count == 0)
 				return;
 			// Only the visible part of the range is outlined.
 			Rect rect = GetCellRect(columns, rows, new CellPosition(Math.Max(range.TopLeft.Column, columns[0].Index), Math.Max(range.TopLeft.Row, rows[0].Index)));
 			if (rect.IsEmpty || range.BottomRight.Column < columns[0].Index || range.BottomRight.Row < rows[0].Index)
 				return;
-			rect.Union(GetCellRect(columns, rows, new CellPosition(Math.Min(range.BottomRight.Column, columns[columns.Count - 1].Index), Math.Min(range.BottomRight.Row, rows[rows.Count - 1].Index))));
+			rect.Union(GetMergedCellRect(sheet, columns, rows, new CellPosition(Math.Min(range.BottomRight.Column, columns[columns.Count - 1].Index), Math.Min(range.BottomRight.Row, rows[rows.Count - 1].Index))));
 			dc.DrawRectangle(null, SelectionPen, rect);
 		}
 		#endregion
