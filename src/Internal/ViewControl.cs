@@ -49,6 +49,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 		ICellInplaceEditor activeEditor;
 		SpreadsheetMenuType selectingType;
 		bool updatingTabs;
+		bool scrollBarsPending;
 		static ViewControl() {
 			DefaultStyleKeyProperty.OverrideMetadata(typeof(ViewControl), new FrameworkPropertyMetadata(typeof(ViewControl)));
 		}
@@ -119,7 +120,14 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 				if (sheet is Worksheet)
 					worksheetControl.MakeCellVisible(((Worksheet)sheet).Selection.ActiveCell);
 			}
-			UpdateScrollBars();
+			// The bars look at every used cell: they are updated once, after the changes in hand (a file's cells).
+			if (!scrollBarsPending) {
+				scrollBarsPending = true;
+				Dispatcher.BeginInvoke(new Action(() => {
+					scrollBarsPending = false;
+					UpdateScrollBars();
+				}), System.Windows.Threading.DispatcherPriority.Background);
+			}
 			worksheetControl.Visibility = chartsheet ? Visibility.Collapsed : Visibility.Visible;
 			chartsheetControl.Visibility = chartsheet ? Visibility.Visible : Visibility.Collapsed;
 			updatingTabs = true;
