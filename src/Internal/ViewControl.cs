@@ -245,7 +245,8 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 		}
 		protected override void OnTextInput(TextCompositionEventArgs e) {
 			base.OnTextInput(e);
-			if (e.Handled || IsEditing || string.IsNullOrEmpty(e.Text) || char.IsControl(e.Text[0]))
+			// Text typed into the open data validation list (its editor passes its TextInput on) stays its own.
+			if (e.Handled || IsEditing || dataValidationEditor.Visibility == Visibility.Visible || string.IsNullOrEmpty(e.Text) || char.IsControl(e.Text[0]))
 				return;
 			BeginEdit(CellEditorMode.Enter, e.Text);
 			e.Handled = true;

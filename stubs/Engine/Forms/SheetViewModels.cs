@@ -210,7 +210,7 @@ namespace DevExpress.SyvoRia.Forms {
 		readonly CellRange range;
 		public OutlineSubtotalViewModel(ISpreadsheetControl control)
 			: base(control) {
-			range = ActiveRange;
+			range = ActiveSheet.GetUsedPart(ActiveRange);
 			for (int column = range.TopLeft.Column; column <= range.BottomRight.Column; column++) {
 				ICell header = ActiveSheet.TryGetCell(column, range.TopLeft.Row);
 				columnNames.Add(header != null && header.Text.Length > 0 ? header.Text : "Column " + CellPosition.GetColumnName(column));
