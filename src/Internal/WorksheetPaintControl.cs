@@ -1,7 +1,7 @@
 /*
  * Draws the sheets of its layout: for each page that shows a worksheet, the column and row headings,
- * the gridlines, each existing cell's fill, text (in its font and alignment) and borders, the
- * selected range and the drawing objects, from the first visible column and row on, at the control's
+ * the gridlines, the fills of its tables' and pivot tables' styles, each existing cell's fill, text (in its font
+ * and alignment) and borders, the selected range and the drawing objects, from the first visible column and row on, at the control's
  * scale. It also tells which element of the page lies under a point and where a cell is drawn, and
  * scrolls a cell into view.
  */
@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -211,13 +212,16 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 				DrawHeadings(dc, columns, rows, size);
 			if (sheet.ShowGridlines)
 				DrawGridlines(dc, columns, rows, size);
+			DrawTables(dc, sheet, columns, rows);
 			// Borders come after every cell's fill and text, so that no neighbour paints over them.
-			// A merged cell is drawn over its whole range.
+			// A merged cell is drawn over its whole range, which hides the other cells of the range.
 			foreach (Cell cell in sheet.GetExistingCells()) {
 				Rect rect = GetCellRect(columns, rows, cell.Position);
 				CellRange merged = sheet.FindMergedCell(cell.Position);
-				if (!rect.IsEmpty && merged != null && merged.TopLeft.Equals(cell.Position))
-					rect.Union(GetCellRect(columns, rows, new CellPosition(Math.Min(merged.BottomRight.Column, columns.Count - 1), Math.Min(merged.BottomRight.Row, rows.Count - 1))));
+				if (merged != null && !merged.TopLeft.Equals(cell.Position))
+					continue;
+				if (!rect.IsEmpty && merged != null)
+					rect.Union(GetCellRect(columns, rows, new CellPosition(Math.Min(merged.BottomRight.Column, columns[columns.Count - 1].Index), Math.Min(merged.BottomRight.Row, rows[rows.Count - 1].Index))));
 				if (!rect.IsEmpty)
 					DrawCell(dc, cell, rect);
 			}
@@ -259,6 +263,26 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 				if (!string.IsNullOrEmpty(drawing.Name))
 					DrawText(dc, new TextSettings() { Text = drawing.Name, FontFamily = FontFamily, FontSize = FontSize, FontStyle = FontStyles.Normal, FontWeight = FontWeights.Normal,
 						TextAlignment = TextAlignment.Left, VerticalAlignment = VerticalAlignment.Top, TextWrapping = TextWrapping.NoWrap, Foreground = Colors.Black, TextBounds = rect });
+			}
+		}
+		// A table's header and total rows and its first and last columns (where shown) take its style's header
+		// colour, its banded rows and columns (where shown) the band colour; a pivot table's cells its style's colours.
+		static void DrawTables(DrawingContext dc, Worksheet sheet, List<CellLayout> columns, List<CellLayout> rows) {
+			foreach (TableBase table in sheet.Tables.Concat<TableBase>(sheet.PivotTables)) {
+				Table plain = table as Table;
+				TableStyleViewInfo style = plain != null ? new TableStyleViewInfo(sheet.Workbook, plain.StyleName) : new PivotStyleViewInfo(sheet.Workbook, ((PivotTable)table).StyleName);
+				CellRange range = table.Range;
+				foreach (CellLayout row in rows)
+					foreach (CellLayout column in columns) {
+						if (!range.ContainsCell(new CellPosition(column.Index, row.Index)))
+							continue;
+						int r = row.Index - range.TopLeft.Row + (plain == null || plain.ShowHeaderRow ? 0 : 1), c = column.Index - range.TopLeft.Column;
+						if (plain != null && r > 0)
+							r = (plain.ShowTotalRow && row.Index == range.BottomRight.Row) || (plain.ShowFirstColumn && c == 0) || (plain.ShowLastColumn && column.Index == range.BottomRight.Column) ? 0 : (plain.ShowBandedRows && r % 2 == 1) || (plain.ShowBandedColumns && c % 2 == 1) ? 1 : 2;
+						System.Drawing.Color color = style.GetBackColor(r, c);
+						if (color.ToArgb() != System.Drawing.Color.White.ToArgb())
+							dc.DrawRectangle(new SolidColorBrush(color.ToWpfColor()), null, new Rect(column.ArrangeRect.X, row.ArrangeRect.Y, column.ArrangeRect.Width, row.ArrangeRect.Height));
+					}
 			}
 		}
 		static void DrawGridlines(DrawingContext dc, List<CellLayout> columns, List<CellLayout> rows, Size size) {

@@ -442,6 +442,14 @@ namespace DevExpress.Garsator.Editors {
 		protected override object GetPopupValue() {
 			return pickedColor.HasValue ? pickedColor.Value : EditValue;
 		}
+		// a colour picked again is passed on again, so that its bar item applies it to another selection
+		protected override void RaisePopupClosed(PopupCloseMode mode, object value) {
+			bool again = mode == PopupCloseMode.Normal && pickedColor.HasValue && Equals(EditValue, value);
+			base.RaisePopupClosed(mode, value);
+			BindingExpression binding = GetBindingExpression(EditValueProperty);
+			if (again && binding != null)
+				binding.UpdateSource();
+		}
 	}
 }
 namespace DevExpress.Garsator.Editors.Popups {

@@ -106,8 +106,8 @@ namespace DevExpress.SyvoRia.Commands {
 			{ Id.HideColumns, (c, s) => c.ForEachLine(false, i => c.Sheet.HiddenColumns[i] = true) },
 			{ Id.UnhideRows, (c, s) => c.ForEachLine(true, i => c.Sheet.HiddenRows.Remove(i)) },
 			{ Id.UnhideColumns, (c, s) => c.ForEachLine(false, i => c.Sheet.HiddenColumns.Remove(i)) },
-			{ Id.FormatAutoFitRowHeight, (c, s) => c.ForEachLine(true, i => c.Sheet.SetRowHeight(i, c.LineCells(true, i).Select(x => (double)x.FormatInfo.Font.GetFontInfo().Font.GetHeight(DocumentModel.Dpi) + 4).DefaultIfEmpty(c.Sheet.DefaultRowHeight).Max())) },
-			{ Id.FormatAutoFitColumnWidth, (c, s) => c.ForEachLine(false, i => c.Sheet.SetColumnWidth(i, c.LineCells(false, i).Select(x => (double)TextRenderer.MeasureText(x.Text, x.FormatInfo.Font.GetFontInfo().Font).Width + 6).DefaultIfEmpty(c.Sheet.DefaultColumnWidth).Max())) },
+			{ Id.FormatAutoFitRowHeight, (c, s) => c.ForEachLine(true, i => c.Sheet.SetRowHeight(i, c.LineCells(true, i).Select(x => (double)x.FormatInfo.Font.GetFontInfo().Font.GetHeight(DocumentModel.Dpi) + 4).DefaultIfEmpty(c.Sheet.DefaultRowHeight).Max()), true) },
+			{ Id.FormatAutoFitColumnWidth, (c, s) => c.ForEachLine(false, i => c.Sheet.SetColumnWidth(i, c.LineCells(false, i).Select(x => (double)TextRenderer.MeasureText(x.Text, x.FormatInfo.Font.GetFontInfo().Font).Width + 6).DefaultIfEmpty(c.Sheet.DefaultColumnWidth).Max()), true) },
 			{ Id.FormatTabColor, (c, s) => { if (s.EditValue != null) c.Sheet.TabColor = ToColor(s.EditValue); } },
 			{ Id.FormatCellLocked, (c, s) => { bool value = !c.ActiveFormat.Locked; c.FormatCells(f => f.Locked = value); } },
 			// editing
@@ -174,11 +174,16 @@ namespace DevExpress.SyvoRia.Commands {
 			{ Id.PageSetupPrintHeadings, c => c.Sheet.PrintHeadings },
 			{ Id.ViewShowGridlines, c => c.Sheet.ShowGridlines },
 			{ Id.ViewShowHeadings, c => c.Sheet.ShowHeadings },
+			{ Id.FormatAsTable, c => c.ActiveTable != null ? c.ActiveTable.StyleName ?? string.Empty : null },
+			{ Id.ModifyTableStyles, c => c.ActiveTable.StyleName },
+			{ Id.ModifyPivotTableStyles, c => ((PivotTable)c.Sheet.TryGetActiveTableBase()).StyleName },
 		};
-		// the commands that need a table, a pivot table, a drawing object or another visible sheet
+		// the commands that need a table, a pivot table, a drawing object, another visible sheet or rows (columns) left unselected to insert
 		static readonly Dictionary<Id, Func<ModelCommand, bool>> conditions = new Dictionary<Id, Func<ModelCommand, bool>> {
 			{ Id.ModifyPivotTableStyles, c => c.Sheet.TryGetActiveTableBase() is PivotTable },
 			{ Id.RemoveSheet, c => c.Model.Sheets.Count(x => !x.Hidden) > 1 },
+			{ Id.InsertSheetRows, c => c.RowCount < Worksheet.MaxRowCount },
+			{ Id.InsertSheetColumns, c => c.ColumnCount < Worksheet.MaxColumnCount },
 		};
 		static ModelCommand() {
 			foreach (KeyValuePair<Id, string> format in numberFormats)
@@ -247,8 +252,10 @@ namespace DevExpress.SyvoRia.Commands {
 		void FormatCells(Action<CellFormat> action) {
 			ForEachPosition(p => action(Sheet.GetCell(p.Column, p.Row).FormatInfo));
 		}
-		void ForEachLine(bool rows, Action<int> action) {
-			for (int i = rows ? Range.TopLeft.Row : Range.TopLeft.Column; i <= (rows ? Range.BottomRight.Row : Range.BottomRight.Column); i++)
+		// used: the lines of whole columns (or rows) up to the sheet's last used one
+		void ForEachLine(bool rows, Action<int> action, bool used = false) {
+			CellRange range = used ? Sheet.GetUsedPart(Range) : Range;
+			for (int i = rows ? range.TopLeft.Row : range.TopLeft.Column; i <= (rows ? range.BottomRight.Row : range.BottomRight.Column); i++)
 				action(i);
 		}
 		IEnumerable<Cell> LineCells(bool row, int index) {
@@ -289,8 +296,9 @@ namespace DevExpress.SyvoRia.Commands {
 				return;
 			CellPosition start = Sheet.Selection.ActiveCell;
 			CellRange target = new CellRange(Sheet, start, new CellPosition(start.Column + source.BottomRight.Column - source.TopLeft.Column, start.Row + source.BottomRight.Row - source.TopLeft.Row));
-			for (int row = source.TopLeft.Row; row <= source.BottomRight.Row; row++)
-				for (int column = source.TopLeft.Column; column <= source.BottomRight.Column; column++)
+			CellRange used = source.Worksheet.GetUsedPart(source);
+			for (int row = used.TopLeft.Row; row <= used.BottomRight.Row; row++)
+				for (int column = used.TopLeft.Column; column <= used.BottomRight.Column; column++)
 					if (source.Worksheet != Sheet || !target.ContainsCell(new CellPosition(column, row)))
 						source.Worksheet.RemoveCell(new CellPosition(column, row));
 			Model.CopiedRange = Model.CutRange = null;
@@ -309,7 +317,7 @@ namespace DevExpress.SyvoRia.Commands {
 		// the function of the numbers above a single cell, written in it; of each column's numbers, written below
 		// them; of a single row's numbers, written beside them
 		void AutoSum(Func<List<double>, double> function) {
-			CellRange range = Range;
+			CellRange range = Sheet.GetUsedPart(Range);
 			List<Tuple<CellPosition, List<double>>> sums = new List<Tuple<CellPosition, List<double>>>();
 			if (range.TopLeft.Equals(range.BottomRight)) {
 				List<double> numbers = new List<double>();
@@ -320,7 +328,7 @@ namespace DevExpress.SyvoRia.Commands {
 			else if (RowCount == 1)
 				sums.Add(Tuple.Create(new CellPosition(range.BottomRight.Column + 1, range.TopLeft.Row), Numbers(range)));
 			else
-				ForEachLine(false, column => sums.Add(Tuple.Create(new CellPosition(column, range.BottomRight.Row + 1), Numbers(new CellRange(Sheet, new CellPosition(column, range.TopLeft.Row), new CellPosition(column, range.BottomRight.Row))))));
+				ForEachLine(false, column => sums.Add(Tuple.Create(new CellPosition(column, range.BottomRight.Row + 1), Numbers(new CellRange(Sheet, new CellPosition(column, range.TopLeft.Row), new CellPosition(column, range.BottomRight.Row))))), true);
 			foreach (Tuple<CellPosition, List<double>> sum in sums)
 				if (sum.Item2.Count > 0)
 					Sheet.GetCell(sum.Item1.Column, sum.Item1.Row).Value = new VariantValue(function(sum.Item2));
@@ -381,7 +389,8 @@ namespace DevExpress.SyvoRia.Commands {
 		void Merge(bool across, bool center) {
 			Unmerge();
 			CellRange range = Range;
-			for (int row = range.TopLeft.Row; row <= (across ? range.BottomRight.Row : range.TopLeft.Row); row++) {
+			int lastRow = across ? Sheet.GetUsedPart(range).BottomRight.Row : range.TopLeft.Row;
+			for (int row = range.TopLeft.Row; row <= lastRow; row++) {
 				CellRange area = across ? new CellRange(Sheet, new CellPosition(range.TopLeft.Column, row), new CellPosition(range.BottomRight.Column, row)) : range;
 				if (area.TopLeft.Equals(area.BottomRight))
 					continue;

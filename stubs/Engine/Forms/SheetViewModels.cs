@@ -293,12 +293,18 @@ namespace DevExpress.SyvoRia.Forms {
 			bool values = option == 0 || option == 1 || option == 2 || option == 6 || option == 8;
 			bool formats = option == 0 || option == 3 || option == 6;
 			bool numberFormats = formats || option == 8;
-			for (int column = source.TopLeft.Column; column <= source.BottomRight.Column; column++) {
+			// a target after its source is filled from the end, so that no source cell is overwritten before it is read;
+			// All pastes blank cells too
+			for (int i = 0; i <= source.BottomRight.Column - source.TopLeft.Column; i++) {
+				int column = start.Column > source.TopLeft.Column ? source.BottomRight.Column - i : source.TopLeft.Column + i;
 				int targetColumn = start.Column + column - source.TopLeft.Column;
 				if (option == 7)
 					ActiveSheet.SetColumnWidth(targetColumn, source.Worksheet.GetColumnWidth(column));
-				for (int row = source.TopLeft.Row; row <= source.BottomRight.Row; row++) {
+				for (int j = 0; j <= source.BottomRight.Row - source.TopLeft.Row; j++) {
+					int row = start.Row > source.TopLeft.Row ? source.BottomRight.Row - j : source.TopLeft.Row + j;
 					ICell cell = source.Worksheet.TryGetCell(column, row);
+					if (cell == null && option == 0)
+						ActiveSheet.RemoveCell(new CellPosition(targetColumn, start.Row + row - source.TopLeft.Row));
 					if (cell == null || (!values && !numberFormats))
 						continue;
 					Cell target = ActiveSheet.GetCell(targetColumn, start.Row + row - source.TopLeft.Row);
