@@ -177,6 +177,7 @@ namespace DevExpress.SyvoRia.Commands {
 			{ Id.FormatAsTable, c => c.ActiveTable != null ? c.ActiveTable.StyleName ?? string.Empty : null },
 			{ Id.ModifyTableStyles, c => c.ActiveTable.StyleName },
 			{ Id.ModifyPivotTableStyles, c => ((PivotTable)c.Sheet.TryGetActiveTableBase()).StyleName },
+			{ Id.FormatCellStyle, c => null }, // cells keep no style: a style picked again is applied again
 		};
 		// the commands that need a table, a pivot table, a drawing object, another visible sheet or rows (columns) left unselected to insert
 		static readonly Dictionary<Id, Func<ModelCommand, bool>> conditions = new Dictionary<Id, Func<ModelCommand, bool>> {
