@@ -221,6 +221,8 @@ namespace DevExpress.SyvoRia.Commands {
 		}
 		public override void UpdateUIState(ICommandUIState state) {
 			base.UpdateUIState(state);
+			// a chart sheet shown has no cells: the worksheet behind it is left alone
+			state.Enabled = state.Enabled && Model.ActiveChartsheet == null;
 			if (!state.Enabled)
 				return;
 			Func<ModelCommand, bool> condition;

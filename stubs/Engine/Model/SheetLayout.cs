@@ -100,6 +100,8 @@ namespace DevExpress.SyvoRia.Model {
 			sheets.RemoveAt(index);
 			if (activeSheetIndex >= index && activeSheetIndex > 0)
 				activeSheetIndex--;
+			if (sheets[activeSheetIndex].Hidden)
+				activeSheetIndex = sheets.IndexOf(sheets.First(x => !x.Hidden));
 			ActiveSheetChangedEventHandler handler = ActiveSheetChanged;
 			if (handler != null)
 				handler(this, new ActiveSheetChangedEventArgs(oldName, ActiveSheet.Name));
