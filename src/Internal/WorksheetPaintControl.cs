@@ -1,9 +1,9 @@
 /*
  * Draws the sheets of its layout: for each page that shows a worksheet, the column and row headings,
- * the gridlines, the fills of its tables' and pivot tables' styles, each existing cell's fill, text (in its font
- * and alignment) and borders, the selected range and the drawing objects, from the first visible column and row on, at the control's
- * scale. It also tells which element of the page lies under a point and where a cell is drawn, and
- * scrolls a cell into view.
+ * the gridlines, the fills of its tables' and pivot tables' styles, each existing cell's fill, text (in
+ * its font and alignment) and borders, the selected range and the drawing objects, from the first
+ * visible column and row on, at the control's scale. It also tells which element of the page lies
+ * under a point and where a cell is drawn, and scrolls a cell into view.
  */
 using System;
 using System.Collections.Generic;
