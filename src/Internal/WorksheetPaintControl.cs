@@ -30,8 +30,10 @@ using Size = System.Windows.Size;
 
 namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 	public class WorksheetPaintControl : Control {
-		const double HeaderWidth = 40;
-		const double HeaderHeight = 20;
+		// The headings' size; the cells start at the sheet's top left corner where the sheet hides its headings.
+		double HeaderWidth { get { return ShowsHeadings ? 40 : 0; } }
+		double HeaderHeight { get { return ShowsHeadings ? 20 : 0; } }
+		bool ShowsHeadings { get { return WorksheetPage == null || ((Worksheet)WorksheetPage.Sheet).ShowHeadings; } }
 		const double TextPadding = 2;
 		internal const int MaxColumnCount = 16384;
 		internal const int MaxRowCount = 1048576;
@@ -77,7 +79,7 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 		}
 		#region Layout and hit test
 		Page WorksheetPage { get { return LayoutInfo != null && LayoutInfo.Pages.Count > 0 && LayoutInfo.Pages[0].Sheet is Worksheet ? LayoutInfo.Pages[0] : null; } }
-		static List<CellLayout> CalculateLayouts(Func<int, double> getSize, int first, double start, double end, int maxCount, bool columns) {
+		List<CellLayout> CalculateLayouts(Func<int, double> getSize, int first, double start, double end, int maxCount, bool columns) {
 			List<CellLayout> result = new List<CellLayout>();
 			for (double position = start; position < end && first + result.Count < maxCount; ) {
 				double size = getSize(first + result.Count);
@@ -161,9 +163,6 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 			Rect bounds = page.Bounds.ToRect();
 			Worksheet sheet = (Worksheet)page.Sheet;
 			Point p = new Point((point.X - bounds.X) / ScaleFactor, (point.Y - bounds.Y) / ScaleFactor);
-			// Hidden headings leave their place blank.
-			if (!sheet.ShowHeadings && (p.X < HeaderWidth || p.Y < HeaderHeight))
-				return SpreadsheetMenuType.None;
 			// A heading gives its column or row with the first visible row or column.
 			position = new CellPosition(FirstVisibleColumn, FirstVisibleRow);
 			if (p.X < HeaderWidth && p.Y < HeaderHeight)
@@ -300,7 +299,7 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 					}
 			}
 		}
-		static void DrawGridlines(DrawingContext dc, List<CellLayout> columns, List<CellLayout> rows, Size size) {
+		void DrawGridlines(DrawingContext dc, List<CellLayout> columns, List<CellLayout> rows, Size size) {
 			foreach (CellLayout column in columns)
 				dc.DrawLine(GridlinePen, new Point(column.ArrangeRect.Right, HeaderHeight), new Point(column.ArrangeRect.Right, size.Height));
 			foreach (CellLayout row in rows)
