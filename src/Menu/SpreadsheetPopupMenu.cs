@@ -43,8 +43,13 @@ namespace DevExpress.Garsator.Spreadsheet.Menu {
 				AddItems(control, new SpreadsheetCommandId[] { SpreadsheetCommandId.DataFilterTop10 });
 		}
 		void AddItems(SpreadsheetControl control, SpreadsheetCommandId[] ids) {
-			foreach (SpreadsheetCommandId id in ids)
-				ItemLinks.Add(new BarButtonItem() { Content = control.CreateCommand(id).MenuCaption, Command = new SpreadsheetUICommand(control, id) });
+			foreach (SpreadsheetCommandId id in ids) {
+				SpreadsheetUICommand command = new SpreadsheetUICommand(control, id);
+				BarButtonItem item = new BarButtonItem() { Content = control.CreateCommand(id).MenuCaption, Command = command };
+				// A command that its behaviour option hides leaves the menu.
+				command.UpdateItem(item);
+				ItemLinks.Add(item);
+			}
 		}
 	}
 }

@@ -1,6 +1,6 @@
 /* Stand-in for the engine's inner control: it owns the document model (a new document clears and reuses it)
    and its options, runs the commands' reports and tells its host control when the UI needs an update (also
-   when the selection or the active sheet changes) or a document was created. */
+   when the selection, the active sheet or a behaviour option changes) or a document was created. */
 using System;
 using System.Windows.Forms;
 using DevExpress.Office.Services.Implementation;
@@ -74,6 +74,10 @@ namespace DevExpress.SyvoRia.Internal {
 			CreateNewDocument();
 			DocumentModel.InnerSelectionChanged += (sender, e) => RaiseUpdateUI();
 			DocumentModel.ActiveSheetChanged += (sender, e) => RaiseUpdateUI();
+			// A behaviour option that governs commands changes their states.
+			SpreadsheetBehaviorOptions behavior = Options.Behavior;
+			foreach (DevExpress.Utils.BaseOptions options in new DevExpress.Utils.BaseOptions[] { behavior.Worksheet, behavior.Row, behavior.Column, behavior.Drawing, behavior.Comment, behavior.Group, behavior.Protection })
+				options.Changed += (sender, e) => RaiseUpdateUI();
 		}
 		public void RaiseUpdateUI() {
 			IThreadSyncService threadSync = DocumentModel.GetService<IThreadSyncService>();
