@@ -78,9 +78,12 @@ namespace DevExpress.Garsator.Spreadsheet {
 		}
 		public void ShowPivotTableMoreSortOptionsForm(PivotTableMoreSortOptionsViewModel viewModel) {
 			PivotTableMoreSortOptionsDXDialog dialog = new PivotTableMoreSortOptionsDXDialog("More Sort Options", viewModel);
+			// Modeless, it forgets a refused OK, so that closing it otherwise is not refused too.
 			dialog.Closing += (sender, e) => {
-				if (dialog.DialogResult == true && !viewModel.Validate())
+				if (dialog.DialogResult == true && !viewModel.Validate()) {
 					e.Cancel = true;
+					dialog.DialogResult = null;
+				}
 			};
 			ShowModelessForm(dialog, new PivotTableMoreSortOptionsControl(viewModel), (sender, e) => {
 				if (dialog.DialogResult == true)
