@@ -227,7 +227,10 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 					DrawBorders(dc, cell.FormatInfo.Borders, rect);
 			}
 			DrawSelection(dc, sheet.Selection.ActiveRange, columns, rows);
+			// Drawing objects scrolled partly out of view are cut off at the headings, as their hit test is.
+			dc.PushClip(new RectangleGeometry(new Rect(HeaderWidth, HeaderHeight, Math.Max(0, size.Width - HeaderWidth), Math.Max(0, size.Height - HeaderHeight))));
 			DrawDrawingObjects(dc, sheet);
+			dc.Pop();
 			dc.Pop();
 			dc.Pop();
 		}
