@@ -17,6 +17,7 @@ using System.Windows.Media;
 using DevExpress.Export.Xl;
 using DevExpress.Garsator.Core.Native;
 using DevExpress.Garsator.Spreadsheet.Extensions.Internal;
+using DevExpress.Garsator.Spreadsheet.Forms;
 using DevExpress.Garsator.Spreadsheet.Internal;
 using DevExpress.SyvoRia.Layout;
 using DevExpress.SyvoRia.Model;
@@ -308,7 +309,10 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 		void DrawCell(DrawingContext dc, Cell cell, Rect rect) {
 			CellFormat format = cell.FormatInfo;
 			System.Drawing.Color fill = Cell.GetBackgroundColor(format.Fill);
-			if (!fill.IsEmpty)
+			MergedGradientFill gradient = format.Fill.GradientFill;
+			if (gradient != null)
+				FillPreviewPainter.DrawGradientFill(dc, new GradientVariantInfo(gradient), rect, gradient.GetFirstStopColor(cell.Worksheet.Workbook), gradient.GetSecondStopColor(cell.Worksheet.Workbook));
+			else if (!fill.IsEmpty)
 				dc.DrawRectangle(new SolidColorBrush(fill.ToWpfColor()), null, rect);
 			string text = cell.Text;
 			if (string.IsNullOrEmpty(text))
