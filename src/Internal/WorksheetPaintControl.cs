@@ -115,9 +115,11 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 		}
 		// A merged range's top left cell takes the visible part of the whole range.
 		static Rect GetMergedCellRect(Worksheet sheet, List<CellLayout> columns, List<CellLayout> rows, CellPosition position) {
-			Rect rect = GetCellRect(columns, rows, position);
 			CellRange merged = sheet.FindMergedCell(position);
-			if (!rect.IsEmpty && merged != null && merged.TopLeft.Equals(position))
+			if (merged == null || !merged.TopLeft.Equals(position) || columns.Count == 0 || rows.Count == 0 || merged.BottomRight.Column < columns[0].Index || merged.BottomRight.Row < rows[0].Index)
+				return GetCellRect(columns, rows, position);
+			Rect rect = GetCellRect(columns, rows, new CellPosition(Math.Max(position.Column, columns[0].Index), Math.Max(position.Row, rows[0].Index)));
+			if (!rect.IsEmpty)
 				rect.Union(GetCellRect(columns, rows, new CellPosition(Math.Min(merged.BottomRight.Column, columns[columns.Count - 1].Index), Math.Min(merged.BottomRight.Row, rows[rows.Count - 1].Index))));
 			return rect;
 		}
@@ -234,8 +236,18 @@ namespace DevExpress.Garsator.Spreadsheet.Implementations.Internal {
 			foreach (Cell cell in sheet.GetExistingCells()) {
 				CellRange merged = sheet.FindMergedCell(cell.Position);
 				Rect rect = merged == null || merged.TopLeft.Equals(cell.Position) ? GetMergedCellRect(sheet, columns, rows, cell.Position) : Rect.Empty;
-				if (!rect.IsEmpty)
-					DrawCell(dc, cell, rect);
+				if (rect.IsEmpty)
+					continue;
+				// A merged range scrolled partly off is drawn whole, clipped to its visible part.
+				Vector hidden = new Vector();
+				for (int column = cell.Position.Column; column < FirstVisibleColumn; column++)
+					hidden.X += sheet.GetColumnWidth(column);
+				for (int row = cell.Position.Row; row < FirstVisibleRow; row++)
+					hidden.Y += sheet.GetRowHeight(row);
+				dc.PushClip(new RectangleGeometry(rect));
+				rect.Union(rect.TopLeft - hidden);
+				DrawCell(dc, cell, rect);
+				dc.Pop();
 			}
 			foreach (Cell cell in sheet.GetExistingCells()) {
 				Rect rect = GetCellRect(columns, rows, cell.Position);
