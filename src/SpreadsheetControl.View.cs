@@ -49,7 +49,10 @@ namespace DevExpress.Garsator.Spreadsheet {
 			innerControl.UpdateUI += OnViewChanged;
 			SubscribeModel();
 		}
+		// A new or loaded document drops the edit in hand, which was the previous one's.
 		void SubscribeModel() {
+			if (ViewControl != null)
+				ViewControl.EndEdit(false);
 			if (subscribedModel != null) {
 				subscribedModel.ActiveSheetChanged -= OnViewChanged;
 				subscribedModel.InnerSelectionChanged -= OnViewChanged;
