@@ -14,13 +14,13 @@ namespace DevExpress.Garsator.Spreadsheet {
 	public partial class SpreadsheetControl {
 		#region Pivot table
 		public void ShowInsertPivotTableForm(InsertPivotTableViewModel viewModel) {
-			ShowForm(new InsertPivotTableControl(viewModel), "Create PivotTable", viewModel);
+			ShowForm(new ModelessDXDialog("Create PivotTable"), new InsertPivotTableControl(viewModel), viewModel);
 		}
 		public void ShowChangeDataSourcePivotTableForm(ChangeDataSourcePivotTableViewModel viewModel) {
-			ShowForm(new ChangeDataSourcePivotTableControl(viewModel), "Change PivotTable Data Source", viewModel);
+			ShowForm(new ModelessDXDialog("Change PivotTable Data Source"), new ChangeDataSourcePivotTableControl(viewModel), viewModel);
 		}
 		public void ShowMovePivotTableForm(MovePivotTableViewModel viewModel) {
-			ShowForm(new MovePivotTableControl(viewModel), "Move PivotTable", viewModel);
+			ShowForm(new ModelessDXDialog("Move PivotTable"), new MovePivotTableControl(viewModel), viewModel);
 		}
 		public void ShowOptionsPivotTableForm(OptionsPivotTableViewModel viewModel) {
 			ShowForm(new OptionsPivotTableControl(viewModel), "PivotTable Options", viewModel);
@@ -108,7 +108,7 @@ namespace DevExpress.Garsator.Spreadsheet {
 			ShowForm(new ChangeChartTypeControl(viewModel), "Change Chart Type", viewModel);
 		}
 		public void ShowChartSelectDataForm(ChartSelectDataViewModel viewModel) {
-			ShowForm(new ChartSelectDataControl(viewModel), "Select Data Source", viewModel);
+			ShowForm(new ModelessDXDialog("Select Data Source"), new ChartSelectDataControl(viewModel), viewModel);
 		}
 		public void ShowMoveChartForm(MoveChartViewModel viewModel) {
 			ShowForm(new MoveChartControl(viewModel), "Move Chart", viewModel);

@@ -496,7 +496,8 @@ namespace DevExpress.SyvoRia.Commands {
 			}
 		}
 		static ConditionalFormattingViewInfoBase CreateDataBar(Color color, bool gradient) {
-			DataBarConditionalFormattingViewInfo rule = new DataBarConditionalFormattingViewInfo() { GradientFill = gradient, FillColor = color, BorderColor = gradient ? color : Color.Empty };
+			DataBarConditionalFormattingViewInfo rule = new DataBarConditionalFormattingViewInfo() { GradientFill = gradient, FillColor = color, BorderColor = gradient ? color : Color.Empty,
+				NegativeValueFillColor = color, NegativeValueBorderColor = gradient ? color : Color.Empty, AxisColor = Color.Black };
 			rule.LowBound.ValueType = ConditionalFormattingValueObjectType.AutoMin;
 			rule.HighBound.ValueType = ConditionalFormattingValueObjectType.AutoMax;
 			return rule;

@@ -66,7 +66,7 @@ namespace DevExpress.SyvoRia.Commands {
 		public ReviewUnprotectSheetCommand(ISpreadsheetControl control)
 			: base(control, SpreadsheetCommandId.ReviewUnprotectSheet, false) {
 		}
-		protected override SheetProtection Protection { get { return DocumentModel.ActiveSheet.Protection; } }
+		protected override SheetProtection Protection { get { return DocumentModel.GetActiveSheetCore().Protection; } }
 		protected override void ExecuteCore(ICommandUIState state) {
 			UnprotectSheetViewModel viewModel = new UnprotectSheetViewModel(Control);
 			if (string.IsNullOrEmpty(Protection.Password))

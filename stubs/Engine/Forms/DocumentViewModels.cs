@@ -223,7 +223,7 @@ namespace DevExpress.SyvoRia.Forms {
 		public UnprotectSheetViewModel(ISpreadsheetControl control)
 			: base(control) {
 		}
-		protected override SheetProtection Protection { get { return ActiveSheet.Protection; } }
+		protected override SheetProtection Protection { get { return DocumentModel.GetActiveSheetCore().Protection; } }
 	}
 	public class UnprotectWorkbookViewModel : UnprotectViewModel {
 		public UnprotectWorkbookViewModel(ISpreadsheetControl control)

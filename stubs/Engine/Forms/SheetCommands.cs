@@ -76,18 +76,23 @@ namespace DevExpress.SyvoRia.Commands {
 		public MoveOrCopySheetCommand(ISpreadsheetControl control)
 			: base(control, SpreadsheetCommandId.MoveOrCopySheet) {
 		}
+		// A chart sheet's tab follows the worksheets': it has no place among them to move to.
+		public override void UpdateUIState(ICommandUIState state) {
+			base.UpdateUIState(state);
+			state.Enabled &= Control.InnerControl.DocumentModel.ActiveChartsheet == null;
+		}
 		protected override void ExecuteCore(ICommandUIState state) {
 			Control.ShowMoveOrCopySheetForm(new MoveOrCopySheetViewModel(Control));
 		}
 	}
-	// The last visible sheet stays visible; the next visible sheet becomes active.
+	// The last visible sheet stays visible; the next visible sheet becomes active. A chart sheet is not hidden.
 	public class HideSheetCommand : SpreadsheetCommand {
 		public HideSheetCommand(ISpreadsheetControl control)
 			: base(control, SpreadsheetCommandId.HideSheet) {
 		}
 		public override void UpdateUIState(ICommandUIState state) {
 			base.UpdateUIState(state);
-			state.Enabled &= Control.InnerControl.DocumentModel.Sheets.Count(x => !x.Hidden) > 1;
+			state.Enabled &= Control.InnerControl.DocumentModel.ActiveChartsheet == null && Control.InnerControl.DocumentModel.Sheets.Count(x => !x.Hidden) > 1;
 		}
 		protected override void ExecuteCore(ICommandUIState state) {
 			DocumentModel documentModel = Control.InnerControl.DocumentModel;

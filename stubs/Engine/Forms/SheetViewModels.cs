@@ -59,7 +59,7 @@ namespace DevExpress.SyvoRia.Forms {
 		string sheetName;
 		public RenameSheetViewModel(ISpreadsheetControl control)
 			: base(control) {
-			sheetName = ActiveSheet.Name;
+			sheetName = DocumentModel.GetActiveSheetCore().Name;
 		}
 		public string SheetName { get { return sheetName; } set { SetProperty(ref sheetName, value, "SheetName"); } }
 		public IEnumerable<char> GetRestrictedCharacters() {
@@ -69,20 +69,22 @@ namespace DevExpress.SyvoRia.Forms {
 			string name = (sheetName ?? string.Empty).Trim();
 			if (name.Length == 0 || name.Length > 31 || name.IndexOfAny(restrictedCharacters) >= 0)
 				return ShowError("A sheet name must have 1 to 31 characters, none of them : \\ / ? * [ or ].");
-			Worksheet sheet = DocumentModel.Sheets[name];
-			return sheet == null || sheet == ActiveSheet || ShowError("That sheet name is already taken.");
+			InternalSheetBase sheet = (InternalSheetBase)DocumentModel.Sheets[name] ?? DocumentModel.Chartsheets.Find(x => string.Equals(x.Name, name, System.StringComparison.OrdinalIgnoreCase));
+			return sheet == null || sheet == DocumentModel.GetActiveSheetCore() || ShowError("That sheet name is already taken.");
 		}
 		public override void ApplyChanges() {
-			ActiveSheet.Name = sheetName.Trim();
+			DocumentModel.GetActiveSheetCore().Name = sheetName.Trim();
 		}
 	}
 	public class InsertSheetViewModel : FormViewModel {
 		public InsertSheetViewModel(ISpreadsheetControl control)
 			: base(control) {
 		}
-		// The new sheet goes before the active one and becomes active in its place.
+		// The new sheet goes before the active one (after the worksheets, whose tabs a chart sheet's follow) and becomes active in its place.
 		public override void ApplyChanges() {
-			DocumentModel.Sheets.Insert(DocumentModel.ActiveSheetIndex, DocumentModel.CreateWorksheet());
+			int index = DocumentModel.ActiveChartsheet != null ? DocumentModel.Sheets.Count : DocumentModel.ActiveSheetIndex;
+			DocumentModel.Sheets.Insert(index, DocumentModel.CreateWorksheet());
+			DocumentModel.ActiveSheetIndex = index;
 		}
 	}
 	public abstract class SheetListViewModel : FormViewModel {
