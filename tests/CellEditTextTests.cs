@@ -18,5 +18,18 @@ namespace DevExpress.Garsator.Spreadsheet.Tests {
 			Assert.Equal("0.5", get.Invoke(null, new object[] { percent, CultureInfo.InvariantCulture }));
 			Assert.Equal("1.23456789012345", get.Invoke(null, new object[] { general, CultureInfo.InvariantCulture }));
 		}
+		[Fact]
+		public void DateAndTimeCodesAreEditedAsTheirDateAndTime() {
+			Worksheet sheet = new DocumentModel().ActiveSheet;
+			Cell date = sheet.GetCell(0, 0);
+			date.FormatInfo.NumberFormatInfo = new NumberFormatInfo("d-mmm-yy");
+			date.Value = new VariantValue(new System.DateTime(2023, 3, 5).ToOADate());
+			Cell time = sheet.GetCell(0, 1);
+			time.FormatInfo.NumberFormatInfo = new NumberFormatInfo("h:mm AM/PM");
+			time.Value = new VariantValue(new System.DateTime(2023, 3, 5, 13, 7, 0).ToOADate());
+			System.Reflection.MethodInfo get = typeof(LinePatternProvider).Assembly.GetType("DevExpress.Garsator.Spreadsheet.Internal.CellEditText").GetMethod("Get");
+			Assert.Equal("03/05/2023", get.Invoke(null, new object[] { date, CultureInfo.InvariantCulture }));
+			Assert.Equal("03/05/2023 13:07:00", get.Invoke(null, new object[] { time, CultureInfo.InvariantCulture }));
+		}
 	}
 }

@@ -13,8 +13,10 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			if (cell.Value.Type != VariantValueType.Numeric)
 				return cell.Text;
 			NumberFormat format = cell.FormatInfo.NumberFormatInfo.InnerFormat;
-			if (format is ShortDateNumberFormat || format is DateTimeSystemLongDateNumberFormat)
-				return DateTime.FromOADate(cell.Value.NumericValue).ToString(culture.DateTimeFormat.ShortDatePattern, culture);
+			if (format.IsDateTime) {
+				DateTime date = DateTime.FromOADate(cell.Value.NumericValue);
+				return date.ToString(date.TimeOfDay == TimeSpan.Zero ? culture.DateTimeFormat.ShortDatePattern : "G", culture);
+			}
 			return cell.Value.NumericValue.ToString("R", culture);
 		}
 	}

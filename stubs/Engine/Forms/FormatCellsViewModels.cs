@@ -1,6 +1,6 @@
 /* Stand-in for the engine's Format Cells view models: the values of the dialog's Number, Alignment, Font,
    Fill, Border and Protection pages, read from the selection (its top-left and bottom-right cells) and those
-   the dialog changed written to every selected cell on OK; the gradient of the Fill Effects dialog, written
+   the dialog set written to every selected cell on OK; the gradient of the Fill Effects dialog, written
    back to its Format Cells view model;
    and the format of a conditional formatting rule, shown in the same pages and written to the rule's
    differential format. */
@@ -23,9 +23,10 @@ namespace DevExpress.SyvoRia.Forms {
 		XlUnderlineType underline;
 		bool strikeThrough;
 		Color fontColor = Color.Empty;
-		// the values as read from the selection, and its number format
-		FormatCellsViewModel read;
-		string readNumberFormat;
+		int horizontalAlignmentIndex, verticalAlignmentIndex, indent, textDirectionIndex, textRotation;
+		bool superscript, subscript, locked, hidden;
+		// the properties the dialog set after reading the selection
+		readonly HashSet<string> setProperties = new HashSet<string>();
 		protected FormatCellsViewModel(ISpreadsheetControl control) {
 			this.control = control;
 			NumberFormatViewModel = new NumberFormatViewModel();
@@ -65,8 +66,12 @@ namespace DevExpress.SyvoRia.Forms {
 			bottomBorder = ReadBorder(last.Borders.Bottom);
 			Locked = first.Locked;
 			Hidden = first.Hidden;
-			read = (FormatCellsViewModel)MemberwiseClone();
-			readNumberFormat = NumberFormatViewModel.NumberFormat;
+			string readNumberFormat = NumberFormatViewModel.NumberFormat;
+			NumberFormatViewModel.PropertyChanged += (sender, e) => {
+				if (NumberFormatViewModel.NumberFormat != readNumberFormat)
+					setProperties.Add("NumberFormat");
+			};
+			PropertyChanged += (sender, e) => setProperties.Add(e.PropertyName);
 		}
 		public ISpreadsheetControl Control { get { return control; } }
 		public FormatCellsFormInitialTabPage InitialTabPage { get; private set; }
@@ -76,19 +81,19 @@ namespace DevExpress.SyvoRia.Forms {
 		Worksheet Sheet { get { return control.InnerControl.DocumentModel.ActiveSheet; } }
 		public NumberFormatViewModel NumberFormatViewModel { get; private set; }
 		#region Alignment
-		public int HorizontalAlignmentIndex { get; set; }
-		public int VerticalAlignmentIndex { get; set; }
-		public int Indent { get; set; }
-		public int TextDirectionIndex { get; set; }
-		public int TextRotation { get; set; }
+		public int HorizontalAlignmentIndex { get { return horizontalAlignmentIndex; } set { SetProperty(ref horizontalAlignmentIndex, value, "HorizontalAlignmentIndex"); } }
+		public int VerticalAlignmentIndex { get { return verticalAlignmentIndex; } set { SetProperty(ref verticalAlignmentIndex, value, "VerticalAlignmentIndex"); } }
+		public int Indent { get { return indent; } set { SetProperty(ref indent, value, "Indent"); } }
+		public int TextDirectionIndex { get { return textDirectionIndex; } set { SetProperty(ref textDirectionIndex, value, "TextDirectionIndex"); } }
+		public int TextRotation { get { return textRotation; } set { SetProperty(ref textRotation, value, "TextRotation"); } }
 		#endregion
 		#region Font
 		public List<XlUnderlineType> UnderlineTypes { get { return new List<XlUnderlineType>() { XlUnderlineType.None, XlUnderlineType.Single, XlUnderlineType.Double }; } }
 		public XlUnderlineType Underline { get { return underline; } set { SetProperty(ref underline, value, "Underline"); } }
 		public bool StrikeThrough { get { return strikeThrough; } set { SetProperty(ref strikeThrough, value, "StrikeThrough"); } }
 		public Color FontColor { get { return fontColor; } set { SetProperty(ref fontColor, value, "FontColor"); } }
-		public bool Superscript { get; set; }
-		public bool Subscript { get; set; }
+		public bool Superscript { get { return superscript; } set { SetProperty(ref superscript, value, "Superscript"); } }
+		public bool Subscript { get { return subscript; } set { SetProperty(ref subscript, value, "Subscript"); } }
 		#endregion
 		#region Fill
 		// a background colour or pattern chosen after a gradient replaces it
@@ -115,10 +120,9 @@ namespace DevExpress.SyvoRia.Forms {
 			SetBorders(true);
 		}
 		void SetBorders(bool value) {
-			LeftBorder = value;
-			RightBorder = value;
-			TopBorder = value;
-			BottomBorder = value;
+			leftBorder = rightBorder = topBorder = bottomBorder = value;
+			foreach (string name in new[] { "LeftBorder", "RightBorder", "TopBorder", "BottomBorder" })
+				OnPropertyChanged(name);
 		}
 		bool ReadBorder(BorderLine line) {
 			if (line.LineStyle == XlBorderLineStyle.None)
@@ -129,8 +133,8 @@ namespace DevExpress.SyvoRia.Forms {
 		}
 		#endregion
 		#region Protection
-		public bool Locked { get; set; }
-		public bool Hidden { get; set; }
+		public bool Locked { get { return locked; } set { SetProperty(ref locked, value, "Locked"); } }
+		public bool Hidden { get { return hidden; } set { SetProperty(ref hidden, value, "Hidden"); } }
 		#endregion
 		CellFormat GetFormat(CellPosition position) {
 			ICell cell = Sheet.TryGetCell(position.Column, position.Row);
@@ -141,60 +145,60 @@ namespace DevExpress.SyvoRia.Forms {
 			for (int row = range.TopLeft.Row; row <= range.BottomRight.Row; row++)
 				for (int column = range.TopLeft.Column; column <= range.BottomRight.Column; column++) {
 					Cell cell = Sheet.GetCell(column, row);
-					if (read == null || NumberFormatViewModel.NumberFormat != readNumberFormat)
+					if (IsSet("NumberFormat"))
 						cell.FormatInfo.NumberFormatInfo = new NumberFormatInfo(NumberFormatViewModel.NumberFormat);
 					ApplyAlignment(cell.FormatInfo.Alignment);
 					ApplyFont(cell.FormatInfo.Font);
 					ApplyFill(cell.FormatInfo.Fill);
 					CellBorders borders = cell.FormatInfo.Borders;
-					if (column == range.TopLeft.Column && IsBorderChanged(x => x.LeftBorder))
+					if (column == range.TopLeft.Column && IsBorderChanged("LeftBorder", LeftBorder))
 						ApplyBorder(borders.Left, LeftBorder);
-					if (column == range.BottomRight.Column && IsBorderChanged(x => x.RightBorder))
+					if (column == range.BottomRight.Column && IsBorderChanged("RightBorder", RightBorder))
 						ApplyBorder(borders.Right, RightBorder);
-					if (row == range.TopLeft.Row && IsBorderChanged(x => x.TopBorder))
+					if (row == range.TopLeft.Row && IsBorderChanged("TopBorder", TopBorder))
 						ApplyBorder(borders.Top, TopBorder);
-					if (row == range.BottomRight.Row && IsBorderChanged(x => x.BottomBorder))
+					if (row == range.BottomRight.Row && IsBorderChanged("BottomBorder", BottomBorder))
 						ApplyBorder(borders.Bottom, BottomBorder);
-					if (IsChanged(x => x.Locked))
+					if (IsSet("Locked"))
 						cell.FormatInfo.Locked = Locked;
-					if (IsChanged(x => x.Hidden))
+					if (IsSet("Hidden"))
 						cell.FormatInfo.Hidden = Hidden;
 				}
 			control.InnerControl.RaiseUpdateUI();
 		}
-		// a value is applied where the dialog changed it from the one read, so cells that differ keep the rest
-		bool IsChanged<T>(Func<FormatCellsViewModel, T> value) {
-			return read == null || !EqualityComparer<T>.Default.Equals(value(this), value(read));
+		// a value is applied where the dialog set it, so each cell keeps the rest
+		bool IsSet(string propertyName) {
+			return setProperties.Contains(propertyName);
 		}
-		bool IsBorderChanged(Func<FormatCellsViewModel, bool> side) {
-			return IsChanged(side) || side(this) && (IsChanged(x => x.LineStyle) || IsChanged(x => x.LineColor));
+		bool IsBorderChanged(string side, bool value) {
+			return IsSet(side) || value && (IsSet("LineStyle") || IsSet("LineColor"));
 		}
 		void ApplyAlignment(CellAlignment alignment) {
-			if (IsChanged(x => x.HorizontalAlignmentIndex))
+			if (IsSet("HorizontalAlignmentIndex"))
 				alignment.Horizontal = (XlHorizontalAlignment)HorizontalAlignmentIndex;
-			if (IsChanged(x => x.VerticalAlignmentIndex))
+			if (IsSet("VerticalAlignmentIndex"))
 				alignment.Vertical = (XlVerticalAlignment)VerticalAlignmentIndex;
-			if (IsChanged(x => x.Indent))
+			if (IsSet("Indent"))
 				alignment.Indent = Indent;
-			if (IsChanged(x => x.TextDirectionIndex))
+			if (IsSet("TextDirectionIndex"))
 				alignment.ReadingOrder = TextDirectionIndex;
-			if (IsChanged(x => x.TextRotation))
+			if (IsSet("TextRotation"))
 				alignment.TextRotation = TextRotation;
 		}
 		void ApplyFont(CellFont font) {
-			if (IsChanged(x => x.Underline))
+			if (IsSet("Underline"))
 				font.Underline = Underline;
-			if (IsChanged(x => x.StrikeThrough))
+			if (IsSet("StrikeThrough"))
 				font.StrikeThrough = StrikeThrough;
-			if (IsChanged(x => x.FontColor))
+			if (IsSet("FontColor"))
 				font.Color = FontColor;
-			if (IsChanged(x => x.Superscript))
+			if (IsSet("Superscript"))
 				font.Superscript = Superscript;
-			if (IsChanged(x => x.Subscript))
+			if (IsSet("Subscript"))
 				font.Subscript = Subscript;
 		}
 		void ApplyFill(CellFill fill) {
-			if (!IsChanged(x => x.GradientFill) && !IsChanged(x => x.PatternStyle) && !IsChanged(x => x.PatternColor) && !IsChanged(x => x.BackgroundColor))
+			if (!IsSet("GradientFill") && !IsSet("PatternStyle") && !IsSet("PatternColor") && !IsSet("BackgroundColor"))
 				return;
 			fill.GradientFill = GradientFill;
 			bool solid = PatternStyle == XlPatternType.None && !BackgroundColor.IsEmpty;

@@ -3,6 +3,9 @@
 using System;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using DevExpress.Export.Xl;
 using DevExpress.Office.Drawing;
 using DevExpress.SyvoRia.Model.NumberFormatting;
@@ -243,11 +246,16 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 		public const string LongDateFormatCode = "[$-F800]dddd, mmmm dd, yyyy";
 		public const string TimeFormatCode = "[$-F400]h:mm:ss AM/PM";
 		public const string TextFormatCode = "@";
+		// a date and time code's parts: quoted or \-escaped text, a [bracketed] locale or colour, AM/PM, a run of d, m, y, h or s, any other character
+		static readonly Regex dateTimeParts = new Regex("\"[^\"]*\"|\\\\.|\\[[^\\]]*\\]|am/pm|a/p|([dmyhs])\\1*|.", RegexOptions.IgnoreCase);
 		readonly string formatCode;
+		readonly string[] parts;
 		protected NumberFormat(string formatCode) {
 			this.formatCode = formatCode;
+			parts = dateTimeParts.Matches(formatCode.Split(';')[0]).Cast<Match>().Select(x => x.Value).ToArray();
 		}
 		public string FormatCode { get { return formatCode; } }
+		public bool IsDateTime { get { return parts.Any(IsDateTimeCode); } }
 		public static NumberFormat Create(string formatCode) {
 			if (formatCode == ShortDateFormatCode)
 				return new ShortDateNumberFormat();
@@ -262,6 +270,8 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 						return value.NumericValue.ToString("G10", culture);
 					if (formatCode == TimeFormatCode)
 						return DateTime.FromOADate(value.NumericValue).ToString(culture.DateTimeFormat.LongTimePattern, culture);
+					if (IsDateTime)
+						return FormatDateTime(DateTime.FromOADate(value.NumericValue), culture);
 					return value.NumericValue.ToString(formatCode.Replace("\"", "'"), culture);
 				case VariantValueType.Boolean:
 					return value.BooleanValue ? "TRUE" : "FALSE";
@@ -269,6 +279,55 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 					return value.InlineTextValue;
 			}
 			return string.Empty;
+		}
+		static bool IsDateTimeCode(string part) {
+			return "dmyhs".IndexOf(char.ToLowerInvariant(part[0])) >= 0;
+		}
+		static bool IsAmPm(string part) {
+			return part.Length > 1 && char.ToLowerInvariant(part[0]) == 'a';
+		}
+		// m and mm are minutes after hours or before seconds; hours count to 12 where AM/PM is given
+		string FormatDateTime(DateTime date, CultureInfo culture) {
+			DateTimeFormatInfo names = culture.DateTimeFormat;
+			StringBuilder result = new StringBuilder();
+			for (int index = 0; index < parts.Length; index++) {
+				string part = parts[index];
+				string digits = part.Length == 1 ? "0" : "00";
+				switch (char.ToLowerInvariant(part[0])) {
+					case '"':
+						result.Append(part.Trim('"'));
+						break;
+					case '\\':
+						result.Append(part.Substring(1));
+						break;
+					case '[':
+						break;
+					case 'y':
+						result.Append(date.ToString(part.Length <= 2 ? "yy" : "yyyy", culture));
+						break;
+					case 'd':
+						result.Append(part.Length <= 2 ? date.Day.ToString(digits) : part.Length == 3 ? names.GetAbbreviatedDayName(date.DayOfWeek) : names.GetDayName(date.DayOfWeek));
+						break;
+					case 'h':
+						result.Append((parts.Any(IsAmPm) ? (date.Hour + 11) % 12 + 1 : date.Hour).ToString(digits));
+						break;
+					case 's':
+						result.Append(date.Second.ToString(digits));
+						break;
+					case 'm':
+						string previous = parts.Take(index).LastOrDefault(IsDateTimeCode) ?? "-";
+						string next = parts.Skip(index + 1).FirstOrDefault(IsDateTimeCode) ?? "-";
+						if (part.Length <= 2 && (char.ToLowerInvariant(previous[0]) == 'h' || char.ToLowerInvariant(next[0]) == 's'))
+							result.Append(date.Minute.ToString(digits));
+						else
+							result.Append(part.Length <= 2 ? date.Month.ToString(digits) : part.Length == 3 ? names.GetAbbreviatedMonthName(date.Month) : names.GetMonthName(date.Month));
+						break;
+					default:
+						result.Append(IsAmPm(part) ? (date.Hour < 12 ? "AM" : "PM").Substring(0, part.Length == 5 ? 2 : 1) : part);
+						break;
+				}
+			}
+			return result.ToString();
 		}
 	}
 	public class ShortDateNumberFormat : NumberFormat {
