@@ -1,7 +1,7 @@
 /* Stand-in for the engine's Format Cells view models: the values of the dialog's Number, Alignment, Font,
-   Fill, Border and Protection pages, read from the selection (its top-left and bottom-right cells) and those
-   the dialog set written to every selected cell on OK; the gradient of the Fill Effects dialog, written
-   back to its Format Cells view model;
+   Fill, Border and Protection pages, read from the selection (blank where its cells differ, the borders from its
+   top-left and bottom-right cells) and those the dialog set written to every selected cell on OK; the gradient
+   of the Fill Effects dialog, written back to its Format Cells view model;
    and the format of a conditional formatting rule, shown in the same pages and written to the rule's
    differential format. */
 using System;
@@ -21,12 +21,14 @@ namespace DevExpress.SyvoRia.Forms {
 		Color lineColor = Color.Empty;
 		bool leftBorder, rightBorder, topBorder, bottomBorder;
 		XlUnderlineType underline;
-		bool strikeThrough;
+		bool? strikeThrough;
 		Color fontColor = Color.Empty;
 		int horizontalAlignmentIndex, verticalAlignmentIndex, indent, textDirectionIndex, textRotation;
-		bool superscript, subscript, locked, hidden;
+		bool? superscript, subscript, locked, hidden;
 		// the properties the dialog set after reading the selection
 		readonly HashSet<string> setProperties = new HashSet<string>();
+		// the formats of the selection's used cells
+		readonly List<CellFormat> formats = new List<CellFormat>();
 		protected FormatCellsViewModel(ISpreadsheetControl control) {
 			this.control = control;
 			NumberFormatViewModel = new NumberFormatViewModel();
@@ -40,32 +42,37 @@ namespace DevExpress.SyvoRia.Forms {
 			CellRange range = Sheet.Selection.ActiveRange;
 			CellFormat first = GetFormat(range.TopLeft);
 			CellFormat last = GetFormat(range.BottomRight);
-			NumberFormatViewModel.NumberFormat = first.NumberFormatInfo.FormatCode;
-			HorizontalAlignmentIndex = (int)first.Alignment.Horizontal;
-			VerticalAlignmentIndex = (int)first.Alignment.Vertical;
-			Indent = first.Alignment.Indent;
-			TextDirectionIndex = first.Alignment.ReadingOrder;
-			TextRotation = first.Alignment.TextRotation;
-			underline = first.Font.Underline;
-			strikeThrough = first.Font.StrikeThrough;
-			fontColor = first.Font.Color;
-			Superscript = first.Font.Superscript;
-			Subscript = first.Font.Subscript;
-			if (first.Fill.GradientFill != null)
-				gradientFill = first.Fill.GradientFill;
-			else if (first.Fill.PatternType == XlPatternType.Solid)
-				backgroundColor = first.Fill.ForeColor; // a solid fill reads as the background colour it shows as
-			else if (first.Fill.PatternType != XlPatternType.None) {
-				patternStyle = first.Fill.PatternType;
-				patternColor = first.Fill.ForeColor;
-				backgroundColor = first.Fill.BackColor;
+			CellRange used = Sheet.GetUsedPart(range);
+			for (int row = used.TopLeft.Row; row <= used.BottomRight.Row; row++)
+				for (int column = used.TopLeft.Column; column <= used.BottomRight.Column; column++)
+					formats.Add(GetFormat(new CellPosition(column, row)));
+			NumberFormatViewModel.NumberFormat = Read(x => x.NumberFormatInfo.FormatCode, null);
+			HorizontalAlignmentIndex = Read(x => (int)x.Alignment.Horizontal, -1);
+			VerticalAlignmentIndex = Read(x => (int)x.Alignment.Vertical, -1);
+			Indent = Read(x => x.Alignment.Indent, 0);
+			TextDirectionIndex = Read(x => x.Alignment.ReadingOrder, -1);
+			TextRotation = Read(x => x.Alignment.TextRotation, 0);
+			underline = Read(x => x.Font.Underline, XlUnderlineType.None);
+			strikeThrough = Read(x => (bool?)x.Font.StrikeThrough, null);
+			fontColor = Read(x => x.Font.Color, Color.Empty);
+			Superscript = Read(x => (bool?)x.Font.Superscript, null);
+			Subscript = Read(x => (bool?)x.Font.Subscript, null);
+			CellFill fill = Read(x => Tuple.Create(x.Fill.PatternType, x.Fill.ForeColor, x.Fill.BackColor, x.Fill.GradientFill), null) != null ? first.Fill : new CellFill();
+			if (fill.GradientFill != null)
+				gradientFill = fill.GradientFill;
+			else if (fill.PatternType == XlPatternType.Solid)
+				backgroundColor = fill.ForeColor; // a solid fill reads as the background colour it shows as
+			else if (fill.PatternType != XlPatternType.None) {
+				patternStyle = fill.PatternType;
+				patternColor = fill.ForeColor;
+				backgroundColor = fill.BackColor;
 			}
 			leftBorder = ReadBorder(first.Borders.Left);
 			topBorder = ReadBorder(first.Borders.Top);
 			rightBorder = ReadBorder(last.Borders.Right);
 			bottomBorder = ReadBorder(last.Borders.Bottom);
-			Locked = first.Locked;
-			Hidden = first.Hidden;
+			Locked = Read(x => (bool?)x.Locked, null);
+			Hidden = Read(x => (bool?)x.Hidden, null);
 			string readNumberFormat = NumberFormatViewModel.NumberFormat;
 			NumberFormatViewModel.PropertyChanged += (sender, e) => {
 				if (NumberFormatViewModel.NumberFormat != readNumberFormat)
@@ -90,10 +97,10 @@ namespace DevExpress.SyvoRia.Forms {
 		#region Font
 		public List<XlUnderlineType> UnderlineTypes { get { return new List<XlUnderlineType>() { XlUnderlineType.None, XlUnderlineType.Single, XlUnderlineType.Double }; } }
 		public XlUnderlineType Underline { get { return underline; } set { SetProperty(ref underline, value, "Underline"); } }
-		public bool StrikeThrough { get { return strikeThrough; } set { SetProperty(ref strikeThrough, value, "StrikeThrough"); } }
+		public bool? StrikeThrough { get { return strikeThrough; } set { SetProperty(ref strikeThrough, value, "StrikeThrough"); } }
 		public Color FontColor { get { return fontColor; } set { SetProperty(ref fontColor, value, "FontColor"); } }
-		public bool Superscript { get { return superscript; } set { SetProperty(ref superscript, value, "Superscript"); } }
-		public bool Subscript { get { return subscript; } set { SetProperty(ref subscript, value, "Subscript"); } }
+		public bool? Superscript { get { return superscript; } set { SetProperty(ref superscript, value, "Superscript"); } }
+		public bool? Subscript { get { return subscript; } set { SetProperty(ref subscript, value, "Subscript"); } }
 		#endregion
 		#region Fill
 		// a background colour or pattern chosen after a gradient replaces it
@@ -133,12 +140,16 @@ namespace DevExpress.SyvoRia.Forms {
 		}
 		#endregion
 		#region Protection
-		public bool Locked { get { return locked; } set { SetProperty(ref locked, value, "Locked"); } }
-		public bool Hidden { get { return hidden; } set { SetProperty(ref hidden, value, "Hidden"); } }
+		public bool? Locked { get { return locked; } set { SetProperty(ref locked, value, "Locked"); } }
+		public bool? Hidden { get { return hidden; } set { SetProperty(ref hidden, value, "Hidden"); } }
 		#endregion
 		CellFormat GetFormat(CellPosition position) {
 			ICell cell = Sheet.TryGetCell(position.Column, position.Row);
 			return cell != null ? cell.FormatInfo : new CellFormat();
+		}
+		// the value all the selection's used cells share, or the blank one where they differ
+		T Read<T>(Func<CellFormat, T> value, T blank) {
+			return formats.TrueForAll(x => EqualityComparer<T>.Default.Equals(value(x), value(formats[0]))) ? value(formats[0]) : blank;
 		}
 		public virtual void ApplyChanges() {
 			CellRange range = Sheet.GetUsedPart(Sheet.Selection.ActiveRange);
@@ -160,9 +171,9 @@ namespace DevExpress.SyvoRia.Forms {
 					if (row == range.BottomRight.Row && IsBorderChanged("BottomBorder", BottomBorder))
 						ApplyBorder(borders.Bottom, BottomBorder);
 					if (IsSet("Locked"))
-						cell.FormatInfo.Locked = Locked;
+						cell.FormatInfo.Locked = Locked.Value;
 					if (IsSet("Hidden"))
-						cell.FormatInfo.Hidden = Hidden;
+						cell.FormatInfo.Hidden = Hidden.Value;
 				}
 			control.InnerControl.RaiseUpdateUI();
 		}
@@ -189,13 +200,13 @@ namespace DevExpress.SyvoRia.Forms {
 			if (IsSet("Underline"))
 				font.Underline = Underline;
 			if (IsSet("StrikeThrough"))
-				font.StrikeThrough = StrikeThrough;
+				font.StrikeThrough = StrikeThrough.Value;
 			if (IsSet("FontColor"))
 				font.Color = FontColor;
 			if (IsSet("Superscript"))
-				font.Superscript = Superscript;
+				font.Superscript = Superscript.Value;
 			if (IsSet("Subscript"))
-				font.Subscript = Subscript;
+				font.Subscript = Subscript.Value;
 		}
 		void ApplyFill(CellFill fill) {
 			if (!IsSet("GradientFill") && !IsSet("PatternStyle") && !IsSet("PatternColor") && !IsSet("BackgroundColor"))
@@ -328,7 +339,7 @@ namespace DevExpress.SyvoRia.Forms {
 		internal void ApplyTo(MergedDifferentialFormat format) {
 			format.NumberFormatCode = NumberFormatViewModel.NumberFormat;
 			format.Font.Underline = Underline != XlUnderlineType.None ? Underline : (XlUnderlineType?)null;
-			format.Font.StrikeThrough = StrikeThrough ? true : (bool?)null;
+			format.Font.StrikeThrough = StrikeThrough == true ? true : (bool?)null;
 			format.Font.Bold = Bold ? true : (bool?)null;
 			format.Font.Italic = Italic ? true : (bool?)null;
 			format.Font.Color = FontColor.IsEmpty ? (Color?)null : FontColor;
