@@ -108,10 +108,16 @@ namespace DevExpress.SyvoRia.Commands {
 		}
 	}
 	// The chart layout and style galleries hand their choice over as the state's EditValue: a layout
-	// modifier, a style number.
+	// modifier, a style number. A UI update clears the layout (a chart keeps no modifier: a layout picked
+	// again is applied again) and shows the selected chart's style.
 	public class ModifyChartLayoutCommand : ChartDialogCommandBase {
 		public ModifyChartLayoutCommand(ISpreadsheetControl control)
 			: base(control, SpreadsheetCommandId.ModifyChartLayout) {
+		}
+		public override void UpdateUIState(ICommandUIState state) {
+			base.UpdateUIState(state);
+			if (state.Enabled)
+				state.EditValue = null;
 		}
 		protected override void ExecuteCore(ICommandUIState state) {
 			ChartLayoutModifier modifier = state.EditValue as ChartLayoutModifier;
@@ -122,6 +128,11 @@ namespace DevExpress.SyvoRia.Commands {
 	public class ModifyChartStyleCommand : ChartDialogCommandBase {
 		public ModifyChartStyleCommand(ISpreadsheetControl control)
 			: base(control, SpreadsheetCommandId.ModifyChartStyle) {
+		}
+		public override void UpdateUIState(ICommandUIState state) {
+			base.UpdateUIState(state);
+			if (state.Enabled)
+				state.EditValue = Chart.Style;
 		}
 		protected override void ExecuteCore(ICommandUIState state) {
 			if (state.EditValue is int)
