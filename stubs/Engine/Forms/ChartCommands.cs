@@ -79,7 +79,7 @@ namespace DevExpress.SyvoRia.Commands {
 			return (int)Math.Round(pixels * DocumentLayoutUnitConverter.LayoutUnitsPerInch / dpi);
 		}
 	}
-	// A chart of the type its id names, on the data of the selected range, beside that range.
+	// A chart of the type its id names, on the data of the selected range, beside that range's used part.
 	public class InsertChartCommand : InsertDrawingObjectCommandBase {
 		const double ChartWidth = 480;
 		const double ChartHeight = 288;
@@ -90,7 +90,7 @@ namespace DevExpress.SyvoRia.Commands {
 			CellRange range = ActiveSheet.Selection.ActiveRange;
 			Chart chart = new Chart(ActiveSheet) { DataRange = range };
 			chart.Views.Add(new ChartView(chart, ChangeChartTypeViewModel.GetViewType(Id).Value));
-			AddDrawingObject(chart, "Chart", new CellPosition(range.BottomRight.Column + 1, range.TopLeft.Row), ChartWidth, ChartHeight);
+			AddDrawingObject(chart, "Chart", new CellPosition(ActiveSheet.GetUsedPart(range).BottomRight.Column + 1, range.TopLeft.Row), ChartWidth, ChartHeight);
 		}
 	}
 	// The picture of an image file chosen in an open file dialog, at the active cell in the image's size.
