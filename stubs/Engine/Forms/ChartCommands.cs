@@ -79,7 +79,7 @@ namespace DevExpress.SyvoRia.Commands {
 			return (int)Math.Round(pixels * DocumentLayoutUnitConverter.LayoutUnitsPerInch / dpi);
 		}
 	}
-	// A chart of the type its id names, on the data of the selected range, beside that range.
+	// A chart of the type its id names, on the data of the selected range, beside that range's used part.
 	public class InsertChartCommand : InsertDrawingObjectCommandBase {
 		const double ChartWidth = 480;
 		const double ChartHeight = 288;
@@ -90,7 +90,7 @@ namespace DevExpress.SyvoRia.Commands {
 			CellRange range = ActiveSheet.Selection.ActiveRange;
 			Chart chart = new Chart(ActiveSheet) { DataRange = range };
 			chart.Views.Add(new ChartView(chart, ChangeChartTypeViewModel.GetViewType(Id).Value));
-			AddDrawingObject(chart, "Chart", new CellPosition(range.BottomRight.Column + 1, range.TopLeft.Row), ChartWidth, ChartHeight);
+			AddDrawingObject(chart, "Chart", new CellPosition(ActiveSheet.GetUsedPart(range).BottomRight.Column + 1, range.TopLeft.Row), ChartWidth, ChartHeight);
 		}
 	}
 	// The picture of an image file chosen in an open file dialog, at the active cell in the image's size.
@@ -108,10 +108,16 @@ namespace DevExpress.SyvoRia.Commands {
 		}
 	}
 	// The chart layout and style galleries hand their choice over as the state's EditValue: a layout
-	// modifier, a style number.
+	// modifier, a style number. A UI update clears the layout (a chart keeps no modifier: a layout picked
+	// again is applied again) and shows the selected chart's style.
 	public class ModifyChartLayoutCommand : ChartDialogCommandBase {
 		public ModifyChartLayoutCommand(ISpreadsheetControl control)
 			: base(control, SpreadsheetCommandId.ModifyChartLayout) {
+		}
+		public override void UpdateUIState(ICommandUIState state) {
+			base.UpdateUIState(state);
+			if (state.Enabled)
+				state.EditValue = null;
 		}
 		protected override void ExecuteCore(ICommandUIState state) {
 			ChartLayoutModifier modifier = state.EditValue as ChartLayoutModifier;
@@ -122,6 +128,11 @@ namespace DevExpress.SyvoRia.Commands {
 	public class ModifyChartStyleCommand : ChartDialogCommandBase {
 		public ModifyChartStyleCommand(ISpreadsheetControl control)
 			: base(control, SpreadsheetCommandId.ModifyChartStyle) {
+		}
+		public override void UpdateUIState(ICommandUIState state) {
+			base.UpdateUIState(state);
+			if (state.Enabled)
+				state.EditValue = Chart.Style;
 		}
 		protected override void ExecuteCore(ICommandUIState state) {
 			if (state.EditValue is int)
