@@ -310,6 +310,7 @@ namespace DevExpress.SyvoRia.Forms {
 	}
 	public class PivotTableCalculatedFieldViewModel : PivotTableCalculatedFieldItemViewModel {
 		string calculatedField;
+		bool isNewCalculatedFieldNeedsToAdd;
 		public PivotTableCalculatedFieldViewModel(ISpreadsheetControl control, PivotTable pivotTable)
 			: base(control, pivotTable) {
 			CalculatedFieldsTable = GetCalculatedFields();
@@ -327,17 +328,25 @@ namespace DevExpress.SyvoRia.Forms {
 		public Dictionary<string, int> FieldTable { get; set; }
 		public override IEnumerable<string> FieldNameValues { get { return new List<string>(FieldTable.Keys); } }
 		public string NewFieldName { get; set; }
-		// Choosing an existing calculated field shows its formula.
+		// Choosing an existing calculated field shows its formula; an update is pending only for it.
 		public string CalculatedField {
 			get { return calculatedField; }
 			set {
 				SetProperty(ref calculatedField, value, "CalculatedField");
 				int index;
-				if (value != null && CalculatedFieldsTable.TryGetValue(value, out index))
+				if (value != null && CalculatedFieldsTable.TryGetValue(value, out index)) {
 					Formula = PivotTable.Cache.CacheFields[index].Formula;
+					IsNewCalculatedFieldNeedsToAdd = false;
+				}
+				else
+					IsCalculatedFieldNeedsToBeUpdated = false;
 			}
 		}
-		public bool IsNewCalculatedFieldNeedsToAdd { get; set; }
+		// An add is pending only while the name box holds a new name that is not empty.
+		public bool IsNewCalculatedFieldNeedsToAdd {
+			get { return isNewCalculatedFieldNeedsToAdd && !string.IsNullOrEmpty(NewFieldName); }
+			set { isNewCalculatedFieldNeedsToAdd = value; }
+		}
 		public bool IsCalculatedFieldNeedsToBeUpdated { get; set; }
 		public Dictionary<string, int> GetCalculatedFields() {
 			return GetCacheFieldTable(true);
@@ -366,6 +375,7 @@ namespace DevExpress.SyvoRia.Forms {
 	public class PivotTableCalculatedItemViewModel : PivotTableCalculatedFieldItemViewModel {
 		readonly Dictionary<string, int> fieldTable;
 		string calculatedItem;
+		bool isNewCalculatedItemNeedsToAdd;
 		string itemName;
 		public PivotTableCalculatedItemViewModel(ISpreadsheetControl control, PivotTable pivotTable, int selectedFieldIndex)
 			: base(control, pivotTable) {
@@ -390,17 +400,25 @@ namespace DevExpress.SyvoRia.Forms {
 		public Dictionary<string, int> CalculatedItemsTable { get; set; }
 		public IEnumerable<string> CalculatedItems { get { return new List<string>(CalculatedItemsTable.Keys); } }
 		public string NewCalculatedItemName { get; set; }
-		// Choosing an existing calculated item shows its formula.
+		// Choosing an existing calculated item shows its formula; an update is pending only for it.
 		public string CalculatedItem {
 			get { return calculatedItem; }
 			set {
 				SetProperty(ref calculatedItem, value, "CalculatedItem");
 				int index;
-				if (value != null && CalculatedItemsTable.TryGetValue(value, out index))
+				if (value != null && CalculatedItemsTable.TryGetValue(value, out index)) {
 					Formula = PivotTable.Cache.CalculatedItems[index].Formula;
+					IsNewCalculatedItemNeedsToAdd = false;
+				}
+				else
+					IsCalculatedItemNeedsToBeUpdated = false;
 			}
 		}
-		public bool IsNewCalculatedItemNeedsToAdd { get; set; }
+		// An add is pending only while the name box holds a new name that is not empty.
+		public bool IsNewCalculatedItemNeedsToAdd {
+			get { return isNewCalculatedItemNeedsToAdd && !string.IsNullOrEmpty(NewCalculatedItemName); }
+			set { isNewCalculatedItemNeedsToAdd = value; }
+		}
 		public bool IsCalculatedItemNeedsToBeUpdated { get; set; }
 		public List<string> Items { get; set; }
 		public string ItemName {

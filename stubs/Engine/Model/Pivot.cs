@@ -168,6 +168,12 @@ namespace DevExpress.SyvoRia.Model {
 			foreach (PivotField field in fields)
 				if (field.SortByDataFieldIndex >= 0 && field.SortByDataFieldIndex < oldDataFields.Count)
 					field.SortByDataFieldIndex = dataFields.IndexOf(oldDataFields[field.SortByDataFieldIndex]);
+			ResizeRange();
+		}
+		// A column of its range for each field, a row for each row of the source.
+		internal void ResizeRange() {
+			CellPosition topLeft = Range.TopLeft;
+			Range = new CellRange(Range.Worksheet, topLeft, new CellPosition(topLeft.Column + fields.Count - 1, topLeft.Row + cache.SourceRange.BottomRight.Row - cache.SourceRange.TopLeft.Row));
 		}
 		internal void RemoveField(int index) {
 			fields.RemoveAt(index);
@@ -175,6 +181,7 @@ namespace DevExpress.SyvoRia.Model {
 			foreach (PivotDataField dataField in dataFields)
 				if (dataField.FieldIndex > index)
 					dataField.FieldIndex--;
+			ResizeRange();
 		}
 		#region Transaction
 		public IErrorHandler TransactionErrorHandler { get; private set; }
@@ -193,7 +200,7 @@ namespace DevExpress.SyvoRia.Model {
 			CommitTransaction();
 		}
 		// What a transaction can change: the cache fields and calculated items with their formulas,
-		// the table's fields and data fields.
+		// the table's fields, which its range follows, and data fields.
 		sealed class TransactionState {
 			readonly List<IPivotCacheField> cacheFields;
 			readonly List<string> fieldFormulas;
@@ -225,6 +232,7 @@ namespace DevExpress.SyvoRia.Model {
 				Replace(table.dataFields, dataFields);
 				for (int i = 0; i < dataFields.Count; i++)
 					dataFields[i].FieldIndex = dataFieldIndexes[i];
+				table.ResizeRange();
 			}
 			static void Replace<T>(IList<T> target, List<T> items) {
 				target.Clear();
@@ -289,6 +297,7 @@ namespace DevExpress.SyvoRia.Model {
 		protected override void ExecuteCore() {
 			pivotTable.Cache.CacheFields.Add(new PivotCacheField(name, formula));
 			pivotTable.Fields.Add(new PivotField(pivotTable.Cache.CacheFields.Count - 1));
+			pivotTable.ResizeRange();
 		}
 	}
 	public class PivotUpdateCalculatedFieldExpressionCommand : PivotModelCommand {
