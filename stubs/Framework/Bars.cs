@@ -196,6 +196,7 @@ namespace DevExpress.Garsator.Bars {
 			editor.SetBinding(FrameworkElement.ToolTipProperty, new Binding("ToolTip") { Source = this });
 			editor.SetBinding(UIElement.IsEnabledProperty, new Binding("IsEnabled") { Source = this });
 			if (editor is BaseEdit) {
+				((BaseEdit)editor).EditValuePostMode = PostMode.Delayed;
 				editor.SetBinding(BaseEdit.EditValueProperty, new Binding("EditValue") { Source = this, Mode = BindingMode.TwoWay, NotifyOnSourceUpdated = true });
 				editor.SourceUpdated += (sender, e) => ExecuteCommand(EditValue);
 			}

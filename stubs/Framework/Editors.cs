@@ -185,9 +185,12 @@ namespace DevExpress.Garsator.Editors {
 				e.Handled = args.Handled;
 			};
 			textBox.LostFocus += (sender, e) => {
-				if (EditValuePostMode == PostMode.Delayed)
-					PostText();
+				PostTypedText();
 				UpdateText();
+			};
+			textBox.KeyDown += (sender, e) => {
+				if (e.Key == Key.Enter)
+					PostTypedText();
 			};
 			return textBox;
 		}
@@ -255,6 +258,13 @@ namespace DevExpress.Garsator.Editors {
 				PostText();
 			if (ValidateOnTextInput)
 				DoValidate();
+		}
+		// A delayed editor posts its text, if changed, when the user presses Enter or leaves it.
+		void PostTypedText() {
+			if (EditValuePostMode != PostMode.Delayed || textBox.Text == GetDisplayText(EditValue))
+				return;
+			PostText();
+			UpdateText();
 		}
 		void PostText() {
 			postingText = true;

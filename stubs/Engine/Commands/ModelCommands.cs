@@ -35,7 +35,7 @@ namespace DevExpress.SyvoRia.Commands {
 			{ Id.PasteSelection, (c, s) => c.Paste() },
 			// font and fill
 			{ Id.FormatFontName, (c, s) => { if (s.EditValue != null) c.FormatCells(f => f.Font.Name = s.EditValue.ToString()); } },
-			{ Id.FormatFontSize, (c, s) => { if (s.EditValue != null) c.FormatCells(f => f.Font.Size = Convert.ToSingle(s.EditValue, c.Model.Culture)); } },
+			{ Id.FormatFontSize, (c, s) => { float size; if (float.TryParse(Convert.ToString(s.EditValue, c.Model.Culture), NumberStyles.Float, c.Model.Culture, out size) && size > 0) c.FormatCells(f => f.Font.Size = size); } },
 			{ Id.FormatIncreaseFontSize, (c, s) => { float size = fontSizes.Where(x => x > c.ActiveFormat.Font.Size).DefaultIfEmpty(c.ActiveFormat.Font.Size).First(); c.FormatCells(f => f.Font.Size = size); } },
 			{ Id.FormatDecreaseFontSize, (c, s) => { float size = fontSizes.Where(x => x < c.ActiveFormat.Font.Size).DefaultIfEmpty(c.ActiveFormat.Font.Size).Last(); c.FormatCells(f => f.Font.Size = size); } },
 			{ Id.FormatFontBold, (c, s) => { bool value = !c.ActiveFormat.Font.Bold; c.FormatCells(f => f.Font.Bold = value); } },
@@ -174,7 +174,7 @@ namespace DevExpress.SyvoRia.Commands {
 			{ Id.PageSetupPrintHeadings, c => c.Sheet.PrintHeadings },
 			{ Id.ViewShowGridlines, c => c.Sheet.ShowGridlines },
 			{ Id.ViewShowHeadings, c => c.Sheet.ShowHeadings },
-			{ Id.FormatAsTable, c => c.ActiveTable != null ? c.ActiveTable.StyleName ?? string.Empty : null },
+			{ Id.FormatAsTable, c => { TableBase table = c.Sheet.TryGetActiveTableBase(); return table != null ? table.StyleName ?? string.Empty : null; } },
 			{ Id.ModifyTableStyles, c => c.ActiveTable.StyleName },
 			{ Id.ModifyPivotTableStyles, c => ((PivotTable)c.Sheet.TryGetActiveTableBase()).StyleName },
 			{ Id.FormatCellStyle, c => null }, // cells keep no style: a style picked again is applied again
@@ -415,8 +415,10 @@ namespace DevExpress.SyvoRia.Commands {
 		void SetNumberFormat(string code) {
 			FormatCells(f => f.NumberFormatInfo = new NumberFormatInfo(code));
 		}
-		// one decimal place more or less: General counts as no decimals
+		// one decimal place more or less in each section: General counts as no decimals
 		static string ChangeDecimals(string code, bool increase) {
+			if (code.Contains(";"))
+				return string.Join(";", code.Split(';').Select(x => ChangeDecimals(x, increase)));
 			if (code == NumberFormat.GeneralFormatCode)
 				code = "0";
 			int point = code.IndexOf('.');
@@ -438,11 +440,11 @@ namespace DevExpress.SyvoRia.Commands {
 		}
 		#endregion
 		#region Tables and drawing objects
-		// a gallery's style name restyles the active table; its view model makes a table of its range
+		// a gallery's style name restyles the active table or pivot table; its view model makes a table of its range
 		void FormatAsTable(object value) {
 			FormatAsTableViewModel viewModel = value as FormatAsTableViewModel;
-			if (value is string && ActiveTable != null)
-				ActiveTable.StyleName = (string)value;
+			if (value is string && Sheet.TryGetActiveTableBase() != null)
+				Sheet.TryGetActiveTableBase().StyleName = (string)value;
 			if (viewModel == null)
 				return;
 			InsertTableViewModel insert = new InsertTableViewModel(Control) { Reference = viewModel.Reference };

@@ -143,7 +143,6 @@ namespace DevExpress.SyvoRia.Model {
 		public PivotCache Cache { get { return cache; } }
 		public IList<PivotField> Fields { get { return fields; } }
 		public IList<PivotDataField> DataFields { get { return dataFields; } }
-		public string StyleName { get; set; }
 		public bool PageOverThenDown { get; set; }
 		public int MissingItemsLimit { get; set; }
 		// The fields whose source columns are still there, by name, keep their settings, and so do the data

@@ -140,12 +140,12 @@ namespace DevExpress.SyvoRia.Model {
 		}
 		public string Name { get; set; }
 		public CellRange Range { get; set; }
+		public string StyleName { get; set; }
 	}
 	public partial class Table : TableBase {
 		public Table(string name, CellRange range)
 			: base(name, range) {
 		}
-		public string StyleName { get; set; }
 	}
 }
 namespace DevExpress.SyvoRia.Commands {
