@@ -169,10 +169,11 @@ namespace DevExpress.SyvoRia.Model {
 					field.SortByDataFieldIndex = dataFields.IndexOf(oldDataFields[field.SortByDataFieldIndex]);
 			ResizeRange();
 		}
-		// A column of its range for each field, a row for each row of the source.
+		// A column of its range for each field, a row for each row of the source (of whole columns, those in use).
 		internal void ResizeRange() {
 			CellPosition topLeft = Range.TopLeft;
-			Range = new CellRange(Range.Worksheet, topLeft, new CellPosition(topLeft.Column + fields.Count - 1, topLeft.Row + cache.SourceRange.BottomRight.Row - cache.SourceRange.TopLeft.Row));
+			CellRange source = cache.SourceRange.Worksheet.GetUsedPart(cache.SourceRange);
+			Range = new CellRange(Range.Worksheet, topLeft, new CellPosition(topLeft.Column + fields.Count - 1, topLeft.Row + source.BottomRight.Row - source.TopLeft.Row));
 		}
 		internal void RemoveField(int index) {
 			fields.RemoveAt(index);
