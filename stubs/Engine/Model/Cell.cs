@@ -248,6 +248,8 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 		public const string TextFormatCode = "@";
 		// a date and time code's parts: quoted or \-escaped text, a [bracketed] locale or colour, AM/PM, a run of d, m, y, h or s, any other character
 		static readonly Regex dateTimeParts = new Regex("\"[^\"]*\"|\\\\.|\\[[^\\]]*\\]|am/pm|a/p|([dmyhs])\\1*|.", RegexOptions.IgnoreCase);
+		// an elapsed time part: [h], [mm], [ss], …
+		static readonly Regex elapsedPart = new Regex("^\\[(h+|m+|s+)\\]$", RegexOptions.IgnoreCase);
 		readonly string formatCode;
 		readonly string[] parts;
 		protected NumberFormat(string formatCode) {
@@ -281,7 +283,7 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 			return string.Empty;
 		}
 		static bool IsDateTimeCode(string part) {
-			return "dmyhs".IndexOf(char.ToLowerInvariant(part[0])) >= 0;
+			return "dmyhs".IndexOf(char.ToLowerInvariant(elapsedPart.IsMatch(part) ? part[1] : part[0])) >= 0;
 		}
 		static bool IsAmPm(string part) {
 			return part.Length > 1 && char.ToLowerInvariant(part[0]) == 'a';
@@ -301,6 +303,10 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 						result.Append(part.Substring(1));
 						break;
 					case '[':
+						TimeSpan elapsed = date - DateTime.FromOADate(0);
+						char unit = char.ToLowerInvariant(part[1]);
+						if (elapsedPart.IsMatch(part))
+							result.Append(Math.Floor(unit == 'h' ? elapsed.TotalHours : unit == 'm' ? elapsed.TotalMinutes : elapsed.TotalSeconds).ToString(new string('0', part.Length - 2)));
 						break;
 					case 'y':
 						result.Append(date.ToString(part.Length <= 2 ? "yy" : "yyyy", culture));
@@ -317,7 +323,7 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 					case 'm':
 						string previous = parts.Take(index).LastOrDefault(IsDateTimeCode) ?? "-";
 						string next = parts.Skip(index + 1).FirstOrDefault(IsDateTimeCode) ?? "-";
-						if (part.Length <= 2 && (char.ToLowerInvariant(previous[0]) == 'h' || char.ToLowerInvariant(next[0]) == 's'))
+						if (part.Length <= 2 && (char.ToLowerInvariant(previous.TrimStart('[')[0]) == 'h' || char.ToLowerInvariant(next[0]) == 's'))
 							result.Append(date.Minute.ToString(digits));
 						else
 							result.Append(part.Length <= 2 ? date.Month.ToString(digits) : part.Length == 3 ? names.GetAbbreviatedMonthName(date.Month) : names.GetMonthName(date.Month));
