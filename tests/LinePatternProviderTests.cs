@@ -3,6 +3,9 @@ using DevExpress.Export.Xl;
 using DevExpress.Garsator.Spreadsheet.Internal;
 using Xunit;
 
+// The test classes run one after another: Mono can fail to read the library's metadata when two of them load it at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DevExpress.Garsator.Spreadsheet.Tests {
 	public class LinePatternProviderTests {
 		[Fact]
