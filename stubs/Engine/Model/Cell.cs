@@ -273,7 +273,7 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 					if (formatCode == TimeFormatCode)
 						return DateTime.FromOADate(value.NumericValue).ToString(culture.DateTimeFormat.LongTimePattern, culture);
 					if (IsDateTime)
-						return FormatDateTime(DateTime.FromOADate(value.NumericValue), culture);
+						return value.NumericValue < 0 || value.NumericValue >= 2958466 ? "########" : FormatDateTime(DateTime.FromOADate(value.NumericValue), culture); // no date before 1900 or after 9999
 					return value.NumericValue.ToString(formatCode.Replace("\"", "'"), culture);
 				case VariantValueType.Boolean:
 					return value.BooleanValue ? "TRUE" : "FALSE";
