@@ -13,7 +13,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			if (cell.Value.Type != VariantValueType.Numeric)
 				return cell.Text;
 			NumberFormat format = cell.FormatInfo.NumberFormatInfo.InnerFormat;
-			if (format.IsDateTime && cell.Value.NumericValue >= 0 && cell.Value.NumericValue < 2958466) {
+			if (format.IsDateTime && NumberFormat.IsInDateRange(cell.Value.NumericValue)) {
 				DateTime date = DateTime.FromOADate(cell.Value.NumericValue);
 				return date.ToString(date.TimeOfDay == TimeSpan.Zero ? culture.DateTimeFormat.ShortDatePattern : "G", culture);
 			}

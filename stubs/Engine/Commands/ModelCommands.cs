@@ -443,8 +443,9 @@ namespace DevExpress.SyvoRia.Commands {
 		// a gallery's style name restyles the active table or pivot table; its view model makes a table of its range
 		void FormatAsTable(object value) {
 			FormatAsTableViewModel viewModel = value as FormatAsTableViewModel;
-			if (value is string && Sheet.TryGetActiveTableBase() != null)
-				Sheet.TryGetActiveTableBase().StyleName = (string)value;
+			TableBase active = Sheet.TryGetActiveTableBase();
+			if (value is string && active != null)
+				active.StyleName = (string)value;
 			if (viewModel == null)
 				return;
 			InsertTableViewModel insert = new InsertTableViewModel(Control) { Reference = viewModel.Reference };

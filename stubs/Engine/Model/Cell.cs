@@ -273,7 +273,7 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 					if (formatCode == TimeFormatCode)
 						return DateTime.FromOADate(value.NumericValue).ToString(culture.DateTimeFormat.LongTimePattern, culture);
 					if (IsDateTime)
-						return value.NumericValue < 0 || value.NumericValue >= 2958466 ? "########" : FormatDateTime(DateTime.FromOADate(value.NumericValue), culture); // no date before 1900 or after 9999
+						return IsInDateRange(value.NumericValue) ? FormatDateTime(DateTime.FromOADate(value.NumericValue), culture) : "########";
 					return value.NumericValue.ToString(formatCode.Replace("\"", "'"), culture);
 				case VariantValueType.Boolean:
 					return value.BooleanValue ? "TRUE" : "FALSE";
@@ -281,6 +281,10 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 					return value.InlineTextValue;
 			}
 			return string.Empty;
+		}
+		// the numbers a date or time code shows: none before 1900 or after 9999
+		public static bool IsInDateRange(double value) {
+			return value >= 0 && value < 2958466;
 		}
 		static bool IsDateTimeCode(string part) {
 			return "dmyhs".IndexOf(char.ToLowerInvariant(elapsedPart.IsMatch(part) ? part[1] : part[0])) >= 0;
