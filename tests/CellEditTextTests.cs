@@ -14,9 +14,13 @@ namespace DevExpress.Garsator.Spreadsheet.Tests {
 			percent.Value = new VariantValue(0.5);
 			Cell general = sheet.GetCell(0, 1);
 			general.Value = new VariantValue(1.23456789012345);
+			Cell currency = sheet.GetCell(0, 2);
+			currency.FormatInfo.NumberFormatInfo = new NumberFormatInfo("CHF #,##0.00");
+			currency.Value = new VariantValue(1234.5);
 			System.Reflection.MethodInfo get = typeof(LinePatternProvider).Assembly.GetType("DevExpress.Garsator.Spreadsheet.Internal.CellEditText").GetMethod("Get");
 			Assert.Equal("0.5", get.Invoke(null, new object[] { percent, CultureInfo.InvariantCulture }));
 			Assert.Equal("1.23456789012345", get.Invoke(null, new object[] { general, CultureInfo.InvariantCulture }));
+			Assert.Equal("1234.5", get.Invoke(null, new object[] { currency, CultureInfo.InvariantCulture }));
 		}
 		[Fact]
 		public void DateAndTimeCodesAreEditedAsTheirDateAndTime() {

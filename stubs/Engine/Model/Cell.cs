@@ -257,7 +257,8 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 			parts = dateTimeParts.Matches(formatCode.Split(';')[0]).Cast<Match>().Select(x => x.Value).ToArray();
 		}
 		public string FormatCode { get { return formatCode; } }
-		public bool IsDateTime { get { return parts.Any(IsDateTimeCode); } }
+		// a code with a digit placeholder (0, # or ?) shows a number, even where its text holds d, m, y, h or s
+		public bool IsDateTime { get { return parts.Any(IsDateTimeCode) && !parts.Any(x => x == "0" || x == "#" || x == "?"); } }
 		public static NumberFormat Create(string formatCode) {
 			if (formatCode == ShortDateFormatCode)
 				return new ShortDateNumberFormat();
