@@ -101,7 +101,7 @@ namespace DevExpress.SyvoRia.Commands {
 			{ Id.InsertSheetColumns, (c, s) => c.Sheet.ShiftCells(false, c.Range.TopLeft.Column, c.ColumnCount, 0, int.MaxValue) },
 			{ Id.RemoveSheetRows, (c, s) => c.Sheet.ShiftCells(true, c.Range.TopLeft.Row, -c.RowCount, 0, int.MaxValue) },
 			{ Id.RemoveSheetColumns, (c, s) => c.Sheet.ShiftCells(false, c.Range.TopLeft.Column, -c.ColumnCount, 0, int.MaxValue) },
-			{ Id.RemoveSheet, (c, s) => c.Model.RemoveSheet(c.Model.ActiveSheetIndex) },
+			{ Id.RemoveSheet, (c, s) => { if (c.Model.ActiveChartsheet != null) c.Model.RemoveActiveChartsheet(); else c.Model.RemoveSheet(c.Model.ActiveSheetIndex); } },
 			{ Id.HideRows, (c, s) => c.ForEachLine(true, i => c.Sheet.HiddenRows[i] = true) },
 			{ Id.HideColumns, (c, s) => c.ForEachLine(false, i => c.Sheet.HiddenColumns[i] = true) },
 			{ Id.UnhideRows, (c, s) => c.ForEachLine(true, i => c.Sheet.HiddenRows.Remove(i)) },
@@ -182,7 +182,7 @@ namespace DevExpress.SyvoRia.Commands {
 		// the commands that need a table, a pivot table, a drawing object, another visible sheet or rows (columns) left unselected to insert
 		static readonly Dictionary<Id, Func<ModelCommand, bool>> conditions = new Dictionary<Id, Func<ModelCommand, bool>> {
 			{ Id.ModifyPivotTableStyles, c => c.Sheet.TryGetActiveTableBase() is PivotTable },
-			{ Id.RemoveSheet, c => c.Model.Sheets.Count(x => !x.Hidden) > 1 },
+			{ Id.RemoveSheet, c => c.Model.ActiveChartsheet != null || c.Model.Sheets.Count(x => !x.Hidden) > 1 },
 			{ Id.InsertSheetRows, c => c.RowCount < Worksheet.MaxRowCount },
 			{ Id.InsertSheetColumns, c => c.ColumnCount < Worksheet.MaxColumnCount },
 		};
@@ -221,8 +221,8 @@ namespace DevExpress.SyvoRia.Commands {
 		}
 		public override void UpdateUIState(ICommandUIState state) {
 			base.UpdateUIState(state);
-			// a chart sheet shown has no cells: the worksheet behind it is left alone
-			state.Enabled = state.Enabled && Model.ActiveChartsheet == null;
+			// a chart sheet shown has no cells: the worksheet behind it is left alone, and only Delete Sheet works on it
+			state.Enabled = state.Enabled && (Model.ActiveChartsheet == null || Id == Id.RemoveSheet);
 			if (!state.Enabled)
 				return;
 			Func<ModelCommand, bool> condition;

@@ -1,6 +1,6 @@
-/* Stand-in for the engine's tool category commands: each is visible only while its object is selected (a
-   chart, a picture, any drawing object) or holds the active cell (a table, a pivot table), so that the
-   ribbon shows that category's tools only then. */
+/* Stand-in for the engine's tool category commands: each is visible only while its object is selected on the
+   sheet shown, a chart sheet too (a chart, a picture, any drawing object), or holds the active cell of the
+   worksheet shown (a table, a pivot table), so that the ribbon shows that category's tools only then. */
 using DevExpress.SyvoRia.Model;
 using DevExpress.Utils.Commands;
 
@@ -9,7 +9,7 @@ namespace DevExpress.SyvoRia.Commands {
 		protected ToolsCommandGroupBase(ISpreadsheetControl control, SpreadsheetCommandId id)
 			: base(control, id) {
 		}
-		protected SheetViewSelection Selection { get { return Control.InnerControl.DocumentModel.ActiveSheet.Selection; } }
+		protected SheetViewSelectionBase Selection { get { return Control.InnerControl.DocumentModel.GetActiveSheetCore().Selection; } }
 		protected abstract bool HasObject { get; }
 		public override void UpdateUIState(ICommandUIState state) {
 			base.UpdateUIState(state);
@@ -38,12 +38,12 @@ namespace DevExpress.SyvoRia.Commands {
 		public TableToolsCommandGroup(ISpreadsheetControl control)
 			: base(control, SpreadsheetCommandId.TableToolsCommandGroup) {
 		}
-		protected override bool HasObject { get { return Control.InnerControl.DocumentModel.ActiveSheet.TryGetActiveTableBase() is Table; } }
+		protected override bool HasObject { get { return Selection.Sheet is Worksheet && ((Worksheet)Selection.Sheet).TryGetActiveTableBase() is Table; } }
 	}
 	public class ToolsPivotTableCommandGroup : ToolsCommandGroupBase {
 		public ToolsPivotTableCommandGroup(ISpreadsheetControl control)
 			: base(control, SpreadsheetCommandId.ToolsPivotTableCommandGroup) {
 		}
-		protected override bool HasObject { get { return Control.InnerControl.DocumentModel.ActiveSheet.TryGetActiveTableBase() is PivotTable; } }
+		protected override bool HasObject { get { return Selection.Sheet is Worksheet && ((Worksheet)Selection.Sheet).TryGetActiveTableBase() is PivotTable; } }
 	}
 }

@@ -1,5 +1,5 @@
-/* Stand-in for the engine's chart dialog commands: each makes its dialog's view model for the selected chart
-   (Format Picture's for the selected picture) and has the control show the dialog; the control's show methods for the chart and picture dialogs;
+/* Stand-in for the engine's chart dialog commands: each makes its dialog's view model for the chart selected on
+   the active sheet, a chart sheet too (Format Picture's for the selected picture) and has the control show the dialog; the control's show methods for the chart and picture dialogs;
    the commands that apply the chart layout and style galleries' choice to the selected chart, and the commands
    that insert a chart or a picture. */
 using System;
@@ -25,7 +25,7 @@ namespace DevExpress.SyvoRia.Commands {
 		protected ChartDialogCommandBase(ISpreadsheetControl control, SpreadsheetCommandId id)
 			: base(control, id) {
 		}
-		protected Chart Chart { get { return Control.InnerControl.DocumentModel.ActiveSheet.Selection.SelectedChart; } }
+		protected Chart Chart { get { return Control.InnerControl.DocumentModel.GetActiveSheetCore().Selection.SelectedChart; } }
 		public override void UpdateUIState(ICommandUIState state) {
 			base.UpdateUIState(state);
 			state.Enabled = state.Enabled && Chart != null;

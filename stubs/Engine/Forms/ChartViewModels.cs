@@ -70,16 +70,17 @@ namespace DevExpress.SyvoRia.Forms {
 			chart.PlotVisibleOnly = !ShowDataInHiddenRowsAndColumns;
 		}
 	}
-	// Moves the chart onto a new chart sheet of the given name, or onto another existing worksheet.
+	// Moves the chart onto a new chart sheet of the given name, or onto another existing worksheet, and selects it
+	// there; a chart sheet it leaves is removed. From a chart sheet, the worksheet behind it is offered.
 	public class MoveChartViewModel : PivotChartViewModelBase {
 		readonly Chart chart;
 		public MoveChartViewModel(ISpreadsheetControl control, Chart chart)
 			: base(control) {
 			this.chart = chart;
 			SheetNames = DocumentModel.Sheets.GetSheetNames();
-			SheetName = chart.Worksheet.Name;
+			SheetName = (chart.Worksheet as Worksheet ?? DocumentModel.ActiveSheet).Name;
 			int number = 1;
-			while (DocumentModel.Sheets["Chart" + number] != null)
+			while (IsSheetNameUsed("Chart" + number))
 				number++;
 			NewSheetName = "Chart" + number;
 		}
@@ -88,8 +89,11 @@ namespace DevExpress.SyvoRia.Forms {
 		public string NewSheetName { get; set; }
 		public List<string> SheetNames { get; private set; }
 		public string SheetName { get; set; }
+		bool IsSheetNameUsed(string name) {
+			return DocumentModel.Sheets[name] != null || DocumentModel.Chartsheets.Exists(sheet => string.Equals(sheet.Name, name, StringComparison.OrdinalIgnoreCase));
+		}
 		public override bool Validate() {
-			if (!IsNewSheet || (!string.IsNullOrEmpty(NewSheetName) && DocumentModel.Sheets[NewSheetName] == null && !DocumentModel.Chartsheets.Exists(sheet => string.Equals(sheet.Name, NewSheetName, StringComparison.OrdinalIgnoreCase))))
+			if (!IsNewSheet || (!string.IsNullOrEmpty(NewSheetName) && !IsSheetNameUsed(NewSheetName)))
 				return true;
 			HandleError("The sheet name is empty or already used.");
 			return false;
@@ -103,8 +107,10 @@ namespace DevExpress.SyvoRia.Forms {
 				DocumentModel.Chartsheets.Add(chartsheet);
 			chart.Worksheet.Selection.SetSelectedDrawingIndexes(new int[0]);
 			chart.Worksheet.DrawingObjects.Remove(chart);
+			DocumentModel.Chartsheets.Remove(chart.Worksheet as Chartsheet);
 			target.DrawingObjects.Add(chart);
 			chart.Worksheet = target;
+			target.Selection.SetSelectedDrawingIndexes(new int[] { target.DrawingObjects.Count - 1 });
 			if (chartsheet != null)
 				DocumentModel.ActiveChartsheet = chartsheet;
 			else

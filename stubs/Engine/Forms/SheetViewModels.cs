@@ -136,10 +136,17 @@ namespace DevExpress.SyvoRia.Forms {
 			foreach (Worksheet sheet in DocumentModel.Sheets)
 				if (!sheet.Hidden)
 					SheetNames.Add(sheet.Name);
-			SelectedIndex = SheetNames.IndexOf(ActiveSheet.Name);
+			// the chart sheets' tabs follow the worksheets'
+			SheetNames.AddRange(DocumentModel.Chartsheets.ConvertAll(x => x.Name));
+			SelectedIndex = SheetNames.IndexOf(DocumentModel.GetActiveSheetCore().Name);
 		}
+		// As a sheet's tab does.
 		public override void ApplyChanges() {
-			Activate(DocumentModel.Sheets[SheetNames[SelectedIndex]]);
+			Chartsheet chartsheet = DocumentModel.Chartsheets.Find(x => x.Name == SheetNames[SelectedIndex]);
+			if (chartsheet != null)
+				DocumentModel.ActiveChartsheet = chartsheet;
+			else
+				Activate(DocumentModel.Sheets[SheetNames[SelectedIndex]]);
 		}
 	}
 	#endregion

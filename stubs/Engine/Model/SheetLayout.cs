@@ -106,5 +106,14 @@ namespace DevExpress.SyvoRia.Model {
 			if (handler != null)
 				handler(this, new ActiveSheetChangedEventArgs(oldName, ActiveSheet.Name));
 		}
+		// As with a worksheet, the tab before it becomes active: the chart sheet before it, or the last visible worksheet.
+		public void RemoveActiveChartsheet() {
+			int index = chartsheets.IndexOf(activeChartsheet);
+			chartsheets.RemoveAt(index);
+			if (index > 0)
+				ActiveChartsheet = chartsheets[index - 1];
+			else
+				ActiveSheetIndex = sheets.IndexOf(sheets.Last(x => !x.Hidden));
+		}
 	}
 }
