@@ -20,14 +20,15 @@ namespace DevExpress.SyvoRia.Forms {
 		XlBorderLineStyle lineStyle = XlBorderLineStyle.Thin;
 		Color lineColor = Color.Empty;
 		bool leftBorder, rightBorder, topBorder, bottomBorder;
-		XlUnderlineType underline;
+		XlUnderlineType? underline;
 		bool? strikeThrough;
-		Color fontColor = Color.Empty;
-		int horizontalAlignmentIndex, verticalAlignmentIndex, indent, textDirectionIndex, textRotation;
+		Color? fontColor = Color.Empty;
+		int horizontalAlignmentIndex, verticalAlignmentIndex, textDirectionIndex;
+		int? indent, textRotation;
 		bool? superscript, subscript, locked, hidden;
 		// the properties the dialog set after reading the selection
 		readonly HashSet<string> setProperties = new HashSet<string>();
-		// the formats of the selection's used cells
+		// the formats of the cells in the selection's used part, and the default one where a position has no cell
 		readonly List<CellFormat> formats = new List<CellFormat>();
 		protected FormatCellsViewModel(ISpreadsheetControl control) {
 			this.control = control;
@@ -43,18 +44,20 @@ namespace DevExpress.SyvoRia.Forms {
 			CellFormat first = GetFormat(range.TopLeft);
 			CellFormat last = GetFormat(range.BottomRight);
 			CellRange used = Sheet.GetUsedPart(range);
-			for (int row = used.TopLeft.Row; row <= used.BottomRight.Row; row++)
-				for (int column = used.TopLeft.Column; column <= used.BottomRight.Column; column++)
-					formats.Add(GetFormat(new CellPosition(column, row)));
+			foreach (Cell cell in Sheet.GetExistingCells())
+				if (used.ContainsCell(cell.Position))
+					formats.Add(cell.FormatInfo);
+			if (formats.Count < (long)(used.BottomRight.Column - used.TopLeft.Column + 1) * (used.BottomRight.Row - used.TopLeft.Row + 1))
+				formats.Add(new CellFormat());
 			NumberFormatViewModel.NumberFormat = Read(x => x.NumberFormatInfo.FormatCode, null);
 			HorizontalAlignmentIndex = Read(x => (int)x.Alignment.Horizontal, -1);
 			VerticalAlignmentIndex = Read(x => (int)x.Alignment.Vertical, -1);
-			Indent = Read(x => x.Alignment.Indent, 0);
+			Indent = Read(x => (int?)x.Alignment.Indent, null);
 			TextDirectionIndex = Read(x => x.Alignment.ReadingOrder, -1);
-			TextRotation = Read(x => x.Alignment.TextRotation, 0);
-			underline = Read(x => x.Font.Underline, XlUnderlineType.None);
+			TextRotation = Read(x => (int?)x.Alignment.TextRotation, null);
+			underline = Read(x => (XlUnderlineType?)x.Font.Underline, null);
 			strikeThrough = Read(x => (bool?)x.Font.StrikeThrough, null);
-			fontColor = Read(x => x.Font.Color, Color.Empty);
+			fontColor = Read(x => (Color?)x.Font.Color, null);
 			Superscript = Read(x => (bool?)x.Font.Superscript, null);
 			Subscript = Read(x => (bool?)x.Font.Subscript, null);
 			CellFill fill = Read(x => Tuple.Create(x.Fill.PatternType, x.Fill.ForeColor, x.Fill.BackColor, x.Fill.GradientFill), null) != null ? first.Fill : new CellFill();
@@ -90,15 +93,15 @@ namespace DevExpress.SyvoRia.Forms {
 		#region Alignment
 		public int HorizontalAlignmentIndex { get { return horizontalAlignmentIndex; } set { SetProperty(ref horizontalAlignmentIndex, value, "HorizontalAlignmentIndex"); } }
 		public int VerticalAlignmentIndex { get { return verticalAlignmentIndex; } set { SetProperty(ref verticalAlignmentIndex, value, "VerticalAlignmentIndex"); } }
-		public int Indent { get { return indent; } set { SetProperty(ref indent, value, "Indent"); } }
+		public int? Indent { get { return indent; } set { SetProperty(ref indent, value, "Indent"); } }
 		public int TextDirectionIndex { get { return textDirectionIndex; } set { SetProperty(ref textDirectionIndex, value, "TextDirectionIndex"); } }
-		public int TextRotation { get { return textRotation; } set { SetProperty(ref textRotation, value, "TextRotation"); } }
+		public int? TextRotation { get { return textRotation; } set { SetProperty(ref textRotation, value, "TextRotation"); } }
 		#endregion
 		#region Font
 		public List<XlUnderlineType> UnderlineTypes { get { return new List<XlUnderlineType>() { XlUnderlineType.None, XlUnderlineType.Single, XlUnderlineType.Double }; } }
-		public XlUnderlineType Underline { get { return underline; } set { SetProperty(ref underline, value, "Underline"); } }
+		public XlUnderlineType? Underline { get { return underline; } set { SetProperty(ref underline, value, "Underline"); } }
 		public bool? StrikeThrough { get { return strikeThrough; } set { SetProperty(ref strikeThrough, value, "StrikeThrough"); } }
-		public Color FontColor { get { return fontColor; } set { SetProperty(ref fontColor, value, "FontColor"); } }
+		public Color? FontColor { get { return fontColor; } set { SetProperty(ref fontColor, value, "FontColor"); } }
 		public bool? Superscript { get { return superscript; } set { SetProperty(ref superscript, value, "Superscript"); } }
 		public bool? Subscript { get { return subscript; } set { SetProperty(ref subscript, value, "Subscript"); } }
 		#endregion
@@ -153,27 +156,36 @@ namespace DevExpress.SyvoRia.Forms {
 		}
 		public virtual void ApplyChanges() {
 			CellRange range = Sheet.GetUsedPart(Sheet.Selection.ActiveRange);
+			// what the dialog set is looked up once, as the changes made to each cell
+			List<Action<CellFormat>> changes = new List<Action<CellFormat>>();
+			if (IsSet("NumberFormat")) {
+				NumberFormatInfo numberFormat = new NumberFormatInfo(NumberFormatViewModel.NumberFormat);
+				changes.Add(x => x.NumberFormatInfo = numberFormat);
+			}
+			ApplyAlignment(changes);
+			ApplyFont(changes);
+			if (IsSet("GradientFill") || IsSet("PatternStyle") || IsSet("PatternColor") || IsSet("BackgroundColor"))
+				changes.Add(x => ApplyFill(x.Fill));
+			if (IsSet("Locked"))
+				changes.Add(x => x.Locked = Locked.Value);
+			if (IsSet("Hidden"))
+				changes.Add(x => x.Hidden = Hidden.Value);
+			bool left = IsBorderChanged("LeftBorder", LeftBorder), right = IsBorderChanged("RightBorder", RightBorder);
+			bool top = IsBorderChanged("TopBorder", TopBorder), bottom = IsBorderChanged("BottomBorder", BottomBorder);
 			for (int row = range.TopLeft.Row; row <= range.BottomRight.Row; row++)
 				for (int column = range.TopLeft.Column; column <= range.BottomRight.Column; column++) {
 					Cell cell = Sheet.GetCell(column, row);
-					if (IsSet("NumberFormat"))
-						cell.FormatInfo.NumberFormatInfo = new NumberFormatInfo(NumberFormatViewModel.NumberFormat);
-					ApplyAlignment(cell.FormatInfo.Alignment);
-					ApplyFont(cell.FormatInfo.Font);
-					ApplyFill(cell.FormatInfo.Fill);
+					foreach (Action<CellFormat> change in changes)
+						change(cell.FormatInfo);
 					CellBorders borders = cell.FormatInfo.Borders;
-					if (column == range.TopLeft.Column && IsBorderChanged("LeftBorder", LeftBorder))
+					if (column == range.TopLeft.Column && left)
 						ApplyBorder(borders.Left, LeftBorder);
-					if (column == range.BottomRight.Column && IsBorderChanged("RightBorder", RightBorder))
+					if (column == range.BottomRight.Column && right)
 						ApplyBorder(borders.Right, RightBorder);
-					if (row == range.TopLeft.Row && IsBorderChanged("TopBorder", TopBorder))
+					if (row == range.TopLeft.Row && top)
 						ApplyBorder(borders.Top, TopBorder);
-					if (row == range.BottomRight.Row && IsBorderChanged("BottomBorder", BottomBorder))
+					if (row == range.BottomRight.Row && bottom)
 						ApplyBorder(borders.Bottom, BottomBorder);
-					if (IsSet("Locked"))
-						cell.FormatInfo.Locked = Locked.Value;
-					if (IsSet("Hidden"))
-						cell.FormatInfo.Hidden = Hidden.Value;
 				}
 			control.InnerControl.RaiseUpdateUI();
 		}
@@ -184,33 +196,32 @@ namespace DevExpress.SyvoRia.Forms {
 		bool IsBorderChanged(string side, bool value) {
 			return IsSet(side) || value && (IsSet("LineStyle") || IsSet("LineColor"));
 		}
-		void ApplyAlignment(CellAlignment alignment) {
+		// a value cleared in its editor after a pick applies as the default one (0, no underline, automatic)
+		void ApplyAlignment(List<Action<CellFormat>> changes) {
 			if (IsSet("HorizontalAlignmentIndex"))
-				alignment.Horizontal = (XlHorizontalAlignment)HorizontalAlignmentIndex;
+				changes.Add(x => x.Alignment.Horizontal = (XlHorizontalAlignment)HorizontalAlignmentIndex);
 			if (IsSet("VerticalAlignmentIndex"))
-				alignment.Vertical = (XlVerticalAlignment)VerticalAlignmentIndex;
+				changes.Add(x => x.Alignment.Vertical = (XlVerticalAlignment)VerticalAlignmentIndex);
 			if (IsSet("Indent"))
-				alignment.Indent = Indent;
+				changes.Add(x => x.Alignment.Indent = Indent.GetValueOrDefault());
 			if (IsSet("TextDirectionIndex"))
-				alignment.ReadingOrder = TextDirectionIndex;
+				changes.Add(x => x.Alignment.ReadingOrder = TextDirectionIndex);
 			if (IsSet("TextRotation"))
-				alignment.TextRotation = TextRotation;
+				changes.Add(x => x.Alignment.TextRotation = TextRotation.GetValueOrDefault());
 		}
-		void ApplyFont(CellFont font) {
+		void ApplyFont(List<Action<CellFormat>> changes) {
 			if (IsSet("Underline"))
-				font.Underline = Underline;
+				changes.Add(x => x.Font.Underline = Underline.GetValueOrDefault());
 			if (IsSet("StrikeThrough"))
-				font.StrikeThrough = StrikeThrough.Value;
+				changes.Add(x => x.Font.StrikeThrough = StrikeThrough.Value);
 			if (IsSet("FontColor"))
-				font.Color = FontColor;
+				changes.Add(x => x.Font.Color = FontColor.GetValueOrDefault());
 			if (IsSet("Superscript"))
-				font.Superscript = Superscript.Value;
+				changes.Add(x => x.Font.Superscript = Superscript.Value);
 			if (IsSet("Subscript"))
-				font.Subscript = Subscript.Value;
+				changes.Add(x => x.Font.Subscript = Subscript.Value);
 		}
 		void ApplyFill(CellFill fill) {
-			if (!IsSet("GradientFill") && !IsSet("PatternStyle") && !IsSet("PatternColor") && !IsSet("BackgroundColor"))
-				return;
 			fill.GradientFill = GradientFill;
 			bool solid = PatternStyle == XlPatternType.None && !BackgroundColor.IsEmpty;
 			fill.PatternType = GradientFill != null ? XlPatternType.None : solid ? XlPatternType.Solid : PatternStyle;
@@ -342,7 +353,7 @@ namespace DevExpress.SyvoRia.Forms {
 			format.Font.StrikeThrough = StrikeThrough == true ? true : (bool?)null;
 			format.Font.Bold = Bold ? true : (bool?)null;
 			format.Font.Italic = Italic ? true : (bool?)null;
-			format.Font.Color = FontColor.IsEmpty ? (Color?)null : FontColor;
+			format.Font.Color = FontColor == Color.Empty ? null : FontColor;
 			MergedBorderInfo border = format.Border;
 			border.LeftLineStyle = GetLineStyle(LeftBorder);
 			border.LeftColor = GetLineColor(LeftBorder);
