@@ -178,8 +178,10 @@ namespace DevExpress.SyvoRia.Model {
 		}
 	}
 	public class CellFormat {
+		// a number format is not changed once made, so every new format shares General's
+		static readonly NumberFormatInfo general = new NumberFormatInfo(NumberFormat.GeneralFormatCode);
 		public CellFormat() {
-			NumberFormatInfo = new NumberFormatInfo(NumberFormat.GeneralFormatCode);
+			NumberFormatInfo = general;
 			Font = new CellFont();
 			Fill = new CellFill();
 			Alignment = new CellAlignment();
