@@ -80,7 +80,7 @@ namespace DevExpress.SyvoRia.Forms {
 			SheetNames = DocumentModel.Sheets.GetSheetNames();
 			SheetName = (chart.Worksheet as Worksheet ?? DocumentModel.ActiveSheet).Name;
 			int number = 1;
-			while (IsSheetNameUsed("Chart" + number))
+			while (DocumentModel.GetSheetByName("Chart" + number) != null)
 				number++;
 			NewSheetName = "Chart" + number;
 		}
@@ -89,11 +89,8 @@ namespace DevExpress.SyvoRia.Forms {
 		public string NewSheetName { get; set; }
 		public List<string> SheetNames { get; private set; }
 		public string SheetName { get; set; }
-		bool IsSheetNameUsed(string name) {
-			return DocumentModel.Sheets[name] != null || DocumentModel.Chartsheets.Exists(sheet => string.Equals(sheet.Name, name, StringComparison.OrdinalIgnoreCase));
-		}
 		public override bool Validate() {
-			if (!IsNewSheet || (!string.IsNullOrEmpty(NewSheetName) && !IsSheetNameUsed(NewSheetName)))
+			if (!IsNewSheet || (!string.IsNullOrEmpty(NewSheetName) && DocumentModel.GetSheetByName(NewSheetName) == null))
 				return true;
 			HandleError("The sheet name is empty or already used.");
 			return false;

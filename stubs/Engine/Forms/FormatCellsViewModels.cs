@@ -152,7 +152,8 @@ namespace DevExpress.SyvoRia.Forms {
 		}
 		// the value all the selection's used cells share, or the blank one where they differ
 		T Read<T>(Func<CellFormat, T> value, T blank) {
-			return formats.TrueForAll(x => EqualityComparer<T>.Default.Equals(value(x), value(formats[0]))) ? value(formats[0]) : blank;
+			T shared = value(formats[0]);
+			return formats.TrueForAll(x => EqualityComparer<T>.Default.Equals(value(x), shared)) ? shared : blank;
 		}
 		public virtual void ApplyChanges() {
 			CellRange range = Sheet.GetUsedPart(Sheet.Selection.ActiveRange);

@@ -69,7 +69,7 @@ namespace DevExpress.SyvoRia.Forms {
 			string name = (sheetName ?? string.Empty).Trim();
 			if (name.Length == 0 || name.Length > 31 || name.IndexOfAny(restrictedCharacters) >= 0)
 				return ShowError("A sheet name must have 1 to 31 characters, none of them : \\ / ? * [ or ].");
-			InternalSheetBase sheet = (InternalSheetBase)DocumentModel.Sheets[name] ?? DocumentModel.Chartsheets.Find(x => string.Equals(x.Name, name, System.StringComparison.OrdinalIgnoreCase));
+			InternalSheetBase sheet = DocumentModel.GetSheetByName(name);
 			return sheet == null || sheet == DocumentModel.GetActiveSheetCore() || ShowError("That sheet name is already taken.");
 		}
 		public override void ApplyChanges() {

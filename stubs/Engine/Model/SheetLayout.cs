@@ -106,6 +106,10 @@ namespace DevExpress.SyvoRia.Model {
 			if (handler != null)
 				handler(this, new ActiveSheetChangedEventArgs(oldName, ActiveSheet.Name));
 		}
+		// a worksheet or chart sheet by its name, in any case
+		public InternalSheetBase GetSheetByName(string name) {
+			return (InternalSheetBase)sheets[name] ?? chartsheets.Find(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
+		}
 		// As with a worksheet, the tab before it becomes active: the chart sheet before it, or the last visible worksheet.
 		public void RemoveActiveChartsheet() {
 			int index = chartsheets.IndexOf(activeChartsheet);
