@@ -35,7 +35,7 @@ namespace DevExpress.SyvoRia.Commands {
 			{ Id.PasteSelection, (c, s) => c.Paste() },
 			// font and fill
 			{ Id.FormatFontName, (c, s) => { if (s.EditValue != null) c.FormatCells(f => f.Font.Name = s.EditValue.ToString()); } },
-			{ Id.FormatFontSize, (c, s) => { float size; if (float.TryParse(Convert.ToString(s.EditValue, c.Model.Culture), NumberStyles.Float, c.Model.Culture, out size) && size > 0) c.FormatCells(f => f.Font.Size = size); } },
+			{ Id.FormatFontSize, (c, s) => { float size; if (float.TryParse(Convert.ToString(s.EditValue, c.Model.Culture), NumberStyles.Float, c.Model.Culture, out size) && size > 0 && size <= 409) c.FormatCells(f => f.Font.Size = size); } },
 			{ Id.FormatIncreaseFontSize, (c, s) => { float size = fontSizes.Where(x => x > c.ActiveFormat.Font.Size).DefaultIfEmpty(c.ActiveFormat.Font.Size).First(); c.FormatCells(f => f.Font.Size = size); } },
 			{ Id.FormatDecreaseFontSize, (c, s) => { float size = fontSizes.Where(x => x < c.ActiveFormat.Font.Size).DefaultIfEmpty(c.ActiveFormat.Font.Size).Last(); c.FormatCells(f => f.Font.Size = size); } },
 			{ Id.FormatFontBold, (c, s) => { bool value = !c.ActiveFormat.Font.Bold; c.FormatCells(f => f.Font.Bold = value); } },
@@ -426,7 +426,7 @@ namespace DevExpress.SyvoRia.Commands {
 				return point >= 0 ? code.Insert(point + 1, "0") : code.LastIndexOf('0') >= 0 ? code.Insert(code.LastIndexOf('0') + 1, ".0") : code;
 			if (point < 0)
 				return code;
-			return point + 2 < code.Length && code[point + 2] == '0' ? code.Remove(point + 1, 1) : code.Remove(point, 2);
+			return point + 2 < code.Length && code[point + 2] == '0' ? code.Remove(point + 1, 1) : code.Remove(point, Math.Min(2, code.Length - point));
 		}
 		static void ApplyStyle(CellFormat format, CellStyleBase style) {
 			if (style.NumberFormatCode != null)

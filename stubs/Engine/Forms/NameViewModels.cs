@@ -6,6 +6,7 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using DevExpress.SyvoRia.Commands;
 using DevExpress.SyvoRia.Model;
+using DevExpress.SyvoRia.Model.NumberFormatting;
 
 namespace DevExpress.SyvoRia.Forms {
 	#region Defined names
@@ -170,7 +171,7 @@ namespace DevExpress.SyvoRia.Forms {
 		}
 		string ToDateTimeText(string formula) {
 			double serial;
-			if (!double.TryParse(formula, NumberStyles.Float, CultureInfo.InvariantCulture, out serial))
+			if (!double.TryParse(formula, NumberStyles.Float, CultureInfo.InvariantCulture, out serial) || !NumberFormat.IsInDateRange(serial))
 				return formula;
 			return DateTime.FromOADate(serial).ToString(type == DataValidationType.Date ? "d" : "T", DocumentModel.Culture);
 		}

@@ -138,7 +138,7 @@ namespace DevExpress.SyvoRia.Import {
 				cell.Value = new VariantValue(number);
 			else if (bool.TryParse(text, out boolean))
 				cell.Value = new VariantValue(boolean);
-			else if (options.ValueTypeDetectMode == CsvValueTypeDetectMode.Advanced && DateTime.TryParse(text, culture, DateTimeStyles.None, out date)) {
+			else if (options.ValueTypeDetectMode == CsvValueTypeDetectMode.Advanced && DateTime.TryParse(text, culture, DateTimeStyles.None, out date) && date.Year >= 100) {
 				cell.FormatInfo.NumberFormatInfo = new Model.NumberFormatInfo(NumberFormat.ShortDateFormatCode);
 				cell.Value = new VariantValue(date.ToOADate());
 			}

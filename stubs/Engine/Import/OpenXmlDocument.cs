@@ -125,7 +125,7 @@ namespace DevExpress.SyvoRia.Import {
 				}
 				for (int column = 0; column <= lastColumn; column++)
 					if (worksheet.GetColumnWidth(column) != Worksheet.DefaultColumnWidthInPixels)
-						sheet.SetColumnWidth(column, (int)Math.Round(worksheet.GetColumnWidth(column) / 7 * 256));
+						sheet.SetColumnWidth(column, (int)Math.Min(255 * 256, Math.Round(worksheet.GetColumnWidth(column) / 7 * 256)));
 				for (int row = 0; row <= lastRow; row++)
 					if (worksheet.GetRowHeight(row) != Worksheet.DefaultRowHeightInPixels)
 						(sheet.GetRow(row) ?? sheet.CreateRow(row)).HeightInPoints = (float)(worksheet.GetRowHeight(row) * 72 / 96);

@@ -92,7 +92,7 @@ namespace DevExpress.SyvoRia.Model {
 				return new VariantValue(number);
 			if (bool.TryParse(text, out boolean))
 				return new VariantValue(boolean);
-			if (DateTime.TryParse(text, culture, DateTimeStyles.None, out date))
+			if (DateTime.TryParse(text, culture, DateTimeStyles.None, out date) && date.Year >= 100)
 				return new VariantValue(date.ToOADate());
 			return new VariantValue(text);
 		}
@@ -274,7 +274,7 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 					if (formatCode == GeneralFormatCode || formatCode == TextFormatCode)
 						return value.NumericValue.ToString("G10", culture);
 					if (formatCode == TimeFormatCode)
-						return DateTime.FromOADate(value.NumericValue).ToString(culture.DateTimeFormat.LongTimePattern, culture);
+						return IsInDateRange(value.NumericValue) ? DateTime.FromOADate(value.NumericValue).ToString(culture.DateTimeFormat.LongTimePattern, culture) : "########";
 					if (IsDateTime)
 						return IsInDateRange(value.NumericValue) ? FormatDateTime(DateTime.FromOADate(value.NumericValue), culture) : "########";
 					return value.NumericValue.ToString(formatCode.Replace("\"", "'"), culture);
@@ -349,7 +349,7 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 		public override string Format(VariantValue value, CultureInfo culture) {
 			if (value.Type != VariantValueType.Numeric)
 				return base.Format(value, culture);
-			return DateTime.FromOADate(value.NumericValue).ToString(culture.DateTimeFormat.ShortDatePattern, culture);
+			return IsInDateRange(value.NumericValue) ? DateTime.FromOADate(value.NumericValue).ToString(culture.DateTimeFormat.ShortDatePattern, culture) : "########";
 		}
 	}
 	public class DateTimeSystemLongDateNumberFormat : NumberFormat {
@@ -358,7 +358,7 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 		public override string Format(VariantValue value, CultureInfo culture) {
 			if (value.Type != VariantValueType.Numeric)
 				return base.Format(value, culture);
-			return DateTime.FromOADate(value.NumericValue).ToString(culture.DateTimeFormat.LongDatePattern, culture);
+			return IsInDateRange(value.NumericValue) ? DateTime.FromOADate(value.NumericValue).ToString(culture.DateTimeFormat.LongDatePattern, culture) : "########";
 		}
 	}
 }
