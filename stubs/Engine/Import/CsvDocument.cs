@@ -131,16 +131,15 @@ namespace DevExpress.SyvoRia.Import {
 			CultureInfo culture = options.Culture ?? CultureInfo.InvariantCulture;
 			double number;
 			bool boolean;
-			DateTime date;
 			if (options.ValueTypeDetectMode == CsvValueTypeDetectMode.None)
 				cell.Value = new VariantValue(text);
 			else if (double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, culture, out number))
 				cell.Value = new VariantValue(number);
 			else if (bool.TryParse(text, out boolean))
 				cell.Value = new VariantValue(boolean);
-			else if (options.ValueTypeDetectMode == CsvValueTypeDetectMode.Advanced && DateTime.TryParse(text, culture, DateTimeStyles.None, out date) && date.Year >= 100) {
+			else if (options.ValueTypeDetectMode == CsvValueTypeDetectMode.Advanced && VariantValue.TryParseDate(text, culture, out number)) {
 				cell.FormatInfo.NumberFormatInfo = new Model.NumberFormatInfo(NumberFormat.ShortDateFormatCode);
-				cell.Value = new VariantValue(date.ToOADate());
+				cell.Value = new VariantValue(number);
 			}
 			else
 				cell.Value = new VariantValue(text);

@@ -85,16 +85,22 @@ namespace DevExpress.SyvoRia.Model {
 		public static VariantValue FromText(string text, CultureInfo culture) {
 			double number;
 			bool boolean;
-			DateTime date;
 			if (string.IsNullOrEmpty(text))
 				return Empty;
 			if (double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, culture, out number))
 				return new VariantValue(number);
 			if (bool.TryParse(text, out boolean))
 				return new VariantValue(boolean);
-			if (DateTime.TryParse(text, culture, DateTimeStyles.None, out date) && date.Year >= 100)
-				return new VariantValue(date.ToOADate());
+			if (TryParseDate(text, culture, out number))
+				return new VariantValue(number);
 			return new VariantValue(text);
+		}
+		// a date text as its serial number; none before the year 100, which no serial number holds
+		public static bool TryParseDate(string text, CultureInfo culture, out double serial) {
+			DateTime date;
+			bool parsed = DateTime.TryParse(text, culture, DateTimeStyles.None, out date) && date.Year >= 100;
+			serial = parsed ? date.ToOADate() : 0;
+			return parsed;
 		}
 	}
 	public class NumberFormatInfo {
