@@ -12,7 +12,7 @@ namespace DevExpress.Garsator.Spreadsheet {
 		public SpreadsheetWrappedCommand(SpreadsheetControl control, SpreadsheetCommandId id) {
 			this.control = control;
 			Id = id;
-			// With a null control no command is created, and Command stays null.
+			// With a null control no command is created, Command stays null and the wrapper can't execute.
 			if(control != null) {
 				Command = control.CreateCommand(id);
 			}
@@ -21,7 +21,7 @@ namespace DevExpress.Garsator.Spreadsheet {
 		SpreadsheetCommand Command { get; set; }
 		#region ICommand Members
 		public bool CanExecute(object parameter) {
-			return Command.CanExecute();
+			return Command != null && Command.CanExecute();
 		}
 		/// <summary>
 		/// The empty accessors drop every subscription, so listeners are never told when
@@ -29,7 +29,8 @@ namespace DevExpress.Garsator.Spreadsheet {
 		/// </summary>
 		public event EventHandler CanExecuteChanged { add { } remove { } }
 		public void Execute(object parameter) {
-			Command.Execute();
+			if(Command != null)
+				Command.Execute();
 		}
 		#endregion
 	}

@@ -243,7 +243,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			if (lbGroups.SelectedIndex != -1) {
 				selectedIndex = lbGroups.SelectedIndex;
 			}
-			GalleryItemGroup groupAtSelectedIndex = gallery.Groups[selectedIndex];
+			GalleryItemGroup groupAtSelectedIndex = selectedIndex != -1 ? gallery.Groups[selectedIndex] : null;
 			if (groupAtSelectedIndex != null && groupAtSelectedIndex.Items.Count > 0)
 				gallery.Groups[selectedIndex].Items[0].IsChecked = true;
 		}

@@ -19,7 +19,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 				new FormatCellsBorderItem(DevExpress.Export.Xl.XlBorderLineStyle.Hair, GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_BorderStyleHair)),
 				new FormatCellsBorderItem(DevExpress.Export.Xl.XlBorderLineStyle.Dotted, GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_BorderStyleDotted)),
 				new FormatCellsBorderItem(DevExpress.Export.Xl.XlBorderLineStyle.DashDotDot, GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_BorderStyleDashDotDot)),
-				new FormatCellsBorderItem(DevExpress.Export.Xl.XlBorderLineStyle.SlantDashDot, GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_BorderStyleSlantDashDot)),
+				new FormatCellsBorderItem(DevExpress.Export.Xl.XlBorderLineStyle.DashDot, GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_BorderStyleDashDot)),
 				new FormatCellsBorderItem(DevExpress.Export.Xl.XlBorderLineStyle.Dashed, GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_BorderStyleDashed)),
 				new FormatCellsBorderItem(DevExpress.Export.Xl.XlBorderLineStyle.Thin, GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_BorderStyleThin))
 			};

@@ -26,7 +26,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 		private ImageSource CreateIcon(Boolean hasLinkDefinedName, Boolean isLinkedDefinedNameExist) {
 			if (!hasLinkDefinedName)
 				return null;
-			bool error = !hasLinkDefinedName ? false : isLinkedDefinedNameExist;
+			bool error = !hasLinkDefinedName ? false : !isLinkedDefinedNameExist;
 			return DocumentCustomPropertyImages.GetImage(error).ToImageSource();
 		}
 	}

@@ -28,6 +28,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 		public Color SkinBackColor { get { return ToMediaColor(((DevExpress.SyvoRia.Internal.InnerSpreadsheetDocumentServer)control.InnerControl).DocumentModel.SkinBackColor); } }
 		public bool IsRightToLeft { get { return (((DevExpress.Spreadsheet.ISpreadsheetComponent)(control.Document)).Options.Culture.TextInfo.IsRightToLeft); } }
 		public override void Draw() {
+			DrawBackground();
 			DrawPreviewContent();
 		}
 		void DrawBackground() {

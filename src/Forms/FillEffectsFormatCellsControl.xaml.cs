@@ -61,6 +61,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 				viewModel.Convergence = viewModel.FirstGradientVariant.Convergence;
 				viewModel.GradientType = viewModel.FirstGradientVariant.GradientType;
 				viewModel.Degree = viewModel.FirstGradientVariant.Degree;
+				viewModel.IsSingleColorBothEnds = viewModel.FirstGradientVariant.IsSingleColorBothEnds;
 			}
 			if (e.PropertyName == "GradientIndex" || e.PropertyName == "FirstColor" || e.PropertyName == "SecondColor")
 				this.InvalidateVisual();

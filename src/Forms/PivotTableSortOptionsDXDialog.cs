@@ -65,6 +65,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			viewModel.Control.ShowPivotTableMoreSortOptionsForm(vm);
 		}
 		void ISortOptionsForm.Show() {
+			messageBoxResult = MessageBoxResult.None;
 			ShowDialog();
 		}
 		/// <summary>

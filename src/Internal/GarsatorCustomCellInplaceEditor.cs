@@ -334,6 +334,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			selectionLength = -1;
 		}
 		void OnGotFocus(object sender, EventArgs e) {
+			RaiseGotFocus();
 			// Deferred to Render priority so the selection is applied after the focus change has
 			// been processed; resetting afterwards means it is applied only once.
 			this.Dispatcher.BeginInvoke(new Action(() => {

@@ -28,6 +28,7 @@ namespace DevExpress.Garsator.Spreadsheet.UI {
 			UpdateItems();
 		}
 		void UpdateItems() {
+			ItemLinks.Clear();
 			foreach (UIBorderInfoItem item in repository.Items) {
 				ItemLinks.Add(CreateBarButtonItem(item));
 			}

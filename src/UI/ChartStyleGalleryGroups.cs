@@ -170,7 +170,7 @@ namespace DevExpress.Garsator.Spreadsheet.UI {
 		#endregion
 		internal void Release() {
 			UnsubscribeControlEvents();
-			this.Items.Clear();
+			this.Clear();
 			chart = null;
 			thumbnailDocumentModel = null;
 			control = null;

@@ -33,8 +33,8 @@ namespace DevExpress.Garsator.Spreadsheet.UI {
 		void OnSpreadsheetControlChanged(SpreadsheetControl oldValue, SpreadsheetControl newValue) {
 			if (SpreadsheetControl == null)
 				return;
-			UpdateItems();
 			AllowUseSvgImages = Menu.Internal.MenuItemHelper.AllowUseSvgImages(SpreadsheetControl);
+			UpdateItems();
 		}
 		public SpreadsheetChangeNumberFormatComboBoxEditSettings() {
 			ValueMember = "Caption";
@@ -116,7 +116,8 @@ namespace DevExpress.Garsator.Spreadsheet.UI {
 		}
 		protected override void OnPopupOpened() {
 			base.OnPopupOpened();
-			InnerSettings.UpdateItems();
+			if (SpreadsheetControl != null)
+				InnerSettings.UpdateItems();
 		}
 		protected override void OnPopupClosed() {
 			base.OnPopupClosed();
