@@ -280,9 +280,9 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 					if (formatCode == GeneralFormatCode || formatCode == TextFormatCode)
 						return value.NumericValue.ToString("G10", culture);
 					if (formatCode == TimeFormatCode)
-						return IsInDateRange(value.NumericValue) ? DateTime.FromOADate(value.NumericValue).ToString(culture.DateTimeFormat.LongTimePattern, culture) : "########";
+						return FormatDate(value.NumericValue, x => x.ToString(culture.DateTimeFormat.LongTimePattern, culture));
 					if (IsDateTime)
-						return IsInDateRange(value.NumericValue) ? FormatDateTime(DateTime.FromOADate(value.NumericValue), culture) : "########";
+						return FormatDate(value.NumericValue, x => FormatDateTime(x, culture));
 					return value.NumericValue.ToString(formatCode.Replace("\"", "'"), culture);
 				case VariantValueType.Boolean:
 					return value.BooleanValue ? "TRUE" : "FALSE";
@@ -294,6 +294,10 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 		// the numbers a date or time code shows: none before 1900 or after 9999
 		public static bool IsInDateRange(double value) {
 			return value >= 0 && value < 2958466;
+		}
+		// the date a number is, shown by format, or ######## where no date is that number
+		protected static string FormatDate(double value, Func<DateTime, string> format) {
+			return IsInDateRange(value) ? format(DateTime.FromOADate(value)) : "########";
 		}
 		static bool IsDateTimeCode(string part) {
 			return "dmyhs".IndexOf(char.ToLowerInvariant(elapsedPart.IsMatch(part) ? part[1] : part[0])) >= 0;
@@ -355,7 +359,7 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 		public override string Format(VariantValue value, CultureInfo culture) {
 			if (value.Type != VariantValueType.Numeric)
 				return base.Format(value, culture);
-			return IsInDateRange(value.NumericValue) ? DateTime.FromOADate(value.NumericValue).ToString(culture.DateTimeFormat.ShortDatePattern, culture) : "########";
+			return FormatDate(value.NumericValue, x => x.ToString(culture.DateTimeFormat.ShortDatePattern, culture));
 		}
 	}
 	public class DateTimeSystemLongDateNumberFormat : NumberFormat {
@@ -364,7 +368,7 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 		public override string Format(VariantValue value, CultureInfo culture) {
 			if (value.Type != VariantValueType.Numeric)
 				return base.Format(value, culture);
-			return IsInDateRange(value.NumericValue) ? DateTime.FromOADate(value.NumericValue).ToString(culture.DateTimeFormat.LongDatePattern, culture) : "########";
+			return FormatDate(value.NumericValue, x => x.ToString(culture.DateTimeFormat.LongDatePattern, culture));
 		}
 	}
 }
