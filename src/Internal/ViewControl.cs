@@ -417,11 +417,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 				return;
 			EndEdit(true);
 			// The chart sheets' tabs follow the worksheets'.
-			Chartsheet chartsheet = control.DocumentModel.Chartsheets.Find(x => x.Name == (string)sheetTabs.SelectedItem);
-			if (chartsheet != null)
-				control.DocumentModel.ActiveChartsheet = chartsheet;
-			else
-				control.DocumentModel.ActiveSheetIndex = control.DocumentModel.Sheets.IndexOf(control.DocumentModel.Sheets[(string)sheetTabs.SelectedItem]);
+			control.DocumentModel.ActivateSheet((string)sheetTabs.SelectedItem);
 			Focus();
 		}
 		void OnSheetTabsMouseRightButtonUp(object sender, MouseButtonEventArgs e) {

@@ -142,11 +142,7 @@ namespace DevExpress.SyvoRia.Forms {
 		}
 		// As a sheet's tab does.
 		public override void ApplyChanges() {
-			Chartsheet chartsheet = DocumentModel.Chartsheets.Find(x => x.Name == SheetNames[SelectedIndex]);
-			if (chartsheet != null)
-				DocumentModel.ActiveChartsheet = chartsheet;
-			else
-				Activate(DocumentModel.Sheets[SheetNames[SelectedIndex]]);
+			DocumentModel.ActivateSheet(SheetNames[SelectedIndex]);
 		}
 	}
 	#endregion

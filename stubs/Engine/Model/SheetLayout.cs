@@ -106,6 +106,14 @@ namespace DevExpress.SyvoRia.Model {
 			if (handler != null)
 				handler(this, new ActiveSheetChangedEventArgs(oldName, ActiveSheet.Name));
 		}
+		// the worksheet or chart sheet a tab names becomes active
+		public void ActivateSheet(string name) {
+			Chartsheet chartsheet = chartsheets.Find(x => x.Name == name);
+			if (chartsheet != null)
+				ActiveChartsheet = chartsheet;
+			else
+				ActiveSheetIndex = sheets.IndexOf(sheets[name]);
+		}
 		// a worksheet or chart sheet by its name, in any case
 		public InternalSheetBase GetSheetByName(string name) {
 			return (InternalSheetBase)sheets[name] ?? chartsheets.Find(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
