@@ -109,7 +109,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			if (_contentLoaded)
 				return;
 			_contentLoaded = true;
-			Uri resourceLocator = new Uri("/DevExpress.Garsator.Spreadsheet.v17.2;component/forms/neweditconditionalformatting/conditionalformattingcolorscalecontrol.xaml", UriKind.Relative);
+			Uri resourceLocator = new Uri("/DevExpress.Garsator.Spreadsheet.v17.2;component/forms/conditionalformattingcolorscalecontrol.xaml", UriKind.Relative);
 			Application.LoadComponent(this, resourceLocator);
 		}
 		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
