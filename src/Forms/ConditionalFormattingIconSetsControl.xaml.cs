@@ -301,9 +301,9 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         }
         #endregion ReverseCustomIcons
 
-        void SetDisplayOptionsComboBox(ComboBoxEdit comboBox, bool firstFlag, bool secondFlag) {
-            comboBox.IsTextEditable = firstFlag;
-            comboBox.ApplyItemTemplateToSelectedItem = secondFlag;
+        void SetDisplayOptionsComboBox(ComboBoxEdit comboBox, bool isTextEditable, bool applyItemTemplateToSelectedItem) {
+            comboBox.IsTextEditable = isTextEditable;
+            comboBox.ApplyItemTemplateToSelectedItem = applyItemTemplateToSelectedItem;
         }
     }
 

@@ -100,9 +100,9 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             }
         }
 
-        Pen GetBorderPen(System.Drawing.Color? bordrerColor, XlBorderLineStyle? borderStyle) {
+        Pen GetBorderPen(System.Drawing.Color? borderColor, XlBorderLineStyle? borderStyle) {
             XlBorderLineStyle bStyle = GetNonNullBorderStyle(borderStyle);
-            System.Drawing.Color bColor = GetNotEmptyColor(bordrerColor);
+            System.Drawing.Color bColor = GetNotEmptyColor(borderColor);
             Pen result = new Pen(new SolidColorBrush(bColor.ToWpfColor()), 1);
             double[] pattern = ToDoubleArray(LinePatternProvider.GetPattern(bStyle));
             result.DashStyle = new DashStyle(pattern, 0);
