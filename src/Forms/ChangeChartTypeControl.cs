@@ -234,8 +234,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 
 		#region Helpers
 		DevExpress.Utils.Commands.Command CreateCommand(SpreadsheetUICommand itemCommand) {
-			SpreadsheetCommandId spreadsheetCommandId = itemCommand.CommandId;
-			return viewModel.Control.CreateCommand(spreadsheetCommandId);
+			return viewModel.Control.CreateCommand(itemCommand.CommandId);
 		}
 		#endregion
 		void OnLbGroupsSelectedIndexChanged(object sender, RoutedEventArgs e) {

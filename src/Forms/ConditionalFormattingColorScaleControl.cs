@@ -85,8 +85,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 		}
 		Point GetPosition(Visual element) {
 			var transform = element.TransformToAncestor(this);
-			var p = transform.Transform(new Point(0, 0));
-			return p;
+			return transform.Transform(new Point(0, 0));
 		}
 		Color ToMediaColor(System.Drawing.Color? color) {
 			if (color.GetValueOrDefault().IsEmpty)

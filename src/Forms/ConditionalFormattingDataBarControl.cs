@@ -81,13 +81,12 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             }
         }
         private LinearGradientBrush GetGradientBrush(bool isRightToLeft) {
-            System.Windows.Media.Color transparentMediaColor = System.Windows.Media.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
+            System.Windows.Media.Color transparentMediaColor = System.Windows.Media.Color.FromArgb(0, 0, 0, 0);
             bool isRightAlignment = (ViewModel.DataBarDirection == ConditionalFormattingDataBarDirection.RightToLeft)
             || ((ViewModel.DataBarDirection == ConditionalFormattingDataBarDirection.Context) && (isRightToLeft));
-            LinearGradientBrush gradient = (isRightAlignment)
+            return (isRightAlignment)
                 ? GetGradientBrushCore(transparentMediaColor, ToMediaColor(ViewModel.FillColor), isRightAlignment)
                 : GetGradientBrushCore(ToMediaColor(ViewModel.FillColor), transparentMediaColor, isRightAlignment);
-            return gradient;
         }
         private LinearGradientBrush GetGradientBrushCore(System.Windows.Media.Color first, System.Windows.Media.Color second, bool isRightAlignment) {
             LinearGradientBrush gbrush = new LinearGradientBrush();
@@ -111,8 +110,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         }
         private Point GetPosition(System.Windows.Media.Visual element) {
             System.Windows.Media.GeneralTransform transform = element.TransformToAncestor(this);
-            Point result = transform.Transform(new Point(0, 0));
-            return result;
+            return transform.Transform(new Point(0, 0));
         }
         private System.Windows.Media.Color ToMediaColor(Color? color) {
             if (color.GetValueOrDefault().IsEmpty) {
@@ -138,7 +136,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             this.InvalidateVisual();
         }
         private void OnBtnNegativeValueAndAxisClick(object sender, RoutedEventArgs e) {
-            ((Window)GetDialog(this.Parent)).Hide();
+            GetDialog(this.Parent).Hide();
             ViewModel.ShowConditionalFormattingDataBarNegativeValueAndAxisForm();
         }
         public ModelessDXDialog GetDialog(System.Windows.DependencyObject control) {

@@ -57,8 +57,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         }
         Point GetPosition(Visual element) {
             GeneralTransform transform = element.TransformToAncestor(this);
-            Point point = transform.Transform(new Point(offset, offset));
-            return point;
+            return transform.Transform(new Point(offset, offset));
         }
         void DrawBorder(DrawingContext drawingContext) {
             if (format == null || format.IsDefault) return;
@@ -140,7 +139,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             }
             FormattedText text = new FormattedText(drawingText, System.Globalization.CultureInfo.CurrentCulture, System.Windows.FlowDirection.LeftToRight, new Typeface(fontName), CalculateFontSize(fontHeight), new SolidColorBrush(drawingColor));
             SetFontOptions(text);
-            Point topLeft = new Point((double)fillBounds.X + fillBounds.Width / 2 - text.Width / 2, (double)fillBounds.Y + fillBounds.Height / 2 - text.Height / 2);
+            Point topLeft = new Point(fillBounds.X + fillBounds.Width / 2 - text.Width / 2, fillBounds.Y + fillBounds.Height / 2 - text.Height / 2);
             drawingContext.DrawText(text, topLeft);
             if (format != null) {
                 if (format.Font.Underline != null && format.Font.Underline != XlUnderlineType.None)

@@ -38,7 +38,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 		}
 		void OnTargetUpdated(object sender, DataTransferEventArgs e) {
 			WidthMeasurer.ItemTextAccessor accessor = new WidthMeasurer.ItemTextAccessor(item => ((ConditionalFormattingRuleSource)item).Caption);
-			WidthMeasurer.SetDesiredWidth(edtSourceFormattingRules, (System.Collections.IEnumerable)viewModel.RuleSourceList, accessor);
+			WidthMeasurer.SetDesiredWidth(edtSourceFormattingRules, viewModel.RuleSourceList, accessor);
 		}
 		void OnPropertyChanged(object sender, PropertyChangedEventArgs e) {
 			if (e.PropertyName == "CurrentRuleSourceIndex") {
@@ -132,14 +132,14 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 		void OnConditionalFormattingRulesManagerPreviewControlLoaded(object sender, RoutedEventArgs e) {
 			ConditionalFormattingRulesManagerPreviewControl control = (ConditionalFormattingRulesManagerPreviewControl)sender;
 			control.ViewInfo = (IConditionalFormattingViewInfo)control.DataContext;
-			control.Control = ((ReferenceEditViewModel)viewModel).Control;
+			control.Control = viewModel.Control;
 			control.InvalidateVisual();
 		}
 		#endregion
 		#region RefEdit events
 		void OnReferenceEditLoaded(object sender, RoutedEventArgs e) {
 			ReferenceEdit referenceEdit = (ReferenceEdit)sender;
-			referenceEdit.SpreadsheetControl = ((ReferenceEditViewModel)viewModel).Control;
+			referenceEdit.SpreadsheetControl = viewModel.Control;
 			SetUpReferenceEditor(referenceEdit, PositionType.Absolute, "=", !viewModel.CurrentSheetIsInitial, true);
 			SubscribeReferenceEdit(referenceEdit);
 			DisableActiveReferenceEdit();
@@ -258,7 +258,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 		void ShowChildForm(ConditionalFormattingRuleViewModelBase childFormViewModel) {
 			if (childFormViewModel == null)
 				return;
-			SpreadsheetControl control = ((ReferenceEditViewModel)viewModel).Control as SpreadsheetControl;
+			SpreadsheetControl control = viewModel.Control as SpreadsheetControl;
 			if (control == null)
 				return;
 			control.ShowNewEditConditionalFormattingRuleForm(childFormViewModel, OnChildFormClosed);
