@@ -114,8 +114,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         }
         private System.Windows.Media.Color ToMediaColor(Color? color) {
             if (color.GetValueOrDefault().IsEmpty) {
-                Color black = System.Drawing.Color.Black;
-                return System.Windows.Media.Color.FromArgb(black.A, Color.Black.R, Color.Black.G, Color.Black.B);
+                return System.Windows.Media.Color.FromArgb(Color.Black.A, Color.Black.R, Color.Black.G, Color.Black.B);
             }
             else
                 return System.Windows.Media.Color.FromArgb(color.Value.A, color.Value.R, color.Value.G, color.Value.B);
