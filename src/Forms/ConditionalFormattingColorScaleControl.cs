@@ -85,8 +85,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 		}
 		Point GetPosition(Visual element) {
 			var transform = element.TransformToAncestor(this);
-			var p = transform.Transform(new Point(0, 0));
-			return p;
+			return transform.Transform(new Point(0, 0));
 		}
 		Color ToMediaColor(System.Drawing.Color? color) {
 			if (color.GetValueOrDefault().IsEmpty)
@@ -109,7 +108,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			if (_contentLoaded)
 				return;
 			_contentLoaded = true;
-			Uri resourceLocator = new Uri("/DevExpress.Garsator.Spreadsheet.v17.2;component/forms/neweditconditionalformatting/conditionalformattingcolorscalecontrol.xaml", UriKind.Relative);
+			Uri resourceLocator = new Uri("/DevExpress.Garsator.Spreadsheet.v17.2;component/forms/conditionalformattingcolorscalecontrol.xaml", UriKind.Relative);
 			Application.LoadComponent(this, resourceLocator);
 		}
 		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
