@@ -25,8 +25,8 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			this.control = control;
 			this.viewInfo = viewInfo;
 		}
-		public Color SkinBackColor { get { return ToMediaColor(((DevExpress.SyvoRia.Internal.InnerSpreadsheetDocumentServer)control.InnerControl).DocumentModel.SkinBackColor); } }
-		public bool IsRightToLeft { get { return (((DevExpress.Spreadsheet.ISpreadsheetComponent)(control.Document)).Options.Culture.TextInfo.IsRightToLeft); } }
+		public Color SkinBackColor { get { return ToMediaColor(control.InnerControl.DocumentModel.SkinBackColor); } }
+		public bool IsRightToLeft { get { return control.Document.Options.Culture.TextInfo.IsRightToLeft; } }
 		public override void Draw() {
 			DrawBackground();
 			DrawPreviewContent();
@@ -68,8 +68,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 		LinearGradientBrush GetGradientBrush(bool isRightToLeft) {
 			Color none = Color.FromArgb(0, 0, 0, 0);
 			bool isRightAlignment = viewInfo.DataBarDirection == ConditionalFormattingDataBarDirection.RightToLeft || (viewInfo.DataBarDirection == ConditionalFormattingDataBarDirection.Context && isRightToLeft);
-			LinearGradientBrush gradientBrush = isRightAlignment ? GetGradientBrushCore(none, ToMediaColor(viewInfo.FillColor), isRightAlignment) : GetGradientBrushCore(ToMediaColor(viewInfo.FillColor), none, isRightAlignment);
-			return gradientBrush;
+			return isRightAlignment ? GetGradientBrushCore(none, ToMediaColor(viewInfo.FillColor), isRightAlignment) : GetGradientBrushCore(ToMediaColor(viewInfo.FillColor), none, isRightAlignment);
 		}
 		LinearGradientBrush GetGradientBrushCore(Color first, Color second, bool isRightAlignment) {
 			LinearGradientBrush gradientBrush = new LinearGradientBrush();
@@ -84,8 +83,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			return gradientBrush;
 		}
 		GradientStop CreateGradientStop(Color pointColor, double offset) {
-			GradientStop gradientStop = new GradientStop() { Color = pointColor, Offset = offset };
-			return gradientStop;
+			return new GradientStop() { Color = pointColor, Offset = offset };
 		}
 		SolidColorBrush GetSolidBrush(SD.Color color) {
 			return new SolidColorBrush(ToMediaColor(color));
@@ -144,7 +142,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			this.format = format;
 		}
 		DevExpress.SyvoRia.Model.DocumentModel DocumentModel {
-			get { return ((DevExpress.SyvoRia.Internal.InnerSpreadsheetDocumentServer)control.InnerControl).DocumentModel; }
+			get { return control.InnerControl.DocumentModel; }
 		}
 		public SD.Color SkinForeColor { get { return DocumentModel.SkinForeColor; } }
 		public MergedFillInfo Fill { get { return format.Fill; } }
@@ -194,8 +192,8 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 				DrawLine(dc, GetBorderPen(Border.BottomColor, Border.BottomLineStyle), from, to);
 			}
 		}
-		Pen GetBorderPen(SD.Color? bordrerColor, XlBorderLineStyle? borderStyle) {
-			SD.Color color = GetNotEmptyColor(bordrerColor);
+		Pen GetBorderPen(SD.Color? borderColor, XlBorderLineStyle? borderStyle) {
+			SD.Color color = GetNotEmptyColor(borderColor);
 			Pen pen = new Pen(new SolidColorBrush(color.ToWpfColor()), 1);
 			double[] dashes = ToDoubleArray(LinePatternProvider.GetPattern(GetNonNullBorderStyle(borderStyle)));
 			pen.DashStyle = new DashStyle(dashes, 0.0);
