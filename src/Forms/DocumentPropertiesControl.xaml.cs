@@ -22,7 +22,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         /// Set only when a row is released with the mouse, and used by Modify to redraw that row's
         /// name cell. It stays null until the first click.
         /// </summary>
-        DocumentNameCustomPropertyControl currentNameCustomProperyControl;
+        DocumentNameCustomPropertyControl currentNameCustomPropertyControl;
 
         public DocumentPropertiesControl(DocumentPropertiesViewModel viewModel) {
             InitializeComponent();
@@ -51,8 +51,8 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             edtName.Focus();
             // A modify can add or remove a defined-name link, so the clicked row's name cell is
             // drawn again.
-            if(currentNameCustomProperyControl != null)
-                UpdateAppearanceNameCustomPropertyControl(currentNameCustomProperyControl);
+            if(currentNameCustomPropertyControl != null)
+                UpdateAppearanceNameCustomPropertyControl(currentNameCustomPropertyControl);
         }
 
         void btnDelete_Click(object sender, RoutedEventArgs e) {
@@ -87,7 +87,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
                 if(viewModel != null) {
                     viewModel.PropertyIndex = grid.SelectedIndex;
                 }
-                currentNameCustomProperyControl = LayoutHelper.FindElementByType(item, typeof(DocumentNameCustomPropertyControl)) as DocumentNameCustomPropertyControl;
+                currentNameCustomPropertyControl = LayoutHelper.FindElementByType(item, typeof(DocumentNameCustomPropertyControl)) as DocumentNameCustomPropertyControl;
                 SetOptionsDefinedNameCPRow();
             }
         }
@@ -102,12 +102,12 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             CustomDocumentPropertyViewModel item = (CustomDocumentPropertyViewModel)control.DataContext;
             // Example: a link "Total" that no defined name matches gives (true, false), while an
             // empty link gives (false, false) and skips the lookup.
-            bool isProperyHasLinkName = !string.IsNullOrEmpty(item.LinkDefinedName);
-            bool isDefinedNameExists = false; ;
-            if(isProperyHasLinkName) {
+            bool hasLinkName = !string.IsNullOrEmpty(item.LinkDefinedName);
+            bool isDefinedNameExists = false;
+            if(hasLinkName) {
                 isDefinedNameExists = viewModel.FindSelectedDefinedName(item.LinkDefinedName) != null;
             }
-            control.UpdateCustomNamePropertyItem(item.Name, isProperyHasLinkName, isDefinedNameExists);
+            control.UpdateCustomNamePropertyItem(item.Name, hasLinkName, isDefinedNameExists);
         }
 
         void InitializeLstPredefinedPropertiesSelectedIndex() {
@@ -122,18 +122,18 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
                 viewModel.ApplyPredefinedProperty(lstPredefinedProperties.SelectedIndex);
                 CustomDocumentPropertyViewModel prop = GetDocumentCustomProperty(grid.SelectedIndex);
                 DefinedName name = null;
-                bool isHasLinkName = false;
-                bool isDefinedNameExists = false;
+                bool hasLinkName = false;
+                bool isDefinedNameMissing = false;
                 CustomDocumentPropertyViewModel selectedProperty = GetDocumentCustomProperty(viewModel.PropertyIndex);
                 bool isSelectedContainsLinkDefinedName = false;
 
                 if(prop != null) {
-                    isHasLinkName = IsCustomDocumentPropertyHasLinkDefinedName(prop);
-                    if(isHasLinkName) {
+                    hasLinkName = IsCustomDocumentPropertyHasLinkDefinedName(prop);
+                    if(hasLinkName) {
                         name = viewModel.FindSelectedDefinedName(prop.LinkDefinedName);
                         // This flag is true when the lookup returns null, that is, when the linked
                         // name is not found.
-                        isDefinedNameExists = (name == null);
+                        isDefinedNameMissing = (name == null);
                     }
                 }
 
@@ -146,11 +146,11 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 
                 // With no row selected, or with a link whose name is not found, the editors reset
                 // to defaults with an empty value.
-                if(prop == null || isDefinedNameExists) {
+                if(prop == null || isDefinedNameMissing) {
                     SetCustomPropertiesDefaultSettings(string.Empty);
                 }
                 else {
-                    if(!isHasLinkName) {
+                    if(!hasLinkName) {
                         if(prop.Type == CustomDocumentPropertyType.YesNo) {
                             viewModel.LinkToContent = false;
                             // A YesNo value is shown as the text "Yes" or "No" taken from its
@@ -202,20 +202,20 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
                 DefinedName currentName = viewModel.FindSelectedDefinedName(prop.LinkDefinedName);
                 // A linked row keeps its editors enabled only while its defined name still
                 // resolves, and its type box is always locked.
-                SetVisibilityControlsDefinedNameCP(currentName != null, isPropertyContainsLinkDefinedName);
+                SetEnabledControlsDefinedNameCP(currentName != null, isPropertyContainsLinkDefinedName);
                 return;
             }
-            SetVisibilityControlsDefinedNameCP(true, isPropertyContainsLinkDefinedName);
+            SetEnabledControlsDefinedNameCP(true, isPropertyContainsLinkDefinedName);
             viewModel.PropertyType = prop.Type;
             // An unlinked row shows its own type and offers the first defined name, if any, as the
             // link target.
             viewModel.SelectedDefinedName = (viewModel.DefinedNamesDataSource.Count > 0) ? viewModel.DefinedNamesDataSource.Keys.First() : null;
         }
 
-        void SetVisibilityControlsDefinedNameCP(bool visibleState, bool isPropertyContainsLinkDefinedName) {
-            edtPropertyValue.IsEnabled = visibleState;
-            edtDefinedNames.IsEnabled = visibleState;
-            chkLinkToContent.IsEnabled = visibleState;
+        void SetEnabledControlsDefinedNameCP(bool isEnabled, bool isPropertyContainsLinkDefinedName) {
+            edtPropertyValue.IsEnabled = isEnabled;
+            edtDefinedNames.IsEnabled = isEnabled;
+            chkLinkToContent.IsEnabled = isEnabled;
             // The check box reflects whether the row has a link, even when the box itself is
             // disabled.
             chkLinkToContent.IsChecked = isPropertyContainsLinkDefinedName;
