@@ -36,7 +36,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			garsatorInplaceEditor.Focusable = true;
 		}
 		void SetFormulaBarAsActiveEditor() {
-			var cellEditor = ((IFormulaBarControl)formulaBar).InplaceEditor;
+			var cellEditor = formulaBar.InplaceEditor;
 			if (!cellEditor.CurrentEditable) {
 				cellEditor.CurrentEditable = true;
 				garsatorInplaceEditor.CurrentEditable = false;
@@ -83,9 +83,9 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 		void OnFormulaBarPreviewLostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e) {
 			TextBox textBox = e.NewFocus as TextBox;
 			if (textBox != null) {
-				var findedSpreadsheetControl = textBox.FindElementByTypeInParents<ReferenceEdit>(this);
-				if (findedSpreadsheetControl != null)
-					findedSpreadsheetControl.Activated = true;
+				var referenceEdit = textBox.FindElementByTypeInParents<ReferenceEdit>(this);
+				if (referenceEdit != null)
+					referenceEdit.Activated = true;
 			}
 		}
 		void OnFormulaBarOkClick(object sender, RoutedEventArgs e) {
