@@ -1,7 +1,7 @@
 /*
  * Previews the borders of the format-cells view model it shows: each side that has a border is
  * drawn with the chosen line style and color (black when none is chosen). DrawBorder draws one
- * border line; a double line is two thin lines a part width apart.
+ * border line; a double line is two thin lines shifted half a part width (rounded down) to either side.
  */
 using System.ComponentModel;
 using System.Windows;

@@ -25,7 +25,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 		void OnConditionChanged(object sender, EditValueChangedEventArgs e) {
 			UpdateEditorsVisibility();
 		}
-		// the editors of the chosen type show, a pair of values for between and not between (the first two operators)
+		// Shows the editors of the chosen type; between and not between (the first two operators) take a pair of values.
 		void UpdateEditorsVisibility() {
 			int type = ViewModel.FormatCellsThatContainTypeIndex;
 			bool range = ViewModel.CellValueOperatorTypeIndex < 2;
