@@ -111,8 +111,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			CurrentItemIndex = Items.IndexOf(item);
 		}
 		ObservableCollection<FunctionArgumentViewModel> GetArgumentViews() {
-			FunctionArgumentsViewModel viewModel = DataContext as FunctionArgumentsViewModel;
-			return viewModel.Arguments;
+			return (DataContext as FunctionArgumentsViewModel).Arguments;
 		}
 		public void DeactivateAllEditors() {
 			int count = Items.Count;
@@ -121,8 +120,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			}
 		}
 		public ReferenceEdit GetReferenceEditor(int itemIndex) {
-			LayoutControlItem item = (LayoutControlItem)Items[itemIndex];
-			return GetReferenceEditor(item);
+			return GetReferenceEditor((LayoutControlItem)Items[itemIndex]);
 		}
 		ReferenceEdit GetReferenceEditor (LayoutControlItem item) {
 			return ((FunctionArgumentControl)item.Content).Editor;
