@@ -101,7 +101,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 		}
 		public override void Draw() {
 			ImageSource imageIconSet = GetImage();
-			drawingContext.DrawImage(imageIconSet, GetPoint(imageIconSet));
+			drawingContext.DrawImage(imageIconSet, GetImageBounds(imageIconSet));
 		}
 		ImageSource GetImage() {
 			const int iconSize = 16;
@@ -119,7 +119,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			result.Render(visual);
 			return result;
 		}
-		Rect GetPoint(ImageSource imageIconSet) {
+		Rect GetImageBounds(ImageSource imageIconSet) {
 			const int offset = 3;
 			int top = (int)(drawingRectangle.Height / 2 - imageIconSet.Height / 2);
 			return new Rect(new Point(offset, top), new Size(imageIconSet.Width, imageIconSet.Height));
