@@ -40,12 +40,12 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			this.viewModel = viewModel;
 			InitializeComponent();
 			viewModel.ConditionalFormattingDataBarForm = this;
-			InintializeReferenceEditors(viewModel.Control);
+			InitializeReferenceEditors(viewModel.Control);
 			SetFormatStyleControlsWidth();
 		}
 		internal ConditionalFormattingRuleViewModelBase ViewModel { get { return viewModel; } }
 
-		void InintializeReferenceEditors(ISpreadsheetControl control) {
+		void InitializeReferenceEditors(ISpreadsheetControl control) {
 			firstValueRangeOperators = formatCellsThatContain.edtFirstValueRangeOperators;
 			firstValueRangeOperators.SpreadsheetControl = control;
 			SetUpReferenceEditor(firstValueRangeOperators, PositionType.Start, "=", false, false);

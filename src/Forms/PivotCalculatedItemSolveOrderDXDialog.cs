@@ -59,7 +59,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         }
 
         void SetBindings() {
-            SetCalculatedItemsBindinds();
+            SetCalculatedItemsBindings();
             MoveUpButtonBinding();
             MoveDownButtonBinding();
             DeleteButtonBinding();
@@ -89,7 +89,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             DeleteCalculatedItemCore();
         }
 
-        void SetCalculatedItemsBindinds() {
+        void SetCalculatedItemsBindings() {
             this.lbCalculatedItems.ItemsSource = viewModel.CalculatedItems;
             viewModel.CalculatedItems = viewModel.GetCalculatedItems(viewModel.PivotTable);
             CalculateItemBinding();
@@ -102,7 +102,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             viewModel.CalculatedItem = null;
             viewModel.CalculatedItems = viewModel.GetCalculatedItems(viewModel.PivotTable);
             viewModel.CalculatedItem = selectedItem;
-            SetCalculatedItemsBindinds();
+            SetCalculatedItemsBindings();
             lbCalculatedItems.SelectedIndex = offsetIndex + offset;
         }
 
@@ -112,7 +112,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             viewModel.CalculatedItems = null;
             viewModel.CalculatedItem = null;
             viewModel.CalculatedItems = viewModel.GetCalculatedItems(viewModel.PivotTable);
-            SetCalculatedItemsBindinds();
+            SetCalculatedItemsBindings();
             if (offsetIndex != 0)
                 viewModel.CalculatedItem = viewModel.CalculatedItems[offsetIndex - 1];
             else if (viewModel.CalculatedItems.Count > 0)

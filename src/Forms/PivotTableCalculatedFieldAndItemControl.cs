@@ -198,7 +198,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms
         void SetBindingsCalculatedItem()
         {
             SetFieldBindings();
-            SetCalcualtedItemNameBindings();
+            SetCalculatedItemNameBindings();
             SetItemBindings();
             SetBtnInsertItemBinding();
         }
@@ -318,12 +318,12 @@ namespace DevExpress.Garsator.Spreadsheet.Forms
         void UpdateCalculatedItemsOnForm()
         {
             viewModelItem.CalculatedItemsTable = viewModelItem.PopulateCalculatedItemsTable(viewModelItem.SelectedFieldIndex);
-            SetCalcualtedItemNameBindings();
+            SetCalculatedItemNameBindings();
 
             viewModelItem.Items = viewModelItem.PopulateItemsList(viewModelItem.Field);
             SetItemBindings();
         }
-        void SetCalcualtedItemNameBindings()
+        void SetCalculatedItemNameBindings()
         {
             edtName.ItemsSource = viewModelItem.CalculatedItems;
             Binding fieldNameBinding = new Binding();
