@@ -25,9 +25,9 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 				rbPlaceInThisDocument.IsChecked = true;
 			}
 			else if (address.StartsWith(MailtoPrefix, StringComparison.OrdinalIgnoreCase)) {
-				int subject = address.IndexOf(SubjectPrefix, StringComparison.OrdinalIgnoreCase);
-				emailAddress.EmailText = subject < 0 ? address.Substring(MailtoPrefix.Length) : address.Substring(MailtoPrefix.Length, subject - MailtoPrefix.Length);
-				emailAddress.SubjectText = subject < 0 ? string.Empty : address.Substring(subject + SubjectPrefix.Length);
+				int subjectStart = address.IndexOf(SubjectPrefix, StringComparison.OrdinalIgnoreCase);
+				emailAddress.EmailText = subjectStart < 0 ? address.Substring(MailtoPrefix.Length) : address.Substring(MailtoPrefix.Length, subjectStart - MailtoPrefix.Length);
+				emailAddress.SubjectText = subjectStart < 0 ? string.Empty : address.Substring(subjectStart + SubjectPrefix.Length);
 				rbEmailAddress.IsChecked = true;
 			}
 			else {

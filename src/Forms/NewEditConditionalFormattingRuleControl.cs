@@ -81,8 +81,8 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 		void SetFormatStyleControlsWidth() {
 			List<string> stringsToMeasure = viewModel.FormatCellsBasedOnValuesTypeList;
 			stringsToMeasure.Add(GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_ConditionalFormattingIconSetsCustom));
-			ComboBoxEdit[] colorScaleAndDataBarEdits = new ComboBoxEdit[] { colorScaleControl.edtFormatStyle, dataBarControl.edtFormatStyle, iconSetsControl.edtFormatStyle, iconSetsControl.edtIconSetRules };
-			WidthMeasurer.SetDesiredWidth(colorScaleAndDataBarEdits, stringsToMeasure);
+			ComboBoxEdit[] formatStyleEdits = new ComboBoxEdit[] { colorScaleControl.edtFormatStyle, dataBarControl.edtFormatStyle, iconSetsControl.edtFormatStyle, iconSetsControl.edtIconSetRules };
+			WidthMeasurer.SetDesiredWidth(formatStyleEdits, stringsToMeasure);
 			iconSetsControl.editorColumn.Width = new System.Windows.GridLength(iconSetsControl.edtFormatStyle.Width, GridUnitType.Auto);
 		}
 

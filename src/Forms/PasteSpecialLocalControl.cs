@@ -24,14 +24,14 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         {
             // Must run before the DataContext is set and the XAML loads, so the bound captions
             // already use underscores.
-            ValidateMnemonic(viewModel);
+            ConvertMnemonics(viewModel);
             this.DataContext = viewModel;
             InitializeComponent();
         }
         /// <summary>
         /// Replace "&" with "_" to display the underline into the items
         /// </summary>
-        private void ValidateMnemonic(PasteSpecialLocalViewModel viewModel)
+        private void ConvertMnemonics(PasteSpecialLocalViewModel viewModel)
         {
             // The view model's list is changed in place, so every reader of Items sees the
             // converted text. For example, "&Values" becomes "_Values", which WPF shows with V

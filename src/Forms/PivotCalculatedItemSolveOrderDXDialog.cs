@@ -92,34 +92,34 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         void SetCalculatedItemsBindings() {
             this.lbCalculatedItems.ItemsSource = viewModel.CalculatedItems;
             viewModel.CalculatedItems = viewModel.GetCalculatedItems(viewModel.PivotTable);
-            CalculateItemBinding();
+            CalculatedItemBinding();
         }
 
         void MoveCalculatedItemCore(String selectedItem, Int32 offset) {
-            Int32 offsetIndex = lbCalculatedItems.SelectedIndex;
+            Int32 selectedIndex = lbCalculatedItems.SelectedIndex;
             new PivotMoveCalculatedItemCommand(viewModel.PivotTable.Cache, viewModel.CalculatedItemIndex, offset, viewModel.ErrorHandler).Execute();
             viewModel.CalculatedItems = null;
             viewModel.CalculatedItem = null;
             viewModel.CalculatedItems = viewModel.GetCalculatedItems(viewModel.PivotTable);
             viewModel.CalculatedItem = selectedItem;
             SetCalculatedItemsBindings();
-            lbCalculatedItems.SelectedIndex = offsetIndex + offset;
+            lbCalculatedItems.SelectedIndex = selectedIndex + offset;
         }
 
         void DeleteCalculatedItemCore() {
-            Int32 offsetIndex = lbCalculatedItems.SelectedIndex;
+            Int32 selectedIndex = lbCalculatedItems.SelectedIndex;
             new PivotRemoveCalculatedItemCommand(viewModel.PivotTable.Cache, viewModel.CalculatedItemIndex, viewModel.ErrorHandler).Execute();
             viewModel.CalculatedItems = null;
             viewModel.CalculatedItem = null;
             viewModel.CalculatedItems = viewModel.GetCalculatedItems(viewModel.PivotTable);
             SetCalculatedItemsBindings();
-            if (offsetIndex != 0)
-                viewModel.CalculatedItem = viewModel.CalculatedItems[offsetIndex - 1];
+            if (selectedIndex != 0)
+                viewModel.CalculatedItem = viewModel.CalculatedItems[selectedIndex - 1];
             else if (viewModel.CalculatedItems.Count > 0)
                 viewModel.CalculatedItem = viewModel.CalculatedItems[0];
         }
 
-        void CalculateItemBinding() {
+        void CalculatedItemBinding() {
             Binding myBinding = new Binding();
             myBinding.Source = viewModel;
             myBinding.Path = new PropertyPath("CalculatedItem");

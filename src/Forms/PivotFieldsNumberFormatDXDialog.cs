@@ -31,7 +31,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         /// The dialog's Yes button is reused as the number-format button, so every check for a Yes
         /// result below means this button was pressed.
         /// </summary>
-        Button ShowNumberFormatDialog { get { return YesButton; } }
+        Button NumberFormatButton { get { return YesButton; } }
 
         /// <summary>
         /// Looks up the cache field by the field-settings FieldIndex, so it can only be read when
@@ -50,9 +50,9 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         /// </summary>
         public override void OnApplyTemplate() {
             base.OnApplyTemplate();
-            SetupButton(ShowNumberFormatDialog, SpreadsheetControlStringId.Caption_PivotTableFieldsNumberFormat);
+            SetupButton(NumberFormatButton, SpreadsheetControlStringId.Caption_PivotTableFieldsNumberFormat);
             InitializeBtnNumberFormat();
-            InitializeButtons(ShowNumberFormatDialog);
+            InitializeButtons(NumberFormatButton);
         }
 
         void SetupButton(Button button, SpreadsheetControlStringId stringId) {
@@ -67,7 +67,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         /// </summary>
         void InitializeBtnNumberFormat() {
             if(viewModelFS != null)
-                ShowNumberFormatDialog.Visibility = pivotCacheField.SharedItems.ContainsSemiMixedTypes ? Visibility.Hidden : Visibility.Visible;
+                NumberFormatButton.Visibility = pivotCacheField.SharedItems.ContainsSemiMixedTypes ? Visibility.Hidden : Visibility.Visible;
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         /// results go to the base handler.
         /// </summary>
         protected override void OnButtonClick(bool? result, MessageBoxResult messageBoxResult) {
-            if(messageBoxResult == MessageBoxResult.Yes && ShowNumberFormatDialog != null) {
+            if(messageBoxResult == MessageBoxResult.Yes && NumberFormatButton != null) {
                 // Field settings take priority; when viewModelFS is null the code uses
                 // viewModelDFS and assumes it is not null.
                 if(viewModelFS != null)

@@ -25,7 +25,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			this.viewModel.SortOptionsForm = this;
 		}
 		public override bool HasCustomFooter { get { return true; } }
-		Button ShowMoreOptionsDialog { get { return NoButton; } }
+		Button MoreOptionsButton { get { return NoButton; } }
 		protected override void ApplyDialogButtonProperty() {
 			base.ApplyDialogButtonProperty();
 			SetButtonVisibilities(true, true, false, true, false);
@@ -33,7 +33,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 		public override void OnApplyTemplate() {
 			base.OnApplyTemplate();
 			SetupButton(SpreadsheetControlStringId.Caption_PivotTableSortOptionsMoreOptions);
-			InitializeButtons(ShowMoreOptionsDialog);
+			InitializeButtons(MoreOptionsButton);
 			SubscribeEvents();
 		}
 		protected override void OnButtonClick(bool? result, MessageBoxResult messageBoxResult) {
@@ -43,12 +43,12 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			base.OnButtonClick(result, messageBoxResult);
 		}
 		void SetupButton(SpreadsheetControlStringId stringId) {
-			if (ShowMoreOptionsDialog == null)
+			if (MoreOptionsButton == null)
 				return;
-			ShowMoreOptionsDialog.Content = GarsatorSpreadsheetLocalizer.GetString(stringId);
+			MoreOptionsButton.Content = GarsatorSpreadsheetLocalizer.GetString(stringId);
 		}
 		void SubscribeEvents() {
-			ShowMoreOptionsDialog.Click += new System.Windows.RoutedEventHandler(ShowMoreSortOptionsDialog_Click);
+			MoreOptionsButton.Click += new System.Windows.RoutedEventHandler(ShowMoreSortOptionsDialog_Click);
 			this.Closing += new System.ComponentModel.CancelEventHandler(OnClosingForm);
 		}
 		void OnClosingForm(object sender, System.ComponentModel.CancelEventArgs e) {

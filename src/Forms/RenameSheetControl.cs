@@ -28,8 +28,8 @@ namespace DevExpress.Garsator.Spreadsheet.Forms
             char c = e.Text[0];
             // An apostrophe is rejected only when the caret is at position 0; later in the name it
             // is accepted unless it is restricted.
-            bool handled = c == '\'' && edit.SelectionStart == 0;
-            if (handled || vm.GetRestrictedCharacters().Contains(c))
+            bool isLeadingApostrophe = c == '\'' && edit.SelectionStart == 0;
+            if (isLeadingApostrophe || vm.GetRestrictedCharacters().Contains(c))
                 e.Handled = true;
         }
     }
