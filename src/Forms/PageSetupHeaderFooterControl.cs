@@ -57,10 +57,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         /// Calls <see cref="ShowHeaderFooterForm"/>
         /// </summary>
         private void OnCustomHeaderFooterClick(object sender, RoutedEventArgs e) {
-            // The local variable hides the field, so this.viewModel is needed to pass the page
-            // setup model into the header/footer model.
-            HeaderFooterViewModel viewModel = new HeaderFooterViewModel(this.viewModel);
-            ShowHeaderFooterForm(viewModel);
+            ShowHeaderFooterForm(new HeaderFooterViewModel(viewModel));
         }
         /// <summary>
         /// Displays Header footer form and updates header footer

@@ -106,8 +106,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms
         void OnCalculatedFieldBtnAddClick(object sender, RoutedEventArgs e)
         {
             PivotAddCalculatedFieldCommand command = new PivotAddCalculatedFieldCommand(viewModelField.PivotTable, viewModelField.NewFieldName, viewModelField.Formula, viewModelField.ErrorHandler);
-            bool executed = command.Execute();
-            if (executed)
+            if (command.Execute())
             {
                 viewModelField.PivotTable.AddDataField(viewModelField.PivotTable.Fields.Count - 1, viewModelField.ErrorHandler);
                 viewModelField.IsModifyVisible = true;
@@ -121,8 +120,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms
         void OnCalculatedFieldBtnModifyClick(object sender, RoutedEventArgs e)
         {
             PivotUpdateCalculatedFieldExpressionCommand command = new PivotUpdateCalculatedFieldExpressionCommand(viewModelField.PivotTable, viewModelField.FindFieldIndex(viewModelField.CalculatedField), viewModelField.Formula, viewModelField.ErrorHandler);
-            bool executed = command.Execute();
-            if (executed)
+            if (command.Execute())
             {
                 viewModelField.IsModifyEnabled = false;
                 viewModelField.IsCalculatedFieldNeedsToBeUpdated = false;
@@ -131,8 +129,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms
         void OnCalculatedFieldBtnDeleteClick(object sender, RoutedEventArgs e)
         {
             PivotRemoveCalculatedFieldCommand command = new PivotRemoveCalculatedFieldCommand(viewModelField.PivotTable.Cache, viewModelField.FindFieldIndex(viewModelField.CalculatedField), viewModelField.ErrorHandler);
-            bool executed = command.Execute();
-            if (executed)
+            if (command.Execute())
             {
                 viewModelField.CalculatedField = string.Empty;
                 viewModelField.NewFieldName = string.Empty;
@@ -218,8 +215,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms
         void OnCalculatedItemBtnAddClick(object sender, EventArgs e)
         {
             PivotAddCalculatedItemCommand command = new PivotAddCalculatedItemCommand(viewModelItem.PivotTable, viewModelItem.SelectedFieldIndex, viewModelItem.NewCalculatedItemName, viewModelItem.Formula, viewModelItem.ErrorHandler);
-            bool executed = command.Execute();
-            if (executed)
+            if (command.Execute())
             {
                 viewModelItem.IsModifyVisible = true;
                 viewModelItem.IsModifyEnabled = false;
@@ -233,8 +229,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms
         {
             PivotUpdateCalculatedItemCommand command = new PivotUpdateCalculatedItemCommand(viewModelItem.PivotTable, viewModelItem.CalculatedItemsTable[viewModelItem.CalculatedItem], viewModelItem.Formula, viewModelItem.ErrorHandler);
 
-            bool executed = command.Execute();
-            if (executed)
+            if (command.Execute())
             {
                 viewModelItem.IsModifyEnabled = false;
                 viewModelItem.IsCalculatedItemNeedsToBeUpdated = false;
@@ -243,8 +238,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms
         void OnCalculatedItemBtnDeleteClick(object sender, EventArgs e)
         {
             PivotRemoveCalculatedItemCommand command = new PivotRemoveCalculatedItemCommand(viewModelItem.PivotTable.Cache, viewModelItem.CalculatedItemsTable[viewModelItem.CalculatedItem], viewModelItem.ErrorHandler);
-            bool executed = command.Execute();
-            if (executed)
+            if (command.Execute())
             {
                 viewModelItem.CalculatedItem = string.Empty;
                 viewModelItem.NewCalculatedItemName = string.Empty;

@@ -61,8 +61,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			// The reference is recomputed before the nested view model is built, because that view
 			// model is created from this view model's current state.
 			viewModel.Reference = viewModel.GetReference();
-			PivotTableMoreSortOptionsViewModel vm = new PivotTableMoreSortOptionsViewModel(viewModel);
-			viewModel.Control.ShowPivotTableMoreSortOptionsForm(vm);
+			viewModel.Control.ShowPivotTableMoreSortOptionsForm(new PivotTableMoreSortOptionsViewModel(viewModel));
 		}
 		void ISortOptionsForm.Show() {
 			messageBoxResult = MessageBoxResult.None;

@@ -50,8 +50,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			}
 		}
 		void SubscribeReferenceEditEvents() {
-			Action<ReferenceEdit> action = (edit) => SubscribeReferenceEdit(edit);
-			ForEachReferenceEdit(action);
+			ForEachReferenceEdit((edit) => SubscribeReferenceEdit(edit));
 		}
 		protected void UnsubscribeAndDisposeReferenceEditEvents() {
 			Action<ReferenceEdit> action = (edit) => {
