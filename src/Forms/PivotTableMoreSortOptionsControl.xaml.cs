@@ -23,7 +23,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         }
 
         void OnReferenceChanged(object sender, DevExpress.Garsator.Editors.EditValueChangedEventArgs e) {
-            DocumentModel model = ((InnerSpreadsheetDocumentServer)viewModel.Control.InnerControl).DocumentModel;
+            DocumentModel model = viewModel.Control.InnerControl.DocumentModel;
             CellRangeBase range = CellRangeBase.TryParse(e.NewValue.ToString(), model.DataContext);
             viewModel.Selection = range != null ? range.GetAreaByIndex(0) : null;
         }

@@ -30,7 +30,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 		}
 		protected IReferenceEditViewModel ViewModel { get { return viewModel; } }
 		protected ISpreadsheetControl SpreadsheetControl { get { return ViewModel.Control; } }
-		protected DevExpress.SyvoRia.Model.DocumentModel DocumentModel { get { return ((InnerSpreadsheetDocumentServer)SpreadsheetControl.InnerControl).DocumentModel; } }
+		protected DevExpress.SyvoRia.Model.DocumentModel DocumentModel { get { return SpreadsheetControl.InnerControl.DocumentModel; } }
 		protected virtual bool AllowSubscribeEventsOnLoaded { get { return true; } }
 		protected virtual bool AllowUnsubscribeEventsOnClosed { get { return true; } }
 		bool ShowReferenceSelection { get { return DocumentModel.ShowReferenceSelection; } set { DocumentModel.ShowReferenceSelection = value; } }
@@ -130,7 +130,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 		}
 		void OnVisibleChanged(object sender, DependencyPropertyChangedEventArgs e) {
 			DocumentModel.ReferenceEditMode = (bool)e.NewValue;
-			((InnerSpreadsheetDocumentServer)SpreadsheetControl.InnerControl).OnUpdateUI();
+			SpreadsheetControl.InnerControl.OnUpdateUI();
 		}
 		protected void SetUpReferenceEditor(ReferenceEdit edit, PositionType posType, string prefix, bool includeSheetName, bool suppressActiveSheetChanging) {
 			SetUpReferenceEditor(edit, posType, prefix, includeSheetName, suppressActiveSheetChanging, ReferenceEditSelectionMode.Cell);

@@ -20,8 +20,8 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			button.Content = GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_SortButton);
 			// Clearing IsDefault and IsCancel means Enter and Escape do not trigger the Sort
 			// button.
-			button.IsDefault = (false);
-			button.IsCancel = (false);
+			button.IsDefault = false;
+			button.IsCancel = false;
 		}
 	}
 }
