@@ -14,7 +14,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
     using System.Windows;
     using System.Windows.Controls;
     /// <summary>
-    /// Implement XAML code and <see cref="OutlineSubtotalViewModel"/>
+    /// Checked list of the columns to subtotal in an <see cref="OutlineSubtotalViewModel"/>
     /// </summary>
     public partial class OutlineSubtotalControl : UserControl {
         OutlineSubtotalViewModel viewModel;
@@ -23,7 +23,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         /// </summary>
         OutlineSubtotalDXDialog parent;
         /// <summary>
-        /// Transfers DataContext to viewModel and initializes ListBoxEdit
+        /// Sets the view model as the DataContext and initializes the ListBoxEdit
         /// </summary>
         /// <param name="viewModel"></param>
         public OutlineSubtotalControl(OutlineSubtotalViewModel viewModel) {
@@ -33,7 +33,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             InitializeForm();
         }
         /// <summary>
-        /// Initializes ListBoxEdit by making last subtotal selected
+        /// Initializes the ListBoxEdit with the last column selected
         /// </summary>
         private void InitializeForm() {
             // With four column names, lastIndex is 3, so the fourth column starts checked; with no

@@ -16,7 +16,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
     /// </summary>
     public class OutlineSubtotalDXDialog : CustomDXDialog {
         /// <summary>
-        /// Initializes viewModel and inherits CustomDXDialog
+        /// Stores the view model that the Remove All button acts on
         /// </summary>
         /// <param name="title"></param>
         /// <param name="viewModel"></param>
@@ -58,7 +58,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             SubscribeEvents();
         }
         /// <summary>
-        /// Setups Button Content.
+        /// Sets the button's caption.
         /// </summary>
         void SetupButton(Button button, SpreadsheetControlStringId stringId) {
             // When the template supplies no button, the caption step returns without changing

@@ -15,15 +15,15 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
     using System.Windows.Controls;
     using System.Windows.Data;
     /// <summary>
-    /// Implements XAML code and <see cref="PageSetupViewModel"/> then the class is used in other class
+    /// The header/footer page of the page setup dialog, bound to a <see cref="PageSetupViewModel"/>
     /// </summary>
     public partial class PageSetupHeaderFooterControl : UserControl {
         /// <summary>
-        /// Defines ViewModel as an object for PageSetupViewModel type
+        /// The page setup view model, taken from the DataContext when the control is loaded
         /// </summary>
         PageSetupViewModel viewModel;
         /// <summary>
-        /// Inherits Usercontrol for InilializeComponent
+        /// Loads the XAML layout
         /// </summary>
         public PageSetupHeaderFooterControl() {
             InitializeComponent();
@@ -39,7 +39,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             footerPreview.ShowPreview();
         }
         /// <summary>
-        /// Makes sure that headerpreview is update by calling <see cref="HeaderFooterPreviewControl"/>
+        /// Redraws the header preview
         /// </summary>
         private void OnHeaderValueChanged(object sender, EditValueChangedEventArgs e) {
             // Runs on every edit value change, so the header preview follows each selection at
@@ -47,7 +47,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             headerPreview.ShowPreview();
         }
         /// <summary>
-        /// Makes sure that footerpreview is update by calling <see cref="HeaderFooterPreviewControl"/>
+        /// Redraws the footer preview
         /// </summary>
         private void OnFooterValueChanged(object sender, EditValueChangedEventArgs e) {
             footerPreview.ShowPreview();
@@ -88,11 +88,11 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             edtFooter.SetBinding(BaseEdit.EditValueProperty, CreateBinding("FooterDisplayValue"));
         }
         /// <summary>
-        /// Creates binding with using viewModel with selected property's path
+        /// Creates a binding to the given property of the view model
         /// Each Binding has UpdateSourceTrigger as PropertyChanged 
         /// </summary>
         /// <param name="propertyName"> Selected property's path</param>
-        /// <returns>Binded property of Viewmodel</returns>
+        /// <returns>A binding to the view model's property</returns>
         Binding CreateBinding(string propertyName) {
             // The source is the field, not the DataContext, and PropertyChanged writes each edit
             // back as soon as it happens.

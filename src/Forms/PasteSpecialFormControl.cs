@@ -11,14 +11,14 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
     using System.Windows.Controls;
     using System.Windows.Input;
     /// <summary>
-    /// Implements XAML code PasteSpecialViewModel then the class is used in other class
+    /// Lists the paste special formats of a <see cref="PasteSpecialViewModel"/>
     /// </summary>
     public partial class PasteSpecialFormControl : UserControl
     {
         /// <summary>
-        /// Inherits Usercontrol for InilializeComponent, transfers DataContext to viewModel
+        /// Sets the view model as the DataContext and loads the XAML layout
         /// </summary>
-        /// <param name="viewModel">Transfers PasteSpecialviewModel to this control</param>
+        /// <param name="viewModel">The PasteSpecialViewModel this control binds to</param>
         public PasteSpecialFormControl(PasteSpecialViewModel viewModel)
         {
             // The DataContext is set before InitializeComponent, so the XAML bindings resolve
@@ -27,7 +27,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             InitializeComponent();
         }
         /// <summary>
-        /// Sets the message as "DialogResult" into Double click method and closes form with returning the message
+        /// Closes the enclosing dialog with DialogResult true
         /// </summary>
         private void ListBoxEdit_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {

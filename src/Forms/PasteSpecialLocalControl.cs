@@ -12,14 +12,14 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
     using System.Windows.Controls;
     using System.Windows.Input;
     /// <summary>
-    /// Implements XAML code PasteSpecialViewModel then the class is used in other class
+    /// Shows the paste special options of a <see cref="PasteSpecialLocalViewModel"/> as radio buttons
     /// </summary>
     public partial class PasteSpecialLocalControl : UserControl
     {
         /// <summary>
-        /// Inherits Usercontrol for InilializeComponent, transfers DataContext to viewModel
+        /// Sets the view model as the DataContext and loads the XAML layout
         /// </summary>
-        /// <param name="viewModel">Transfers PasteSpecialviewModel to this control</param>
+        /// <param name="viewModel">The PasteSpecialLocalViewModel this control binds to</param>
         public PasteSpecialLocalControl(PasteSpecialLocalViewModel viewModel)
         {
             // Must run before the DataContext is set and the XAML loads, so the bound captions
@@ -41,7 +41,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
                 items[i] = items[i].Replace("&", "_");
         }
         /// <summary>
-        /// Sets the message as "DialogResult" into Double click method and closes form with returning the message
+        /// Closes the enclosing dialog with DialogResult true
         /// </summary>
         private void RadioButton_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
