@@ -40,12 +40,12 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			this.viewModel = viewModel;
 			InitializeComponent();
 			viewModel.ConditionalFormattingDataBarForm = this;
-			InintializeReferenceEditors(viewModel.Control);
+			InitializeReferenceEditors(viewModel.Control);
 			SetFormatStyleControlsWidth();
 		}
 		internal ConditionalFormattingRuleViewModelBase ViewModel { get { return viewModel; } }
 
-		void InintializeReferenceEditors(ISpreadsheetControl control) {
+		void InitializeReferenceEditors(ISpreadsheetControl control) {
 			firstValueRangeOperators = formatCellsThatContain.edtFirstValueRangeOperators;
 			firstValueRangeOperators.SpreadsheetControl = control;
 			SetUpReferenceEditor(firstValueRangeOperators, PositionType.Start, "=", false, false);
@@ -81,8 +81,8 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 		void SetFormatStyleControlsWidth() {
 			List<string> stringsToMeasure = viewModel.FormatCellsBasedOnValuesTypeList;
 			stringsToMeasure.Add(GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_ConditionalFormattingIconSetsCustom));
-			ComboBoxEdit[] colorScaleAndDataBarEdits = new ComboBoxEdit[] { colorScaleControl.edtFormatStyle, dataBarControl.edtFormatStyle, iconSetsControl.edtFormatStyle, iconSetsControl.edtIconSetRules };
-			WidthMeasurer.SetDesiredWidth(colorScaleAndDataBarEdits, stringsToMeasure);
+			ComboBoxEdit[] formatStyleEdits = new ComboBoxEdit[] { colorScaleControl.edtFormatStyle, dataBarControl.edtFormatStyle, iconSetsControl.edtFormatStyle, iconSetsControl.edtIconSetRules };
+			WidthMeasurer.SetDesiredWidth(formatStyleEdits, stringsToMeasure);
 			iconSetsControl.editorColumn.Width = new System.Windows.GridLength(iconSetsControl.edtFormatStyle.Width, GridUnitType.Auto);
 		}
 

@@ -59,7 +59,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         }
 
         void SetBindings() {
-            SetCalculatedItemsBindinds();
+            SetCalculatedItemsBindings();
             MoveUpButtonBinding();
             MoveDownButtonBinding();
             DeleteButtonBinding();
@@ -89,37 +89,37 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             DeleteCalculatedItemCore();
         }
 
-        void SetCalculatedItemsBindinds() {
+        void SetCalculatedItemsBindings() {
             this.lbCalculatedItems.ItemsSource = viewModel.CalculatedItems;
             viewModel.CalculatedItems = viewModel.GetCalculatedItems(viewModel.PivotTable);
-            CalculateItemBinding();
+            CalculatedItemBinding();
         }
 
         void MoveCalculatedItemCore(String selectedItem, Int32 offset) {
-            Int32 offsetIndex = lbCalculatedItems.SelectedIndex;
+            Int32 selectedIndex = lbCalculatedItems.SelectedIndex;
             new PivotMoveCalculatedItemCommand(viewModel.PivotTable.Cache, viewModel.CalculatedItemIndex, offset, viewModel.ErrorHandler).Execute();
             viewModel.CalculatedItems = null;
             viewModel.CalculatedItem = null;
             viewModel.CalculatedItems = viewModel.GetCalculatedItems(viewModel.PivotTable);
             viewModel.CalculatedItem = selectedItem;
-            SetCalculatedItemsBindinds();
-            lbCalculatedItems.SelectedIndex = offsetIndex + offset;
+            SetCalculatedItemsBindings();
+            lbCalculatedItems.SelectedIndex = selectedIndex + offset;
         }
 
         void DeleteCalculatedItemCore() {
-            Int32 offsetIndex = lbCalculatedItems.SelectedIndex;
+            Int32 selectedIndex = lbCalculatedItems.SelectedIndex;
             new PivotRemoveCalculatedItemCommand(viewModel.PivotTable.Cache, viewModel.CalculatedItemIndex, viewModel.ErrorHandler).Execute();
             viewModel.CalculatedItems = null;
             viewModel.CalculatedItem = null;
             viewModel.CalculatedItems = viewModel.GetCalculatedItems(viewModel.PivotTable);
-            SetCalculatedItemsBindinds();
-            if (offsetIndex != 0)
-                viewModel.CalculatedItem = viewModel.CalculatedItems[offsetIndex - 1];
+            SetCalculatedItemsBindings();
+            if (selectedIndex != 0)
+                viewModel.CalculatedItem = viewModel.CalculatedItems[selectedIndex - 1];
             else if (viewModel.CalculatedItems.Count > 0)
                 viewModel.CalculatedItem = viewModel.CalculatedItems[0];
         }
 
-        void CalculateItemBinding() {
+        void CalculatedItemBinding() {
             Binding myBinding = new Binding();
             myBinding.Source = viewModel;
             myBinding.Path = new PropertyPath("CalculatedItem");
