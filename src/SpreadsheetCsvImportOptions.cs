@@ -27,36 +27,36 @@ namespace DevExpress.Garsator.Spreadsheet {
 		public static readonly DependencyProperty ValueTypeDetectModeProperty;
 		public static readonly DependencyProperty WorksheetNameProperty;
 		static SpreadsheetCsvImportOptions() {
-			var dProp = typeof(SpreadsheetCsvImportOptions);
-			AutoDetectEncodingProperty = DependencyProperty.Register("AutoDetectEncoding", typeof(bool), dProp, new FrameworkPropertyMetadata((bool)true,
+			var ownerType = typeof(SpreadsheetCsvImportOptions);
+			AutoDetectEncodingProperty = DependencyProperty.Register("AutoDetectEncoding", typeof(bool), ownerType, new FrameworkPropertyMetadata(true,
 				new PropertyChangedCallback((d, e) => { ((SpreadsheetCsvImportOptions)d).OnAutoDetectEncodingChanged((bool)e.NewValue); })));
-			CellIndexOutOfRangeStrategyProperty = DependencyProperty.Register("CellIndexOutOfRangeStrategy", typeof(DevExpress.SyvoRia.Import.CsvImportCellIndexStrategy), dProp, new FrameworkPropertyMetadata(default(DevExpress.SyvoRia.Import.CsvImportCellIndexStrategy),
+			CellIndexOutOfRangeStrategyProperty = DependencyProperty.Register("CellIndexOutOfRangeStrategy", typeof(DevExpress.SyvoRia.Import.CsvImportCellIndexStrategy), ownerType, new FrameworkPropertyMetadata(default(DevExpress.SyvoRia.Import.CsvImportCellIndexStrategy),
 				new PropertyChangedCallback((d, e) => { ((SpreadsheetCsvImportOptions)d).OnCellIndexOutOfRangeStrategyChanged((DevExpress.SyvoRia.Import.CsvImportCellIndexStrategy)e.NewValue); })));
-			CellReferenceStyleProperty = DependencyProperty.Register("CellReferenceStyle", typeof(DevExpress.SyvoRia.Import.CellReferenceStyle), dProp, new FrameworkPropertyMetadata((DevExpress.SyvoRia.Import.CellReferenceStyle)(DevExpress.SyvoRia.Import.CellReferenceStyle.Autodetect),
+			CellReferenceStyleProperty = DependencyProperty.Register("CellReferenceStyle", typeof(DevExpress.SyvoRia.Import.CellReferenceStyle), ownerType, new FrameworkPropertyMetadata(DevExpress.SyvoRia.Import.CellReferenceStyle.Autodetect,
 				new PropertyChangedCallback((d, e) => { ((SpreadsheetCsvImportOptions)d).OnCellReferenceStyleChanged((DevExpress.SyvoRia.Import.CellReferenceStyle)e.NewValue); })));
-			ClearWorksheetBeforeImportProperty = DependencyProperty.Register("ClearWorksheetBeforeImport", typeof(bool), dProp, new FrameworkPropertyMetadata((bool)true,
+			ClearWorksheetBeforeImportProperty = DependencyProperty.Register("ClearWorksheetBeforeImport", typeof(bool), ownerType, new FrameworkPropertyMetadata(true,
 				new PropertyChangedCallback((d, e) => { ((SpreadsheetCsvImportOptions)d).OnClearWorksheetBeforeImportChanged((bool)e.NewValue); })));
-			CultureProperty = DependencyProperty.Register("Culture", typeof(CultureInfo), dProp, new FrameworkPropertyMetadata((CultureInfo)CultureInfo.InvariantCulture,
+			CultureProperty = DependencyProperty.Register("Culture", typeof(CultureInfo), ownerType, new FrameworkPropertyMetadata(CultureInfo.InvariantCulture,
 				new PropertyChangedCallback((d, e) => { ((SpreadsheetCsvImportOptions)d).OnCultureChanged((CultureInfo)e.NewValue); })));
-			DelimiterProperty = DependencyProperty.Register("Delimiter", typeof(char), dProp, new FrameworkPropertyMetadata((char)'\0',
+			DelimiterProperty = DependencyProperty.Register("Delimiter", typeof(char), ownerType, new FrameworkPropertyMetadata('\0',
 				new PropertyChangedCallback((d, e) => { ((SpreadsheetCsvImportOptions)d).OnDelimiterChanged((char)e.NewValue); })));
-			MaxRowCountToImportProperty = DependencyProperty.Register("MaxRowCountToImport", typeof(int), dProp, new FrameworkPropertyMetadata((int)int.MaxValue,
+			MaxRowCountToImportProperty = DependencyProperty.Register("MaxRowCountToImport", typeof(int), ownerType, new FrameworkPropertyMetadata(int.MaxValue,
 				new PropertyChangedCallback((d, e) => { ((SpreadsheetCsvImportOptions)d).OnMaxRowCountToImportChanged((int)e.NewValue); })));
-			MaxRowCountToAutoDetectDelimiterProperty = DependencyProperty.Register("MaxRowCountToAutoDetectDelimiter", typeof(int), dProp, new FrameworkPropertyMetadata((int)10,
+			MaxRowCountToAutoDetectDelimiterProperty = DependencyProperty.Register("MaxRowCountToAutoDetectDelimiter", typeof(int), ownerType, new FrameworkPropertyMetadata(10,
 				new PropertyChangedCallback((d, e) => { ((SpreadsheetCsvImportOptions)d).OnMaxRowCountToAutoDetectDelimiterChanged((int)e.NewValue); })));
-			NewlineTypeProperty = DependencyProperty.Register("NewlineType", typeof(DevExpress.SyvoRia.Import.NewlineType), dProp, new FrameworkPropertyMetadata((DevExpress.SyvoRia.Import.NewlineType)(DevExpress.SyvoRia.Import.NewlineType.Auto),
+			NewlineTypeProperty = DependencyProperty.Register("NewlineType", typeof(DevExpress.SyvoRia.Import.NewlineType), ownerType, new FrameworkPropertyMetadata(DevExpress.SyvoRia.Import.NewlineType.Auto,
 				new PropertyChangedCallback((d, e) => { ((SpreadsheetCsvImportOptions)d).OnNewlineTypeChanged((DevExpress.SyvoRia.Import.NewlineType)e.NewValue); })));
-			StartCellToInsertProperty = DependencyProperty.Register("StartCellToInsert", typeof(string), dProp, new FrameworkPropertyMetadata((string)DevExpress.SyvoRia.Import.TextDocumentImporterOptionsBase.DefaultStartCellToInsert,
+			StartCellToInsertProperty = DependencyProperty.Register("StartCellToInsert", typeof(string), ownerType, new FrameworkPropertyMetadata(DevExpress.SyvoRia.Import.TextDocumentImporterOptionsBase.DefaultStartCellToInsert,
 				new PropertyChangedCallback((d, e) => { ((SpreadsheetCsvImportOptions)d).OnStartCellToInsertChanged((string)e.NewValue); })));
-			StartRowToImportProperty = DependencyProperty.Register("StartRowToImport", typeof(int), dProp, new FrameworkPropertyMetadata((int)0,
+			StartRowToImportProperty = DependencyProperty.Register("StartRowToImport", typeof(int), ownerType, new FrameworkPropertyMetadata(0,
 				new PropertyChangedCallback((d, e) => { ((SpreadsheetCsvImportOptions)d).OnStartRowToImportChanged((int)e.NewValue); })));
-			TextQualifierProperty = DependencyProperty.Register("TextQualifier", typeof(char), dProp, new FrameworkPropertyMetadata((char)'\"',
+			TextQualifierProperty = DependencyProperty.Register("TextQualifier", typeof(char), ownerType, new FrameworkPropertyMetadata('\"',
 				new PropertyChangedCallback((d, e) => { ((SpreadsheetCsvImportOptions)d).OnTextQualifierChanged((char)e.NewValue); })));
-			TrimBlanksProperty = DependencyProperty.Register("TrimBlanks", typeof(bool), dProp, new FrameworkPropertyMetadata((bool)false,
+			TrimBlanksProperty = DependencyProperty.Register("TrimBlanks", typeof(bool), ownerType, new FrameworkPropertyMetadata(false,
 				new PropertyChangedCallback((d, e) => { ((SpreadsheetCsvImportOptions)d).OnTrimBlanksChanged((bool)e.NewValue); })));
-			ValueTypeDetectModeProperty = DependencyProperty.Register("ValueTypeDetectMode", typeof(DevExpress.SyvoRia.Import.CsvValueTypeDetectMode), dProp, new FrameworkPropertyMetadata(default(DevExpress.SyvoRia.Import.CsvValueTypeDetectMode),
+			ValueTypeDetectModeProperty = DependencyProperty.Register("ValueTypeDetectMode", typeof(DevExpress.SyvoRia.Import.CsvValueTypeDetectMode), ownerType, new FrameworkPropertyMetadata(default(DevExpress.SyvoRia.Import.CsvValueTypeDetectMode),
 				new PropertyChangedCallback((d, e) => { ((SpreadsheetCsvImportOptions)d).OnValueTypeDetectModeChanged((DevExpress.SyvoRia.Import.CsvValueTypeDetectMode)e.NewValue); })));
-			WorksheetNameProperty = DependencyProperty.Register("WorksheetName", typeof(string), dProp, new FrameworkPropertyMetadata((string)string.Empty,
+			WorksheetNameProperty = DependencyProperty.Register("WorksheetName", typeof(string), ownerType, new FrameworkPropertyMetadata(string.Empty,
 				new PropertyChangedCallback((d, e) => { ((SpreadsheetCsvImportOptions)d).OnWorksheetNameChanged((string)e.NewValue); })));
 		}
 		public bool AutoDetectEncoding {
