@@ -20,11 +20,11 @@ namespace DevExpress.Garsator.Spreadsheet {
 		/// instance never reaches Source.
 		/// </summary>
 		static SpreadsheetAxisLabelOverlappingOptions() {
-			var dProp = typeof(SpreadsheetAxisLabelOverlappingOptions);
-			AllowHideProperty = DependencyProperty.Register("AllowHide", typeof(bool), dProp, new FrameworkPropertyMetadata(true, (d, e) => ((SpreadsheetAxisLabelOverlappingOptions)d).OnAllowHideChanged((bool)e.NewValue)));
-			AllowRotateProperty = DependencyProperty.Register("AllowRotate", typeof(bool), dProp, new FrameworkPropertyMetadata(true, (d, e) => ((SpreadsheetAxisLabelOverlappingOptions)d).OnAllowRotateChanged((bool)e.NewValue)));
-			AllowStaggerProperty = DependencyProperty.Register("AllowStagger", typeof(bool), dProp, new FrameworkPropertyMetadata(true, (d, e) => ((SpreadsheetAxisLabelOverlappingOptions)d).OnAllowStaggerChanged((bool)e.NewValue)));
-			MinIndentProperty = DependencyProperty.Register("MinIndent", typeof(int), dProp, new FrameworkPropertyMetadata(5, (d, e) => ((SpreadsheetAxisLabelOverlappingOptions)d).OnMinIndentChanged((int)e.NewValue)));
+			var ownerType = typeof(SpreadsheetAxisLabelOverlappingOptions);
+			AllowHideProperty = DependencyProperty.Register("AllowHide", typeof(bool), ownerType, new FrameworkPropertyMetadata(true, (d, e) => ((SpreadsheetAxisLabelOverlappingOptions)d).OnAllowHideChanged((bool)e.NewValue)));
+			AllowRotateProperty = DependencyProperty.Register("AllowRotate", typeof(bool), ownerType, new FrameworkPropertyMetadata(true, (d, e) => ((SpreadsheetAxisLabelOverlappingOptions)d).OnAllowRotateChanged((bool)e.NewValue)));
+			AllowStaggerProperty = DependencyProperty.Register("AllowStagger", typeof(bool), ownerType, new FrameworkPropertyMetadata(true, (d, e) => ((SpreadsheetAxisLabelOverlappingOptions)d).OnAllowStaggerChanged((bool)e.NewValue)));
+			MinIndentProperty = DependencyProperty.Register("MinIndent", typeof(int), ownerType, new FrameworkPropertyMetadata(5, (d, e) => ((SpreadsheetAxisLabelOverlappingOptions)d).OnMinIndentChanged((int)e.NewValue)));
 		}
 		public bool AllowHide {
 			get { return (bool)GetValue(AllowHideProperty); }

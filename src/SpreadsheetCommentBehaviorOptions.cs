@@ -8,24 +8,24 @@ namespace DevExpress.Garsator.Spreadsheet {
 		public static readonly System.Windows.DependencyProperty MoveProperty;
 		public static readonly System.Windows.DependencyProperty ResizeProperty;
 		static SpreadsheetCommentBehaviorOptions() {
-			System.Type typeFromHandle = typeof( SpreadsheetCommentBehaviorOptions );
-			System.Type typeFromHandle2 = typeof( DevExpress.SyvoRia.DocumentCapability );
-			SpreadsheetCommentBehaviorOptions.InsertProperty = System.Windows.DependencyProperty.Register( "Insert", typeFromHandle2, typeFromHandle, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
+			System.Type ownerType = typeof( SpreadsheetCommentBehaviorOptions );
+			System.Type propertyType = typeof( DevExpress.SyvoRia.DocumentCapability );
+			SpreadsheetCommentBehaviorOptions.InsertProperty = System.Windows.DependencyProperty.Register( "Insert", propertyType, ownerType, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
 				((SpreadsheetCommentBehaviorOptions)d).OnInsertChanged( (DevExpress.SyvoRia.DocumentCapability)e.NewValue );
 			} ) );
-			SpreadsheetCommentBehaviorOptions.EditProperty = System.Windows.DependencyProperty.Register( "Edit", typeFromHandle2, typeFromHandle, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
+			SpreadsheetCommentBehaviorOptions.EditProperty = System.Windows.DependencyProperty.Register( "Edit", propertyType, ownerType, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
 				((SpreadsheetCommentBehaviorOptions)d).OnEditChanged( (DevExpress.SyvoRia.DocumentCapability)e.NewValue );
 			} ) );
-			SpreadsheetCommentBehaviorOptions.DeleteProperty = System.Windows.DependencyProperty.Register( "Delete", typeFromHandle2, typeFromHandle, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
+			SpreadsheetCommentBehaviorOptions.DeleteProperty = System.Windows.DependencyProperty.Register( "Delete", propertyType, ownerType, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
 				((SpreadsheetCommentBehaviorOptions)d).OnDeleteChanged( (DevExpress.SyvoRia.DocumentCapability)e.NewValue );
 			} ) );
-			SpreadsheetCommentBehaviorOptions.ShowHideProperty = System.Windows.DependencyProperty.Register( "ShowHide", typeFromHandle2, typeFromHandle, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
+			SpreadsheetCommentBehaviorOptions.ShowHideProperty = System.Windows.DependencyProperty.Register( "ShowHide", propertyType, ownerType, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
 				((SpreadsheetCommentBehaviorOptions)d).OnShowHideChanged( (DevExpress.SyvoRia.DocumentCapability)e.NewValue );
 			} ) );
-			SpreadsheetCommentBehaviorOptions.MoveProperty = System.Windows.DependencyProperty.Register( "Move", typeFromHandle2, typeFromHandle, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
+			SpreadsheetCommentBehaviorOptions.MoveProperty = System.Windows.DependencyProperty.Register( "Move", propertyType, ownerType, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
 				((SpreadsheetCommentBehaviorOptions)d).OnMoveChanged( (DevExpress.SyvoRia.DocumentCapability)e.NewValue );
 			} ) );
-			SpreadsheetCommentBehaviorOptions.ResizeProperty = System.Windows.DependencyProperty.Register( "Resize", typeFromHandle2, typeFromHandle, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
+			SpreadsheetCommentBehaviorOptions.ResizeProperty = System.Windows.DependencyProperty.Register( "Resize", propertyType, ownerType, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
 				((SpreadsheetCommentBehaviorOptions)d).OnResizeChanged( (DevExpress.SyvoRia.DocumentCapability)e.NewValue );
 			} ) );
 		}

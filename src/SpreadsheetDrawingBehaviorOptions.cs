@@ -7,18 +7,18 @@ namespace DevExpress.Garsator.Spreadsheet {
 		public static readonly System.Windows.DependencyProperty RotateProperty;
 
 		static SpreadsheetDrawingBehaviorOptions() {
-			System.Type typeFromHandle = typeof( SpreadsheetDrawingBehaviorOptions );
-			System.Type typeFromHandle2 = typeof( DevExpress.SyvoRia.DocumentCapability );
-			SpreadsheetDrawingBehaviorOptions.MoveProperty = System.Windows.DependencyProperty.Register( "Move", typeFromHandle2, typeFromHandle, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
+			System.Type ownerType = typeof( SpreadsheetDrawingBehaviorOptions );
+			System.Type propertyType = typeof( DevExpress.SyvoRia.DocumentCapability );
+			SpreadsheetDrawingBehaviorOptions.MoveProperty = System.Windows.DependencyProperty.Register( "Move", propertyType, ownerType, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
 				((SpreadsheetDrawingBehaviorOptions)d).OnMoveChanged( (DevExpress.SyvoRia.DocumentCapability)e.NewValue );
 			} ) );
-			SpreadsheetDrawingBehaviorOptions.ResizeProperty = System.Windows.DependencyProperty.Register( "Resize", typeFromHandle2, typeFromHandle, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
+			SpreadsheetDrawingBehaviorOptions.ResizeProperty = System.Windows.DependencyProperty.Register( "Resize", propertyType, ownerType, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
 				((SpreadsheetDrawingBehaviorOptions)d).OnResizeChanged( (DevExpress.SyvoRia.DocumentCapability)e.NewValue );
 			} ) );
-			SpreadsheetDrawingBehaviorOptions.ChangeZOrderProperty = System.Windows.DependencyProperty.Register( "ChangeZOrder", typeFromHandle2, typeFromHandle, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
+			SpreadsheetDrawingBehaviorOptions.ChangeZOrderProperty = System.Windows.DependencyProperty.Register( "ChangeZOrder", propertyType, ownerType, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
 				((SpreadsheetDrawingBehaviorOptions)d).OnChangeZOrderChanged( (DevExpress.SyvoRia.DocumentCapability)e.NewValue );
 			} ) );
-			SpreadsheetDrawingBehaviorOptions.RotateProperty = System.Windows.DependencyProperty.Register( "Rotate", typeFromHandle2, typeFromHandle, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
+			SpreadsheetDrawingBehaviorOptions.RotateProperty = System.Windows.DependencyProperty.Register( "Rotate", propertyType, ownerType, new System.Windows.FrameworkPropertyMetadata( DevExpress.SyvoRia.DocumentCapability.Default, delegate(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e) {
 				((SpreadsheetDrawingBehaviorOptions)d).OnRotateChanged( (DevExpress.SyvoRia.DocumentCapability)e.NewValue );
 			} ) );
 		}
