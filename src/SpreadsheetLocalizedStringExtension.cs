@@ -30,8 +30,7 @@ namespace DevExpress.Garsator.Spreadsheet {
 				return caption;
 			// A new converter is made on every call, unlike the Office variant, which keeps one
 			// per instance.
-			BarItemCaptionConverter barItemCaptionConverter = new BarItemCaptionConverter();
-			return barItemCaptionConverter.RemoveShortcuts(caption);
+			return new BarItemCaptionConverter().RemoveShortcuts(caption);
 		}
 	}
 	public class OfficeLocalizedStringExtension : MarkupExtension {

@@ -37,8 +37,7 @@ namespace DevExpress.Garsator.Spreadsheet {
 			// exception.
 			if (spreadsheetControl == null) return string.Empty;
 			// A new command object is created on every conversion.
-			SpreadsheetCommand command = spreadsheetControl.CreateCommand(commandId);
-			return GetValue(command);
+			return GetValue(spreadsheetControl.CreateCommand(commandId));
 		}
 		public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) {
 			// Only source-to-target binding is supported, so a two-way binding fails here.

@@ -68,8 +68,7 @@ namespace DevExpress.Garsator.Spreadsheet {
 			// while the base still appends its keys, giving a header such as " (K)".
 			if (spreadsheetControl == null) return string.Empty;
 			// A new command is created for every header, and its menu caption is used.
-			SpreadsheetCommand command = spreadsheetControl.CreateCommand(CommandId);
-			return command.MenuCaption;
+			return spreadsheetControl.CreateCommand(CommandId).MenuCaption;
 		}
 	}
 	public class SpreadsheetSuperTipHeaderExtension : SuperTipHeaderExtensionBase {
