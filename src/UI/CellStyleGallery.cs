@@ -246,14 +246,14 @@ namespace DevExpress.Garsator.Spreadsheet.UI {
 			}
 
 			public override int Compare(CellStyleGalleryItemInfo x, CellStyleGalleryItemInfo y) {
-				if (IsNormalText(x.StyleIndex))
-					return IsNormalText(y.StyleIndex) ? 0 : -1;
-				if (IsNormalText(y.StyleIndex))
+				if (IsNormalStyle(x.StyleIndex))
+					return IsNormalStyle(y.StyleIndex) ? 0 : -1;
+				if (IsNormalStyle(y.StyleIndex))
 					return 1;
 				return base.Compare(x, y);
 			}
 
-			bool IsNormalText(int styleIndex) {
+			bool IsNormalStyle(int styleIndex) {
 				return styleIndex == this.normalStyleIndex;
 			}
 		}

@@ -70,19 +70,19 @@ namespace DevExpress.Garsator.Spreadsheet.UI {
 		ImageSource CreateIconsImage(XlBorderLineStyle lineStyle) {
 			const int imageWidth = 128;
 			const int imageHeight = 16;
-			int drawingPartWith = 3;
+			int drawingPartWidth = 3;
 			DrawingVisual visual = new DrawingVisual();
 			using (DrawingContext dc = visual.RenderOpen()) {
 				if (lineStyle != XlBorderLineStyle.None) {
-					FormatBorderInfo borderInfo = CreateBorderPen(lineStyle);
-					FormatBorderPreviewControl.DrawBorder(dc, borderInfo, new Point(0, imageHeight / 2), new Point(imageWidth, imageHeight / 2), drawingPartWith);
+					FormatBorderInfo borderInfo = CreateBorderInfo(lineStyle);
+					FormatBorderPreviewControl.DrawBorder(dc, borderInfo, new Point(0, imageHeight / 2), new Point(imageWidth, imageHeight / 2), drawingPartWidth);
 				}
 			}
 			RenderTargetBitmap result = new RenderTargetBitmap(imageWidth, imageHeight, 96, 96, System.Windows.Media.PixelFormats.Pbgra32);
 			result.Render(visual);
 			return result;
 		}
-		FormatBorderInfo CreateBorderPen(XlBorderLineStyle borderStyle) {
+		FormatBorderInfo CreateBorderInfo(XlBorderLineStyle borderStyle) {
 			Pen pen = new Pen(new SolidColorBrush(SpreadsheetControl.DocumentModel.SkinForeColor.ToWpfColor()), FormatBorderControl.GetThickness(borderStyle));
 			double[] dashes = FormatBorderControl.ToDoubleArray(LinePatternProvider.GetPattern(borderStyle));
 			pen.DashStyle = new DashStyle(dashes, 0.0);

@@ -328,8 +328,8 @@ namespace DevExpress.Garsator.Spreadsheet.UI {
 		void CheckItem(Gallery gallery, string styleName) {
 			if(gallery == null)
 				return;
-			foreach(GalleryItemGroup gallleryItemGroup in gallery.Groups) {
-				foreach(GalleryItem galleryItem in gallleryItemGroup.Items) {
+			foreach(GalleryItemGroup galleryItemGroup in gallery.Groups) {
+				foreach(GalleryItem galleryItem in galleryItemGroup.Items) {
 					TableStyleGalleryItemInfo tableStyleGalleryItemInfo = galleryItem.Caption as TableStyleGalleryItemInfo;
 					if(tableStyleGalleryItemInfo != null && tableStyleGalleryItemInfo.StyleName == styleName)
 						galleryItem.IsChecked = true;
