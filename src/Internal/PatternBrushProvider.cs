@@ -164,12 +164,12 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
                 Data = new LineGeometry(new Point(12, 0), new Point(15, 0))
             };
             canvas.Children.Add(backgroundThirdPath);
-            Path backgroundFourPath = new Path()
+            Path backgroundFourthPath = new Path()
             {
                 Stroke = Brushes.Transparent,
                 Data = new LineGeometry(new Point(15, 0), new Point(18, 0))
             };
-            canvas.Children.Add(backgroundFourPath);
+            canvas.Children.Add(backgroundFourthPath);
 
             VisualBrush backgroundBrush = CreateBrush(new Rect(0, 0, 18, 18));
             backgroundBrush.Visual = canvas;
@@ -204,25 +204,25 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
                     Data = new LineGeometry(new Point(12, 0), new Point(15, 0))
                 };
             canvas.Children.Add(backgroundThirdPath);
-            Path backgroundFourPath = new Path()
+            Path backgroundFourthPath = new Path()
             {
                 Stroke = Brushes.Transparent,
                 Data = new LineGeometry(new Point(15, 0), new Point(18, 0))
             };
-            canvas.Children.Add(backgroundFourPath);
+            canvas.Children.Add(backgroundFourthPath);
             //Dot
-            Path backgroundFivePath = new Path()
+            Path backgroundFifthPath = new Path()
             {
                 Stroke = colorBrush,
                 Data = new LineGeometry(new Point(18, 0), new Point(21, 0))
             };
-            canvas.Children.Add(backgroundFivePath);
-            Path backgroundSixPath = new Path()
+            canvas.Children.Add(backgroundFifthPath);
+            Path backgroundSixthPath = new Path()
             {
                 Stroke = Brushes.Transparent,
                 Data = new LineGeometry(new Point(21, 0), new Point(24, 0))
             };
-            canvas.Children.Add(backgroundSixPath);
+            canvas.Children.Add(backgroundSixthPath);
 
             // The viewport side matches the end point of the last segment, so one tile holds
             // exactly one period and repeats without a seam.
