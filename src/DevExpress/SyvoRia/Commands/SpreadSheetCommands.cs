@@ -9,28 +9,28 @@ using DevExpress.Garsator.Spreadsheet;
 
 namespace DevExpress.SyvoRia.Commands {
     public class InsertFunctionSpreadsheetUICommand : SpreadsheetUICommand {
-        readonly string fieldName;
-        public InsertFunctionSpreadsheetUICommand(string fieldName) : base(SpreadsheetCommandId.FunctionsInsertSpecificFunction) {
-            this.fieldName = fieldName;
+        readonly string functionName;
+        public InsertFunctionSpreadsheetUICommand(string functionName) : base(SpreadsheetCommandId.FunctionsInsertSpecificFunction) {
+            this.functionName = functionName;
         }
 
         /// <summary>
-        /// Whatever the caller passes as parameter is ignored; the stored field name is what
+        /// Whatever the caller passes as parameter is ignored; the stored function name is what
         /// reaches the base command.
         /// </summary>
         protected internal override void ExecuteCommand(SpreadsheetControl control, SpreadsheetCommandId commandId, object parameter) {
-            base.ExecuteCommand(control, commandId, fieldName);
+            base.ExecuteCommand(control, commandId, functionName);
         }
     }
 
     public class InsertDefinedNameSpreadsheetUICommand : SpreadsheetUICommand {
-        readonly string fieldName;
-        public InsertDefinedNameSpreadsheetUICommand(string fieldName) : base(SpreadsheetCommandId.FormulasInsertDefinedName) {
-            this.fieldName = fieldName;
+        readonly string definedName;
+        public InsertDefinedNameSpreadsheetUICommand(string definedName) : base(SpreadsheetCommandId.FormulasInsertDefinedName) {
+            this.definedName = definedName;
         }
 
         protected internal override void ExecuteCommand(SpreadsheetControl control, SpreadsheetCommandId commandId, object parameter) {
-            base.ExecuteCommand(control, commandId, fieldName);
+            base.ExecuteCommand(control, commandId, definedName);
         }
     }
 

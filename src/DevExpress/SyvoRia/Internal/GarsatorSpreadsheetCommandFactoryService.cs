@@ -42,7 +42,7 @@ namespace DevExpress.SyvoRia.Internal {
 			// one-parameter signature is tried. The result stays null if that constructor is
 			// missing too.
 			if (constructor == null)
-				constructor = commandType.GetConstructor(constructorParametersInterface);
+				constructor = commandType.GetConstructor(controlConstructorParameters);
 			return constructor;
 		}
 		protected internal override void PopulateConstructorTable(SpreadsheetCommandConstructorTable table) {
@@ -51,7 +51,7 @@ namespace DevExpress.SyvoRia.Internal {
 		/// <summary>
 		/// Signature used by GetConstructor: exactly one SpreadsheetControl parameter.
 		/// </summary>
-		static readonly Type[] constructorParametersInterface = new Type[] { typeof(SpreadsheetControl) };
+		static readonly Type[] controlConstructorParameters = new Type[] { typeof(SpreadsheetControl) };
 	}
 	#endregion
 }
