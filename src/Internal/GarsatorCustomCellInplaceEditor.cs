@@ -69,8 +69,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 		}
 		protected internal virtual void RaiseEditorTextChanged(string text) {
 			if (onEditorTextChanged != null) {
-				TextChangedEventArgs args = new TextChangedEventArgs(text);
-				onEditorTextChanged(this, args);
+				onEditorTextChanged(this, new TextChangedEventArgs(text));
 			}
 		}
 		public event EventHandler EditorSelectionChanged {

@@ -86,16 +86,14 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			// While the editor is still visible, a normal close ends the edit and a cancel closes
 			// the editor. Deactivate collapses the editor before closing the popup, so that close runs no command.
 			if(Visibility == System.Windows.Visibility.Visible) {
-				Command cmd = control.CreateCommand(mode == PopupCloseMode.Normal ? SpreadsheetCommandId.DataValidationInplaceEndEdit : SpreadsheetCommandId.DataValidationCloseEditor);
-				cmd.Execute();
+				control.CreateCommand(mode == PopupCloseMode.Normal ? SpreadsheetCommandId.DataValidationInplaceEndEdit : SpreadsheetCommandId.DataValidationCloseEditor).Execute();
 			}
 			base.RaisePopupClosed(mode, value);
 		}
 		protected override void ClosePopupOnClick() {
 			base.ClosePopupOnClick();
 			// The close command runs after the base handling of the click.
-			Command cmd = control.CreateCommand(SpreadsheetCommandId.DataValidationCloseEditor);
-			cmd.Execute();
+			control.CreateCommand(SpreadsheetCommandId.DataValidationCloseEditor).Execute();
 		}
 		protected override void OnKeyDown(KeyEventArgs e) {
 			// Every key is marked handled and the base handler is skipped, so keys pressed in this

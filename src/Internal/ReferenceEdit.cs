@@ -90,7 +90,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 		void SubscribeModel() {
 			if (spreadsheetControl == null || subscribedModel != null)
 				return;
-			subscribedModel = ((InnerSpreadsheetDocumentServer)spreadsheetControl.InnerControl).DocumentModel;
+			subscribedModel = spreadsheetControl.InnerControl.DocumentModel;
 			subscribedModel.InnerSelectionChanged += OnSelectionChanged;
 		}
 		void UnsubscribeModel() {

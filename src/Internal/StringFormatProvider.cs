@@ -48,8 +48,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			// The vertical value fills the low three bits, the horizontal value is shifted up
 			// three bits, and bit 6 marks no wrap. For example, horizontal 2, vertical 1 and
 			// unwrapped gives 16 | 1 | 64 = 81.
-			int hash = ((int)horizontalAlignment) << 3 | (int)verticalAlignment | (wrapText ? 0 : 1) << 6;
-			return hash;
+			return ((int)horizontalAlignment) << 3 | (int)verticalAlignment | (wrapText ? 0 : 1) << 6;
 		}
 		static StringAlignment ConvertHorizontalAlignment(XlHorizontalAlignment horizontalAlignment) {
 			switch (horizontalAlignment) {

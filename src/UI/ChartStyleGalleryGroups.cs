@@ -117,13 +117,12 @@ namespace DevExpress.Garsator.Spreadsheet.UI {
 			return new System.Windows.Media.Imaging.CroppedBitmap(this.chartStylesImage as System.Windows.Media.Imaging.BitmapSource, sourceRect);
 		}
 		System.Windows.Media.ImageSource GetChartStylesImage() {
-			ChartStyleImageCreator chartStyleImageCreator = new ChartStyleImageCreator(thumbnailDocumentModel);
-			return CalculateChartImage(chartStyleImageCreator, chart);
+			return CalculateChartImage(new ChartStyleImageCreator(thumbnailDocumentModel), chart);
 		}
 		System.Windows.Media.ImageSource CalculateChartImage(ChartStyleImageCreator creator, Chart chart) {
 			if (thumbnailDocumentModel == null)
 				return null;
-			IChartControllerFactoryService factoryService = chart.DocumentModel.GetService<IChartControllerFactoryService>() as IChartControllerFactoryService;
+			IChartControllerFactoryService factoryService = chart.DocumentModel.GetService<IChartControllerFactoryService>();
 			if (factoryService != null)
 				thumbnailDocumentModel.AddService(typeof(IChartControllerFactoryService), factoryService);
 			try {
