@@ -59,7 +59,7 @@ namespace DevExpress.Garsator.Spreadsheet.UI {
 			DrawingVisual drawingVisual = new DrawingVisual();
 			DrawingContext drawingContext = drawingVisual.RenderOpen();
 			try {
-				for (int i = 0; i < 48; i++) {
+				for (int i = 0; i < ChartStyleGalleryGroups.presetsCount; i++) {
 					chart.Style = i + 1;
 					chart.Controller.RenderChart(controllerService.Factory.CreateRenderContext(modelRect, chartContainer));
 					ImageSource chartImage = ConvertChartToImageSource(chartContainer, new Rect(0, 0, ImageSize.Width, ImageSize.Height));
@@ -78,7 +78,7 @@ namespace DevExpress.Garsator.Spreadsheet.UI {
 					drawingContext.Close();
 			}
 			// The strip is 120 · 48 = 5760 by 72 pixels at 96 DPI.
-			RenderTargetBitmap bmp = new RenderTargetBitmap((int)(ImageSize.Width * 48), (int)ImageSize.Height, 96d, 96d, System.Windows.Media.PixelFormats.Pbgra32);
+			RenderTargetBitmap bmp = new RenderTargetBitmap((int)(ImageSize.Width * ChartStyleGalleryGroups.presetsCount), (int)ImageSize.Height, 96d, 96d, System.Windows.Media.PixelFormats.Pbgra32);
 			bmp.Render(drawingVisual);
 			return bmp;
 		}
