@@ -14,7 +14,7 @@ using DevExpress.Export.Xl;
 namespace DevExpress.Garsator.Spreadsheet.Internal {
     public static class PatternBrushProvider {
         /// <summary>
-        /// The medium and slant variants share the tile of their plain counterparts, so here only
+        /// The medium and slant dash-dot variants share the tile of their plain counterparts, so here only
         /// the period and the dash layout vary between styles, not thickness. Any style not listed
         /// falls through to null.
         /// </summary>
